@@ -1,0 +1,973 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows;
+using System.Threading;
+using System.IO;
+using System.Drawing.Printing;
+using PridaVio.WeldatoProcessiTrans;
+using PridaVio.WeldatoProcess;
+using System.Diagnostics;
+using System.Timers;
+using Limilabs.FTP.Client;
+using ErrorLogger;
+using System.Security.Cryptography.X509Certificates;
+using System.Net.Security;
+using System.Runtime.InteropServices;
+using PridaVio.Properties;
+
+namespace PridaVio
+{
+    #region WeldatoUploder
+    public partial class Download : Form
+    {
+        private void refreshAlbumQuota(Object obj)
+        {
+            int compId;
+            // A CompId that does not parse yields 0 and is queried as such.
+            int.TryParse(Convert.ToString(Common.CompId), out compId);
+            string PrepaidQuota = ServiceProcess.getOneRecordOnline("select PrepaidQuota from Installations where compid=" + compId);
+
+            // An empty result from the server leaves the current label untouched.
+            if (PrepaidQuota != "")
+            {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new MethodInvoker(delegate
+                    {
+                        lblAlbumQuota.Text = PrepaidQuota;
+                        lblAlbumQuota.Refresh();
+                    }));
+                }
+                else
+                {
+                    lblAlbumQuota.Text = PrepaidQuota;
+                    lblAlbumQuota.Refresh();
+                    ToolTip toolTip = new ToolTip();
+                    // The expired-quota message and tooltip are only updated when this runs on the
+                    // UI thread. A timer callback only sets the label text.
+                    if (lblAlbumQuota.Text == "" || lblAlbumQuota.Text == "0")
+                    {
+                        lblAlbumQuotaMsg.Visible = true;
+                        lblAlbumQuotaMsg.Text = "Your Album Quota has Expired";
+                        toolTip.SetToolTip(lblAlbumQuota, "Your Album Quota has Expired, Download Activity will Disabled");
+                    }
+                    else
+                    {
+                        lblAlbumQuotaMsg.Visible = false;
+                        lblAlbumQuotaMsg.Text = "";
+                        toolTip.SetToolTip(lblAlbumQuota, "");
+                    }
+                }
+            }
+            //Refresh the PrepaidQuota after every one minute.
+            _myRefreshTimerForAlbumQuota = new System.Threading.Timer(new TimerCallback(refreshAlbumQuota), null, 60000, -1L);
+        }
+
+        public void getPendingOrderCloud(Object obj)
+        {
+            try
+            {
+                if (Common.SERVERTYPE != "FTP")
+                {
+                    DataTable dtPendingOrderOnCloud;
+                    string noOfOrders = "";
+                    noOfOrders = getLast3DaysRecordWebId();
+                    if (string.IsNullOrEmpty(noOfOrders))
+                    {
+                        // An empty list is sent as a pair of quotes, so the service always
+                        // receives at least one quoted value.
+                        noOfOrders = "''";
+                    }
+                    dtPendingOrderOnCloud = ServiceProcess.getPendingOrderCloud(Convert.ToInt32(Common.CompId), noOfOrders);
+
+                    if (dtPendingOrderOnCloud != null)
+                    {
+                        // Only the first cell of the first row is shown, as the pending count.
+                        if (!string.IsNullOrEmpty(dtPendingOrderOnCloud.Rows[0][0].ToString()))
+                        {
+                            if (this.InvokeRequired)
+                            {
+                                this.Invoke(new MethodInvoker(delegate
+                                {
+                                    lblPendingOrderCloud.Text = dtPendingOrderOnCloud.Rows[0][0].ToString();
+                                    lblPendingOrderCloud.Refresh();
+                                }));
+                            }
+                            else
+                            {
+                                lblPendingOrderCloud.Text = dtPendingOrderOnCloud.Rows[0][0].ToString();
+                                lblPendingOrderCloud.Refresh();
+                            }
+                        }
+                        if (dtPendingOrderOnCloud != null)
+                        {
+                            dtPendingOrderOnCloud.Dispose();
+                        }
+                    }
+                    
+                }
+
+                //Refresh the pending cloud orders after every one minute.
+
+                _myRefreshTimerPendigOrderCloud = new System.Threading.Timer(new TimerCallback(getPendingOrderCloud), null, 60000, -1L);
+
+            }
+            catch (Exception)
+            {
+            }
+        }
+        
+        protected string getLast3DaysRecordWebId()
+        {
+            try
+            {
+                string orderNos = "";
+                DataTable orders = new DataTable();
+                // Takes cloud orders not yet downloaded from the last displayDaysforDownloadGrid
+                // days, using Access date functions in the local query.
+                orders = _cmn.ToDataTableLocal("select orderNo from orders where isCloudData='Y' and OrderDate > DateValue(CStr(Now())) - " + Common.displayDaysforDownloadGrid + "  and (DownloadStatus=0 or  DownloadStatus is null)");
+                if (orders != null)
+                {
+                    if (orders.Rows.Count > 0)
+                    {
+                        // Builds a comma-separated list of quoted order numbers. For example, rows
+                        // 101 and 102 give '101','102', and a single row 101 gives '101'. No rows
+                        // give an empty string.
+                        if (orders.Rows.Count > 1)
+                        {
+                            for (int i = 0; i < orders.Rows.Count; i++)
+                            {
+                                if (i == orders.Rows.Count - 1)
+                                {
+                                    orderNos += "'" + orders.Rows[i][0].ToString() + "'";
+                                }
+                                else
+                                {
+                                    orderNos += "'" + orders.Rows[i][0].ToString() + "',";
+                                }
+                            }
+                        }
+                        else
+                        {
+                            orderNos = "'" + orders.Rows[0][0].ToString() + "'";
+                        }
+                    }
+
+                    if (orders != null)
+                    {
+                        orders.Dispose();
+                    }
+                }
+                return orderNos;
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        private void bgThreadRefresh_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            try
+            {
+                // The flag is raised only while FetchOrders runs, and it is cleared in the catch
+                // as well so a failure does not leave it set.
+                Common.masterSyncInProgress = true;
+                string noChange = _cmn.FetchOrders();
+                Common.masterSyncInProgress = false;
+
+                // The grid is only updated in place when no other grid refresh is running;
+                // FillGrid runs either way.
+                if ((noChange == "NR" || noChange == "NU") && _gridRefreshinProgress == false)
+                {
+                    UpdateGrid(DtPhotos);
+                }
+                FillGrid();
+                // The handler detaches itself, so each subscription runs this work once.
+                _bgThreadRefresh.DoWork -= new System.ComponentModel.DoWorkEventHandler(this.bgThreadRefresh_DoWork);
+            }
+            catch (Exception)
+            {
+                Common.masterSyncInProgress = false;
+            }
+        }
+
+        #region FTP CONNECT
+        #region Single File Download FTP CONNECT
+        /// <summary>
+        /// Single Album File Download - Connect Ftp Host web 
+        /// </summary>
+        /// <param name="client">FTP</param>
+        /// <param name="isForCloud">If is for Cloud</param>
+        /// <returns>It will return TRUE when connection is successful other wise it will return FALSE</returns>
+        public bool ConnectFtpForSingleDownload(ref Ftp client, bool isForCloud)
+        {
+            int tryFTPConnect = 0;
+            _dtFtp = _cmn.getFtpDetailForDownload(isForCloud);
+            bool connected = false;
+            // Checking FTP table details
+            if (_dtFtp == null || _dtFtp.Rows.Count == 0)
+            {
+                this.RefreshMsg(false);
+                connected = false;
+            }
+            else
+            {
+                while (true)
+                {
+                    try
+                    {
+                        // Checking FTP connection
+                        if (client != null)
+                        {
+                            if (client.Connected)
+                                client.Abort();
+                            client.Dispose();
+                        }
+                        try
+                        {
+                            client = new Ftp();
+                            // Connecting FTP server
+                            client.Connect(Convert.ToString(_dtFtp.Rows[0]["FtpServer"]));
+                            // If the SSL setup step throws, the connection is rebuilt and login
+                            // proceeds on a fresh connection without that setup.
+                            try
+                            {
+                                // Adding FTP Settings
+                                Common.HandleSsl(ref client, null, Convert.ToString(_dtFtp.Rows[0]["FtpServer"]).Trim());
+                            }
+                            catch
+                            {
+                                if (client != null)
+                                {
+                                    if (client.Connected)
+                                    {
+                                        client.Abort();
+                                    }
+                                    client.Dispose();
+                                }
+                                client = new Ftp();
+                                if (!client.Connected)
+                                {
+                                    // Connecting FTP server
+                                    client.Connect(Convert.ToString(_dtFtp.Rows[0]["FtpServer"]));
+                                }
+                            }
+                            // Logining FTP serever
+                            client.Login(Convert.ToString(_dtFtp.Rows[0]["UserName"]), Convert.ToString(_dtFtp.Rows[0]["Pwd"]));
+                        }
+                        catch (Exception)
+                        {
+                            client.Mode = Limilabs.FTP.Client.FtpMode.Passive;
+                            if (client != null)
+                            {
+                                if (client.Connected)
+                                {
+                                    client.Abort();
+                                }
+                                client.Dispose();
+                            }
+                            client = new Ftp();
+                            if (!client.Connected)
+                            {
+                                // Connecting FTP server
+                                client.Connect(Convert.ToString(_dtFtp.Rows[0]["FtpServer"]));
+                            }
+                            // Logining FTP serever
+                            client.Login(Convert.ToString(_dtFtp.Rows[0]["UserName"]), Convert.ToString(_dtFtp.Rows[0]["Pwd"]));
+                        }
+                        this.UpdateConnectionFailure("");
+                        return true;
+                    }
+                    catch (Limilabs.FTP.Client.FtpException ex)
+                    {
+                        // Only FtpException is retried here; any other exception leaves this
+                        // method. The delay grows by 5 seconds per failure: 5, 10, … 35 seconds
+                        // over 7 retries, about 140 seconds in all before false is returned.
+                        tryFTPConnect = tryFTPConnect + 1;
+                        if (tryFTPConnect <= 7)
+                        {
+                            _cmn.AddLog("Ftp Error : " + _dtFtp.Rows[0]["UserName"] + ex.Message + " " + ex.ToString(), ex, "");
+                            this.UpdateConnectionFailure("Connection to Server Failed !!! Retrying " + tryFTPConnect + " of " + 7 + "...");
+                            Thread.Sleep((tryFTPConnect * 5000));
+                            _cmn.AddLog("Ftp Error : " + ex.Message + " " + ex.ToString(), ex, "");
+                            continue;
+                        }
+                        else
+                        {
+                            this.UpdateConnectionFailure("");
+                            return false;
+                        }
+                    }
+                }
+            }
+            return connected;
+        }
+        #endregion
+
+        #region Regular FTP CONNECT
+        /// <summary>
+        /// Connect Ftp Host web 
+        /// </summary>
+        /// <param name="client">Ftp</param>
+        /// <param name="isForCloud">If is for Cloud</param>
+        /// <returns>Return TRUE When connection is established otherwise it will return FALSE</returns>
+        public bool ConnectFtp(ref Ftp client, bool isForCloud)
+        {
+            int tryFTPConnect = 0;
+            _dtFtp = _cmn.getFtpDetailForDownload(isForCloud);
+            bool connected = false;
+            if (_dtFtp == null || _dtFtp.Rows.Count == 0)
+            {
+                this.RefreshMsg(false);
+                connected = false;
+            }
+            else
+            {
+                while (true)
+                {
+                    try
+                    {
+                        if (client != null)
+                        {
+                            if (client.Connected)
+                                client.Abort();
+                            client.Dispose();
+                        }
+                        try
+                        {
+                            client = new Ftp();
+                            // Connecting FTP server
+                            client.Connect(Convert.ToString(_dtFtp.Rows[0]["FtpServer"]));
+
+                            try
+                            {
+                                // Adding SSL
+                                Common.HandleSsl(ref client, null, Convert.ToString(_dtFtp.Rows[0]["FtpServer"]).Trim());
+                            }
+                            catch
+                            {
+                                if (client != null)
+                                {
+                                    if (client.Connected)
+                                    {
+                                        client.Abort();
+                                    }
+                                    client.Dispose();
+                                }
+                                client = new Ftp();
+                                if (!client.Connected)
+                                {
+                                    client.Connect(Convert.ToString(_dtFtp.Rows[0]["FtpServer"]));
+                                }
+                            }
+                            // Logining FTP serever
+                            client.Login(Convert.ToString(_dtFtp.Rows[0]["UserName"]), Convert.ToString(_dtFtp.Rows[0]["Pwd"]));
+                        }
+                        catch (Exception)
+                        {
+                            if (client != null)
+                            {
+                                if (client.Connected)
+                                {
+                                    client.Abort();
+                                }
+                                client.Dispose();
+                            }
+                            client = new Ftp();
+                            if (!client.Connected)
+                            {
+                                // Connecting FTP server
+                                client.Connect(Convert.ToString(_dtFtp.Rows[0]["FtpServer"]));
+                            }
+                            // Logining FTP serever
+                            client.Login(Convert.ToString(_dtFtp.Rows[0]["UserName"]), Convert.ToString(_dtFtp.Rows[0]["Pwd"]));
+                        }
+                        // After login the session is moved into the company web folder, and the
+                        // folder is created on the server if it does not exist yet.
+                        if (client.FolderExists(Common.CompWebFolder))
+                            client.ChangeFolder(Common.CompWebFolder);
+                        else
+                            client.CreateAllFolders(Common.CompWebFolder);
+                        this.UpdateConnectionFailure("");
+                        return true;
+                    }
+                    catch (Exception message)
+                    {
+                        // Unlike the single-download version, every exception type is retried
+                        // here, with the same 5-to-35-second backoff and the same limit of 7
+                        // retries.
+                        tryFTPConnect = tryFTPConnect + 1;
+                        if (tryFTPConnect <= 7)
+                        {
+                            _cmn.AddLog("Ftp Error : " + _dtFtp.Rows[0]["UserName"] + message.Message + " " + message.ToString(), message, "");
+                            this.UpdateConnectionFailure("Connection to Server Failed !!! Retrying " + tryFTPConnect + " of " + 7 + "...");
+                            Thread.Sleep((tryFTPConnect * 5000));
+                            _cmn.AddLog("Ftp Error : " + _dtFtp.Rows[0]["UserName"] + message.Message + " " + message.ToString(), message, "");
+                            continue;
+                        }
+                        else
+                        {
+                            this.UpdateConnectionFailure("");
+                            return false;
+                        }
+                    }
+                }
+            }
+            return connected;
+        }
+        #endregion
+        #endregion
+
+        #region RefreshMsg
+        private void RefreshMsg(bool flag)
+        {
+            if (this.InvokeRequired)
+                this.Invoke(new MethodInvoker(delegate { lblMsg.Visible = flag; }));
+            else
+                lblMsg.Visible = flag;
+        }
+        #endregion
+
+        #region For Grid Related Tasks
+        #region Export Excel
+        /// <summary>
+        /// Export Excel
+        /// </summary>
+        /// <param name="sender">Object</param>
+        /// <param name="e">Event</param>
+        private void btnExport_Click(object sender, EventArgs e)
+        {
+            OldExcelExport();
+        }
+        /// <summary>
+        /// Export Excel
+        /// </summary>
+        private void OldExcelExport()
+        {
+            try
+            {
+                if (dgv_Downloads.Rows.Count > 0)
+                {
+                    Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
+
+                    excelApp.Application.Workbooks.Add(true);
+
+                    // Downloads Status
+                    var cellAddress = string.Concat(Convert.ToChar(dgv_Downloads.Columns.Count - 4 + 65 - 1).ToString(), "1");
+
+                    excelApp.get_Range("A1", cellAddress).Merge(5);
+                    excelApp.get_Range("A1", cellAddress).Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(23, 55, 74));
+                    excelApp.get_Range("A1", cellAddress).Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.White);
+                    excelApp.get_Range("A1", cellAddress).Font.Size = 15;
+                    excelApp.get_Range("A1", cellAddress).Font.Bold = true;
+                    excelApp.get_Range("A1", cellAddress).VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
+                    excelApp.get_Range("A1", cellAddress).HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;                    
+                    excelApp.get_Range("A1", cellAddress).Value2 = "Download Images Detail";
+                    excelApp.get_Range("A1", "A25").RowHeight = 20; 
+
+                    #region For Header
+
+                    int ColumnIndex = 0;
+
+                    // The first four and the last two grid columns are left out of the export.
+                    for (int i = 4; i < dgv_Downloads.Columns.Count - 2; i++)
+                    {
+                        ColumnIndex = ColumnIndex + 1;
+                        excelApp.Cells[2, ColumnIndex] = dgv_Downloads.Columns[i].HeaderText.ToString();                        
+                    }
+                    // This equals 'A' + ColumnIndex - 1, the letter of the last exported column.
+                    // For example, 4 headers give D.
+                    char lastColumnIndex = Convert.ToChar(66 + ColumnIndex - 2);
+
+                    cellAddress = string.Concat(lastColumnIndex.ToString(), "4");
+
+                    excelApp.get_Range("A2", cellAddress).Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(23, 67, 90));
+                    excelApp.get_Range("A2", cellAddress).Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.White);
+                    excelApp.get_Range("A2", cellAddress).Borders.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.White);
+                    excelApp.get_Range("A2", cellAddress).Font.Bold = true;
+                    #endregion                    
+
+                    int startRowIndex = 5;
+                    cellAddress = "A5";
+                    string cellAddress1 = "A" + (startRowIndex - 1);
+
+                    int dataRowCount = dgv_Downloads.Rows.Count - 2;
+
+                    cellAddress = lastColumnIndex.ToString() + (4 + dataRowCount);
+
+                    excelApp.get_Range("A3", cellAddress).Font.Size = 10;
+                    excelApp.get_Range("A3", cellAddress).Font.Bold = true;
+                    excelApp.get_Range("A3", cellAddress).Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(238, 238, 238));
+                    excelApp.get_Range("A3", cellAddress).Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(83, 83, 83));                    
+                    excelApp.get_Range("A3", cellAddress).Borders.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(83, 83, 83));
+                    excelApp.get_Range("A3", cellAddress).VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
+                    excelApp.get_Range("A3", cellAddress).HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
+                    excelApp.get_Range("C5", "C100").ColumnWidth = 25;
+
+                    int RowIndex = 1;
+
+                    foreach (DataGridViewRow DataRow in dgv_Downloads.Rows)
+                    {
+                        // RowIndex starts at 1 and is written at RowIndex + 1, so the first data
+                        // row lands on sheet row 3, just below the headers in row 2.
+                        RowIndex = RowIndex + 1;
+                        ColumnIndex = 0;
+                        foreach (DataGridViewColumn DataColumn in dgv_Downloads.Columns)
+                        {
+                            ColumnIndex = ColumnIndex + 1;
+
+                            // The shift by 4 matches the header loop, so each sheet column lines
+                            // up with the grid column whose header it carries.
+                            int idx = DataColumn.Index + 4;
+
+                            if (idx < dgv_Downloads.Columns.Count - 2)
+                            {
+                                // Null cells are left blank on the sheet.
+                                if (dgv_Downloads[idx, DataRow.Index].Value != null)
+                                {
+                                    excelApp.Cells[RowIndex + 1, ColumnIndex] = Convert.ToString(dgv_Downloads[idx, DataRow.Index].Value);
+                                }
+                            }
+                        }
+                        excelApp.Visible = true;
+                        Microsoft.Office.Interop.Excel.Worksheet workSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelApp.ActiveSheet;
+                        workSheet.Activate();
+                    }
+                }
+                else
+                {
+                    MessageBox.Show(this, Resources.DataNotFoundForExport);
+                }
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        #endregion
+        #endregion
+
+        #region Ftp Process
+
+        #region Get New Ftp Records
+        /// <summary>
+        /// Get New Ftp Records
+        /// </summary>
+        private void GetNewFtpRecords()
+        {
+            try
+            {
+                Limilabs.FTP.Log.Enabled = true;
+
+                // When a download is already running, this call does nothing.
+                if (!DownloadProcess.IsBusy)
+                {
+                    if (this.InvokeRequired)
+                    {
+                        this.Invoke(new MethodInvoker(delegate
+                        {
+                            labelCurrentFolderText.Text = "";
+                            labelCurrentFolderHead.Visible = false;
+                            ImgProgress.Visible = true;
+                        }));
+                    }
+
+                    using (_dp = new DownloadProcess(this, ref bgDownloder))
+                    {
+                        // Download Orders
+                        if (Common.isAmcAexired == false)
+                        {
+                            _dp.StartDownload();
+                            using (DownloadProcessItrans dpi = new DownloadProcessItrans(this, ref bgDownloder))
+                            {
+                                dpi.StartDownload();
+                            }
+                        }
+                        // Waits in 5-second steps until DownloadProcess reports idle, blocking
+                        // this thread until then.
+                        Thread.Sleep(5000);
+                        while (DownloadProcess.IsBusy)
+                        {
+                            Thread.Sleep(5000);
+                        }
+                        _dp.Dispose();
+
+                        // The worker is cancelled after the download round, so the cancellation
+                        // checks in the download methods stop any remaining work.
+                        bgDownloder.CancelAsync();
+
+                        if (bgDownloder.CancellationPending) return;
+                    }
+                }
+                else
+                {
+                    return;
+                }
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        #endregion
+
+        #region Code for Downloading Ftp Records
+        private void DownloadAlbumFolder(ref Ftp client, FtpItem dateItem, FtpItem clientFolder, FtpItem orderFolder, DirectoryInfo localOrderFolder, List<FtpItem> albumFolderList)
+        {
+            try
+            {
+                int noOfTry = 0;
+                do
+                {
+                    try
+                    {
+                        noOfTry = noOfTry + 1;
+                        foreach (FtpItem albumFolder in albumFolderList)
+                        {
+                            if (albumFolder.IsFolder)
+                            {
+                                DirectoryInfo localAlbumFolder = new DirectoryInfo(localOrderFolder.FullName + "//" + albumFolder.Name);
+                                if (!IsWithinFolder(localOrderFolder, localAlbumFolder))
+                                    continue;
+                                if (!localAlbumFolder.Exists)
+                                {
+                                    localAlbumFolder.Create();
+                                    localAlbumFolder.Refresh();
+                                }
+
+                                if (localAlbumFolder.Exists)
+                                {
+                                    List<FtpItem> albumFileList = client.GetList(dateItem.Name + "//" + clientFolder.Name + "//" + orderFolder.Name + "//" + albumFolder.Name);
+                                    if (bgDownloder.CancellationPending) return;
+
+                                    CommonDownload.SortByDate(ref albumFileList, "");
+                                    AlbumFiledownload(ref client, dateItem, clientFolder, orderFolder, albumFolder, localAlbumFolder, albumFileList);
+
+                                    if (bgDownloder.CancellationPending) return;
+                                }
+                            }
+                            else
+                            {
+                                if (bgDownloder.CancellationPending) { return; }
+                                
+                                bool orderDownloaded = DownloadTokenFile(ref client, clientFolder, dateItem, orderFolder, localOrderFolder, albumFolder);
+
+                                if (!orderDownloaded) return;
+                            }
+                        }
+                        // A whole pass over the album list is retried after a failure,
+                        // reconnecting first, up to 7 passes. Files finished in an earlier pass
+                        // are skipped by the size check in AlbumFiledownload.
+                        noOfTry = noOfTry + 7;
+                    }
+                    catch (Exception)
+                    {
+                        if (bgDownloder.CancellationPending) return;
+
+                        ConnectFtp(ref client, true);
+                    }
+                } while (noOfTry < 7);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        private void AlbumFiledownload(ref Ftp client, FtpItem dateItem, FtpItem clientFolder, FtpItem orderFolder, FtpItem albumFolder, DirectoryInfo localAlbumFolder, List<FtpItem> albumFileList)
+        {
+            try
+            {
+                int noOfTry = 0;
+                do
+                {
+                    try
+                    {
+                        noOfTry = noOfTry + 1;
+
+                        // Files are reordered by size before downloading. The SortByDate order
+                        // applied by the caller is therefore replaced here.
+                        CommonLinq.OrderBySize(ref albumFileList);
+                            
+                        foreach (FtpItem albumFile in albumFileList)
+                        {
+                            FileInfo localAlbumFile = new FileInfo(localAlbumFolder.FullName + "//" + albumFile.Name);
+
+                            if (!IsWithinFolder(localAlbumFolder, localAlbumFile))
+                                continue;
+
+                            if (!localAlbumFile.Directory.Exists)
+                                localAlbumFile.Directory.Create();
+
+                            // A file already present locally with the server's size is skipped.
+                            // This lets a retry or a later run resume where the last one stopped
+                            // instead of fetching everything again.
+                            if (!(localAlbumFile.Exists && localAlbumFile.Length == albumFile.Size))
+                            {
+                                if (bgDownloder.CancellationPending) return;
+                                string cloudFilePath = dateItem.Name + "//" + clientFolder.Name + "//" + orderFolder.Name + "//" + albumFolder.Name;
+                                DownloadFile(ref client, albumFile, localAlbumFile, cloudFilePath);                                
+                            }
+                        }
+                        noOfTry = noOfTry + 7;                        
+                    }
+                    catch (Exception)
+                    {
+                        if (bgDownloder.CancellationPending) return;
+
+                        ConnectFtp(ref client, true);
+                    }
+                } while (noOfTry < 7);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        private void DownloadFile(ref Ftp client, FtpItem albumFile, FileInfo localAlbumFile, string cloudFilePath)
+        {
+            try
+            {
+                if (bgDownloder.CancellationPending) return;
+
+                string fullCloudFilePath = cloudFilePath + "//" + albumFile.Name;
+
+                int noOfTry = 0;
+                do
+                {
+                    try
+                    {
+                        noOfTry = noOfTry + 1;
+
+                        if (!localAlbumFile.Directory.Exists)
+                            localAlbumFile.Directory.Create();
+                        
+                        if (client != null && client.FileExists(fullCloudFilePath))
+                        {
+                            client.Download(fullCloudFilePath, localAlbumFile.FullName);
+
+                            if (bgDownloder.CancellationPending) return;
+
+                            localAlbumFile.Refresh();
+
+                            // Success is judged by size alone. A shorter or missing local file
+                            // keeps the loop going, up to 7 attempts in all. A file absent on the
+                            // server is also retried, never failed outright.
+                            if (localAlbumFile.Exists && albumFile.Size == localAlbumFile.Length)
+                            {
+                                noOfTry = noOfTry + 7;
+                            }
+                        }
+                        if (bgDownloder.CancellationPending) return;
+                    }
+                    catch (IOException)
+                    {
+                        if (bgDownloder.CancellationPending) { return; }
+                        noOfTry += 7;
+                    }
+                    catch (Exception)
+                    {
+                        if (bgDownloder.CancellationPending) { return; }
+
+                        // Any other failure is treated as a lost connection. The client is rebuilt
+                        // through ConnectFtp before the next attempt.
+                        ConnectFtp(ref client, true);
+                    }
+                } while (noOfTry < 7);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        /// <summary>
+        /// Returns true only when the token file downloaded intact and the order's files on the
+        /// server reach the expected count. A false return makes DownloadAlbumFolder stop at once.
+        /// </summary>
+        private bool DownloadTokenFile(ref Ftp client, FtpItem clientFolder, FtpItem dateItem, FtpItem orderFolder, DirectoryInfo localOrderFolder, FtpItem tokenFile)
+        {
+            try
+            {
+                int noOfTry = 0;
+                bool isUploadCompleted = false;
+                bool saveOrder = false;
+                do
+                {
+                    noOfTry = noOfTry + 1;
+                    try
+                    {
+                        FileInfo localTokenFile = new FileInfo(localOrderFolder.FullName + "//" + tokenFile.Name);
+
+                        if (!IsWithinFolder(localOrderFolder, localTokenFile))
+                            return false;
+
+                        if (!localTokenFile.Directory.Exists)
+                            localTokenFile.Directory.Create();
+
+                        if (bgDownloder.CancellationPending) return false;
+                        client.Download(dateItem.Name + "//" + clientFolder.Name + "//" + orderFolder.Name + "//" + tokenFile.Name, localTokenFile.FullName);
+                        localTokenFile.Refresh();
+
+                        // The token only counts when the local length equals the size the server
+                        // listed. Otherwise the partial file is deleted and the download is
+                        // retried, up to 7 attempts.
+                        if (localTokenFile.Exists && tokenFile.Size == localTokenFile.Length)
+                        {
+                            // The order number is the part of the folder name before the first
+                            // underscore. For example, "1045_Smith" gives "1045".
+                            if (_cmn.IsExistingOrder(orderFolder.Name.Split('_')[0]))
+                            {
+                                saveOrder = true;
+                            }                            
+
+                            // With no running order id, isUploadCompleted stays false, so the
+                            // caller stops processing this order folder.
+                            if (!string.IsNullOrEmpty(Common.RunningOrderID))
+                            {
+                                isUploadCompleted = CheckUploadCompleted(ref _ftp, Common.RunningOrderID, dateItem.Name + "//" + clientFolder.Name + "//" + orderFolder.Name);
+                            }
+
+                            // Adding 7 pushes noOfTry past the limit and ends the retry loop after
+                            // a success. The same idiom is used in every download loop below.
+                            noOfTry = noOfTry + 7;
+                        }
+                        else
+                        {
+                            localTokenFile.Delete();
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        if (bgDownloder.CancellationPending) return false;
+
+                        ConnectFtp(ref client, true);
+                    }
+                } while (noOfTry < 7);
+                return isUploadCompleted;
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        private static bool IsWithinFolder(DirectoryInfo folder, FileSystemInfo item)
+        {
+            string basePath = folder.FullName.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            // The base path is compared with a trailing separator so that a sibling folder sharing
+            // a prefix does not pass. For example, "C:\Orders\A10\x" is not inside "C:\Orders\A1".
+            // Every local path built from a server item name goes through this check before
+            // anything is created or written, so names containing ".." cannot land outside the
+            // target folder.
+            return item.FullName.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
+        }
+        private bool CheckUploadCompleted(ref Ftp ftp, string orderId, string orderFolderPath)
+        {
+            try
+            {
+                bool orderDownload = true;
+
+                // An empty order id skips the check entirely and reports the order as complete.
+                if (!string.IsNullOrEmpty(orderId))
+                {
+                    int cLSNoOfFilesForOrder = 0, noOfCurrentFilesForOrder = 0;
+
+                    long orderIdValue;
+                    long.TryParse(orderId, out orderIdValue);
+                    string sqlNoOfFilesSelected = _cmn.getOneRecordLocal("Select NoOfFilesSelected From Orders Where ID = " + orderIdValue);
+
+                    int.TryParse(sqlNoOfFilesSelected, out cLSNoOfFilesForOrder);
+
+                    int noOfTry = 0;
+
+                    do
+                    {
+                        try
+                        {
+                            noOfTry = noOfTry + 1;
+
+                            List<FtpItem> albumFolders = ftp.GetList(orderFolderPath);
+                            if (albumFolders != null && albumFolders.Count > 0)
+                            {
+                                foreach (FtpItem albumFolder in albumFolders)
+                                {
+                                    if (albumFolder.IsFolder)
+                                        noOfCurrentFilesForOrder = noOfCurrentFilesForOrder + ftp.GetList(orderFolderPath + "//" + albumFolder.Name).Count;
+                                }
+
+                                noOfTry = noOfTry + 7;
+                            }
+                        }
+                        catch (Limilabs.FTP.Client.FtpException)
+                        {
+                            ConnectFtp(ref ftp, true);
+                        }
+                        catch (Exception)
+                        {
+                            ConnectFtp(ref ftp, true);
+                        }
+                    } while (noOfTry < 7);
+                    // The order counts as complete when the server holds at least as many album
+                    // files as NoOfFilesSelected. If that value is missing or not numeric it
+                    // parses to 0, so the result is then always true. Example: 12 selected and 12
+                    // or more listed gives true; 11 listed gives false.
+                    orderDownload = (noOfCurrentFilesForOrder >= cLSNoOfFilesForOrder);
+                }
+                return orderDownload;
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        #endregion
+
+        #region NOtify parent
+        public void ShowNotifyParent()
+        {
+            try
+            {
+                MyPlugin.PlaySound();
+                // A new Master form is created only to get its notify icon for the balloon.
+                frmParent = new Master();
+                notify = frmParent.mynotifyicon;
+                if (notify != null)
+                {
+                    notify.ShowBalloonTip(100000, "PridaVio", "New records received !" + Environment.NewLine + "Please refresh download page to view records !!!", ToolTipIcon.Info);
+                    // Blocks the calling thread for 5 seconds, then hides the icon. The balloon's
+                    // own 100-second timeout therefore never runs its course.
+                    Thread.Sleep(5000);
+                    notify.Visible = false;
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+        public void NotifyParent()
+        {
+            try
+            {
+                MyPlugin.PlaySound();
+                if (notify != null)
+                {
+                    notify.ShowBalloonTip(100000, "PridaVio", "New records received !" + Environment.NewLine + "Please refresh download page to view records !!!", ToolTipIcon.Info);
+                    Thread.Sleep(5000);
+                    notify.Visible = false;
+                }
+                // The grid is refreshed after the notice, even when no notify icon was found.
+                RefreshGrid(new object());
+            }
+            catch (Exception)
+            {
+            }
+        }
+        #endregion
+
+        #endregion
+
+    }
+    #endregion
+}

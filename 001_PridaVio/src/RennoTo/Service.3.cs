@@ -1,0 +1,216 @@
+namespace PridaVio.RennoTo {
+    using System.Web.Services;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+    
+    
+    public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <summary>
+        /// Each event stores its handlers in its own delegate field. Attaching the same handler
+        /// twice makes it run twice per completion, and removing a handler that was never attached
+        /// does nothing.
+        /// </summary>
+        public event updateLabUploaderVersionCompletedEventHandler updateLabUploaderVersionCompleted {
+            add { this.po += value; }
+            remove { this.po -= value; }
+        }
+        
+        public event getSmsDetailsByCompIdCompletedEventHandler getSmsDetailsByCompIdCompleted {
+            add { this.pp += value; }
+            remove { this.pp -= value; }
+        }
+        
+        public event getCompanyDetailByCompIdCompletedEventHandler getCompanyDetailByCompIdCompleted {
+            add { this.pq += value; }
+            remove { this.pq -= value; }
+        }
+        
+        public event getAdminInstallationDetailByCompIdCompletedEventHandler getAdminInstallationDetailByCompIdCompleted {
+            add { this.pr += value; }
+            remove { this.pr -= value; }
+        }
+        
+        public event getAMCDetailsByCompIdCompletedEventHandler getAMCDetailsByCompIdCompleted {
+            add { this.ps += value; }
+            remove { this.ps -= value; }
+        }
+        
+        public event getCloudDataDetailsCompletedEventHandler getCloudDataDetailsCompleted {
+            add { this.pt += value; }
+            remove { this.pt -= value; }
+        }
+        
+        public event updateCloudUploadByCompletedEventHandler updateCloudUploadByCompleted {
+            add { this.pu += value; }
+            remove { this.pu -= value; }
+        }
+        
+        public event getPendingOrderCloudCompletedEventHandler getPendingOrderCloudCompleted {
+            add { this.pv += value; }
+            remove { this.pv -= value; }
+        }
+        
+        public event getOrderDetailsFromOnlineCompletedEventHandler getOrderDetailsFromOnlineCompleted {
+            add { this.pw += value; }
+            remove { this.pw -= value; }
+        }
+        
+        public event getOrderDetailsFromOnlineForItanseCompletedEventHandler getOrderDetailsFromOnlineForItanseCompleted {
+            add { this.px += value; }
+            remove { this.px -= value; }
+        }
+        
+        public event getAllOrderDetailsFromOnlineCompletedEventHandler getAllOrderDetailsFromOnlineCompleted {
+            add { this.py += value; }
+            remove { this.py -= value; }
+        }
+        
+        public event insertUpdateRecordOnlineCompletedEventHandler insertUpdateRecordOnlineCompleted {
+            add { this.pz += value; }
+            remove { this.pz -= value; }
+        }
+        
+        public event getCompanyLogoImageCompletedEventHandler getCompanyLogoImageCompleted {
+            add { this.qa += value; }
+            remove { this.qa -= value; }
+        }
+        
+        public event saveMasterListTableDataCompletedEventHandler saveMasterListTableDataCompleted {
+            add { this.qb += value; }
+            remove { this.qb -= value; }
+        }
+        
+        public event saveMasterTableDataCompletedEventHandler saveMasterTableDataCompleted {
+            add { this.qc += value; }
+            remove { this.qc -= value; }
+        }
+        
+        public event deleteMastersDataCompletedEventHandler deleteMastersDataCompleted {
+            add { this.qd += value; }
+            remove { this.qd -= value; }
+        }
+        
+        public event saveProductPriceListCompletedEventHandler saveProductPriceListCompleted {
+            add { this.qe += value; }
+            remove { this.qe -= value; }
+        }
+        
+        public event deleteProductPriceListCompletedEventHandler deleteProductPriceListCompleted {
+            add { this.qf += value; }
+            remove { this.qf -= value; }
+        }
+        
+        public event saveCoverImageMasterCompletedEventHandler saveCoverImageMasterCompleted {
+            add { this.qg += value; }
+            remove { this.qg -= value; }
+        }
+        
+        public event deleteCoverImageMasterCompletedEventHandler deleteCoverImageMasterCompleted {
+            add { this.qh += value; }
+            remove { this.qh -= value; }
+        }
+        
+        public event updateMasterDisplaySequenceCompletedEventHandler updateMasterDisplaySequenceCompleted {
+            add { this.qi += value; }
+            remove { this.qi -= value; }
+        }
+        
+        public event sendOTPSMSCompletedEventHandler sendOTPSMSCompleted {
+            add { this.qj += value; }
+            remove { this.qj -= value; }
+        }
+        
+        public event sendUserIdAndPWDSMSCompletedEventHandler sendUserIdAndPWDSMSCompleted {
+            add { this.qk += value; }
+            remove { this.qk -= value; }
+        }
+        
+        public event sendGracePeriodUseDSMSCompletedEventHandler sendGracePeriodUseDSMSCompleted {
+            add { this.ql += value; }
+            remove { this.ql -= value; }
+        }
+
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://imageservice.example/sendAMCDueSMS", RequestNamespace="http://imageservice.example/", ResponseNamespace="http://imageservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string sendAMCDueSMS(string CompName, string msg, string Mobile, string compId) {
+            // Blocks the calling thread until the service replies; on the UI thread the form stops
+            // responding for the whole round trip. A SOAP fault or network failure is thrown here
+            // as an exception rather than returned.
+            object[] results = this.Invoke("sendAMCDueSMS", new object[] {
+                        CompName,
+                        msg,
+                        Mobile,
+                        compId});
+            // The wrapped response carries exactly one value, the service's string reply, so only
+            // results[0] is read.
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void sendAMCDueSMSAsync(string CompName, string msg, string Mobile, string compId) {
+            // Passes a null userState, so callers cannot tell overlapping calls apart when their
+            // completions arrive.
+            this.sendAMCDueSMSAsync(CompName, msg, Mobile, compId, null);
+        }
+        
+        /// <remarks/>
+        public void sendAMCDueSMSAsync(string CompName, string msg, string Mobile, string compId, object userState) {
+            // The completion callback is created once, on first use, and reused for every later
+            // call; each call's own userState is what tells concurrent completions apart.
+            if ((this.sendAMCDueSMSOperationCompleted == null)) {
+                this.sendAMCDueSMSOperationCompleted = new System.Threading.SendOrPostCallback(this.OnsendAMCDueSMSOperationCompleted);
+            }
+            // InvokeAsync returns at once; the result arrives through the callback on the thread
+            // or synchronization context captured when the call began, so Windows Forms handlers
+            // can touch controls directly.
+            this.InvokeAsync("sendAMCDueSMS", new object[] {
+                        CompName,
+                        msg,
+                        Mobile,
+                        compId}, this.sendAMCDueSMSOperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// Runs when an asynchronous sendAMCDueSMS call ends, whether it succeeded, failed or was
+        /// cancelled. If no handler is attached to mb, the outcome, including any error, is dropped
+        /// without notice.
+        /// </summary>
+        private void OnsendAMCDueSMSOperationCompleted(object arg) {
+            if ((this.mb != null)) {
+                // The argument is always the InvokeCompletedEventArgs that InvokeAsync passes
+                // back, so this cast does not fail for callbacks set up above.
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                // Results, Error, Cancelled and UserState are passed through unchanged. Handlers
+                // should check Error and Cancelled before reading the result, because Results is
+                // not filled in when the call failed.
+                this.mb(this, new sendAMCDueSMSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://imageservice.example/sendOrderStatusUpdateSMS", RequestNamespace="http://imageservice.example/", ResponseNamespace="http://imageservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string sendOrderStatusUpdateSMS(string UserName, string CompName, string NoofFiles, string OrderNo, string OrderDate, string Status, string Mobile, string compId) {
+            // Parameters are sent in this exact order, matching the service's wrapped request;
+            // reordering them changes which value the service receives for each field. NoofFiles
+            // and OrderDate go as strings, so any formatting is up to the caller.
+            object[] results = this.Invoke("sendOrderStatusUpdateSMS", new object[] {
+                        UserName,
+                        CompName,
+                        NoofFiles,
+                        OrderNo,
+                        OrderDate,
+                        Status,
+                        Mobile,
+                        compId});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void sendOrderStatusUpdateSMSAsync(string UserName, string CompName, string NoofFiles, string OrderNo, string OrderDate, string Status, string Mobile, string compId) {
+            // Passes a null userState, the same as the short sendAMCDueSMSAsync overload.
+            this.sendOrderStatusUpdateSMSAsync(UserName, CompName, NoofFiles, OrderNo, OrderDate, Status, Mobile, compId, null);
+        }
+    }
+}
