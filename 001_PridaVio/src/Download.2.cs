@@ -1,5 +1,3 @@
-using PridaVio.Classes;
-using Ftp;
 using System;
 using System.ComponentModel;
 using System.Data;

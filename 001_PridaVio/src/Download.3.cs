@@ -12,8 +12,6 @@ using System.Threading;
 using System.Web;
 using System.Web.Caching;
 using System.Windows.Forms;
-using ePOS.Process;
-using ePOS;
 using System.Reflection;
 using PridaVio;
 using Timer = System.Windows.Forms.Timer;

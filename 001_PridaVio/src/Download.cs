@@ -13,7 +13,6 @@ using PridaVio.WeldatoProcess;
 using System.Diagnostics;
 using System.Timers;
 using Limilabs.FTP.Client;
-using ErrorLogger;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using System.Runtime.InteropServices;

@@ -10,27 +10,15 @@ using System.Xml.XPath;
 using System.IO.Ports;
 using Microsoft.Win32;
 using System.Data;
-using FLC_Dll;
 using Excel = Microsoft.Office.Interop.Excel;
 using WebClient = System.Net.WebClient;
-using Ionic.Zip;
-using Ionic.Crc;
-using Ionic.Zlib;
 using System.Resources;
-using FrameLineControl;
 using Microsoft.VisualBasic.FileIO;
 using System.Net;
 using System.Management;
 using Newtonsoft.Json;
-using PridaVio.Classes;
-using PridaVio.Print;
-using PridaVio.NewCode.Classes;
-using RestSharp;
 using PridaVio;
 using PridaVio.Properties;
-using Weldato.InLab;
-using NReco.VideoConverter;
-using Ftp;
 
 namespace PridaVio
 {

@@ -1,4 +1,4 @@
-namespace EvdaVel.RennoTo {
+namespace PridaVio.RennoTo {
     
     
     /// <remarks/>

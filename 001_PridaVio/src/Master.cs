@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace PridaVio
+{
+    public partial class Master : Form
+    {
+        public Master()
+        {
+            InitializeComponent();
+        }
+
+        private void mergeImagesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            frmMergeImages frm = new frmMergeImages();
+            frm.MdiParent = this;
+            frm.Show();
+        }
+    }
+}

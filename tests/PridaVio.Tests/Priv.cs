@@ -1,0 +1,28 @@
+using System;
+using System.Reflection;
+
+namespace PridaVio.Tests
+{
+    /// <summary>Reaches the forms' private controls and handlers, as a user's clicks would.</summary>
+    static class Priv
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        static FieldInfo Find(object target, string name)
+        {
+            for (var type = target.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, All);
+                if (field != null) return field;
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        public static T Field<T>(object target, string name) => (T)Find(target, name).GetValue(target);
+
+        public static void SetField(object target, string name, object value) => Find(target, name).SetValue(target, value);
+
+        public static object Invoke(object target, string name, params object[] args) =>
+            target.GetType().GetMethod(name, All).Invoke(target, args);
+    }
+}
