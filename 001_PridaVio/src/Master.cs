@@ -8,6 +8,8 @@ namespace PridaVio
         public Master()
         {
             InitializeComponent();
+            this.Text = "PridaVio - " + Common.compName;
+            mynotifyicon.Text = this.Text;
         }
 
         private void mergeImagesToolStripMenuItem_Click(object sender, EventArgs e)

@@ -13,6 +13,14 @@ namespace PridaVio
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+
+            Common.CreateLocalDatabase();
+            Common.LoadCompanyValues();
+            using (Login login = new Login())
+            {
+                if (login.ShowDialog() != DialogResult.OK)
+                    return;
+            }
             Application.Run(new Master());
         }
     }

@@ -1,0 +1,347 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
+namespace PridaVio
+{
+    /// <summary>
+    /// Values every screen reads (lab, configuration, signed-in user) and the helpers for the local
+    /// database. An instance holds nothing of its own, so it is cheap to create and may be shared
+    /// between threads; each call opens its own connection.
+    /// </summary>
+    public class Common
+    {
+        #region Lab, configuration and session values
+
+        public static string CompId = "0";
+        public static string PartyId = "0";
+        public static string loginUserName = "";
+        public static string loginUserPwd = "";
+        public static string AdminPwdOnline = "";
+        public static string AdminHardDiskSrlno = "";
+        public static bool InvalidPassword = false;
+
+        public static string compName = "";
+        public static string compLocation = "";
+        public static string compPhone = "";
+        public static string labNo1 = "";
+        public static string labNo2 = "";
+        public static string compIdEbook = "";
+        public static string compNameEbook = "";
+        public static string CompWebFolder = "";
+
+        public static string SERVERTYPE = "FTP";
+        public static string SoftwareType = "";
+        public static string BillingModuleYN = "N";
+        public static int displayDaysforDownloadGrid = 7;
+        public static int uploadDateTimeExpiredHour = 72;
+
+        // AMC (annual maintenance contract) or licence expired: no downloads. It stays expired
+        // until the web service says otherwise.
+        public static bool isAmcAexired = true;
+        public static DataTable dtOffer = new DataTable();
+
+        public static string CurrentAppVersion = Application.ProductVersion;
+        public static string DatabaseName = "PridaVio.mdb";
+        public static int FolderMaxLength = 200;
+
+        public static DirectoryInfo AppDir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/'));
+        public static DirectoryInfo CompanyDir = AppDir;
+
+        #endregion
+
+        #region Constants
+
+        public const string CloudUploadByUser = "User";
+        public const string CloudUploadByFtpConError = "FtpConError";
+        public const string SampleCoverImage_ = "SampleCoverImage_";
+        public const string SampleBagImage_ = "SampleBagImage_";
+        public const string SampleBoxImagePath_ = "SampleBoxImage_";
+
+        #endregion
+
+        #region Process state
+
+        public static string isCloudData = "N";
+        public static string CoverImagePath = "";
+        public static string BagImagePath = "";
+        public static string BoxImagePath = "";
+        public static Bitmap FIBmp;
+        public static Bitmap BIBmp;
+        public static Bitmap BCBmp;
+        // "-2": no cover assigned yet; otherwise the row index as text.
+        public static string FrontCoverIndex = "-2";
+        public static string BackCoverIndex = "-2";
+        public static string CompressedFolderPath = "";
+        public static string ImagePropHeightWidthInch = "";
+        public static string ImagePropHeightWidthPix = "";
+        public static string PreviewCompName = "";
+        public static string PreviewCompLocation = "";
+        public static string PreviewPartyName = "";
+        public static string PreviewPartyPhone = "";
+        public static string RunningOrderID = "";
+        public static string orderNoCurreProcess = "";
+        public static volatile bool masterSyncInProgress = false;
+        public static bool isFileSystemScanningBusy = false;
+        public static bool isBindingInProgress = false;
+        public static DataTable dtFtpCloud;
+
+        #endregion
+
+        #region Local database
+
+        /// <summary>Full path of the local database file that the DatabasePath setting names.</summary>
+        public static string DatabaseFile
+        {
+            get { return Path.Combine(AppDir.FullName, Properties.Settings.Default.DatabasePath); }
+        }
+
+        public string conStringLocal
+        {
+            get { return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DatabaseFile; }
+        }
+
+        /// <summary>Folder that downloaded orders go to (Config.folderpath).</summary>
+        public string LOCAL_FOLDER
+        {
+            get { return getOneRecordLocal("select folderpath from Config"); }
+        }
+
+        public string logoImage
+        {
+            get { return getOneRecordLocal("select LogoImage from Company"); }
+        }
+
+        public string logoPath
+        {
+            get { return getOneRecordLocal("select LogoPath from Company"); }
+        }
+
+        /// <summary>
+        /// Creates the local database from the schema shipped beside the program (Data\PridaVio.sql)
+        /// when its file is missing.
+        /// </summary>
+        public static void CreateLocalDatabase()
+        {
+            if (File.Exists(DatabaseFile))
+                return;
+            Directory.CreateDirectory(Path.GetDirectoryName(new FileInfo(DatabaseFile).FullName));
+            string schema = File.ReadAllText(Path.Combine(AppDir.FullName, "Data", "PridaVio.sql"));
+            using (OleDbConnection con = new OleDbConnection(new Common().conStringLocal))
+            {
+                con.Open();
+                foreach (string statement in schema.Split(';'))
+                {
+                    if (statement.Trim().Length == 0)
+                        continue;
+                    using (OleDbCommand cmd = new OleDbCommand(statement, con))
+                        cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>Reads the lab and configuration values from the Company and Config rows.</summary>
+        public static void LoadCompanyValues()
+        {
+            Common cmn = new Common();
+            using (DataTable dt = cmn.ToDataTableLocal("select CompId, CompName, CompLocation, CompPhone, labNo1, labNo2, CompWebFolder, compIdEbook, compNameEbook from Company"))
+            {
+                if (dt.Rows.Count > 0)
+                {
+                    DataRow row = dt.Rows[0];
+                    CompId = Convert.ToString(row["CompId"]);
+                    compName = Convert.ToString(row["CompName"]);
+                    compLocation = Convert.ToString(row["CompLocation"]);
+                    compPhone = Convert.ToString(row["CompPhone"]);
+                    labNo1 = Convert.ToString(row["labNo1"]);
+                    labNo2 = Convert.ToString(row["labNo2"]);
+                    CompWebFolder = Convert.ToString(row["CompWebFolder"]);
+                    compIdEbook = Convert.ToString(row["compIdEbook"]);
+                    compNameEbook = Convert.ToString(row["compNameEbook"]);
+                }
+            }
+            using (DataTable dt = cmn.ToDataTableLocal("select SERVERTYPE, SoftwareType, BillingModuleYN, displayDaysforDownloadGrid, uploadDateTimeExpiredHour from Config"))
+            {
+                if (dt.Rows.Count > 0)
+                {
+                    DataRow row = dt.Rows[0];
+                    SERVERTYPE = Convert.ToString(row["SERVERTYPE"]).ToUpper();
+                    SoftwareType = Convert.ToString(row["SoftwareType"]);
+                    BillingModuleYN = Convert.ToString(row["BillingModuleYN"]);
+                    displayDaysforDownloadGrid = Convert.ToInt32(row["displayDaysforDownloadGrid"]);
+                    uploadDateTimeExpiredHour = Convert.ToInt32(row["uploadDateTimeExpiredHour"]);
+                }
+            }
+        }
+
+        /// <summary>
+        /// First column of the first row as text; "" when there is no row or the value is null.
+        /// </summary>
+        public string getOneRecordLocal(string sql)
+        {
+            using (OleDbConnection con = new OleDbConnection(conStringLocal))
+            {
+                con.Open();
+                using (OleDbCommand cmd = new OleDbCommand(sql, con))
+                {
+                    object value = cmd.ExecuteScalar();
+                    return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
+                }
+            }
+        }
+
+        /// <summary>Runs an insert, update or delete and returns the rows affected.</summary>
+        public int UpdInsRecLocal(string sql)
+        {
+            using (OleDbConnection con = new OleDbConnection(conStringLocal))
+            {
+                con.Open();
+                using (OleDbCommand cmd = new OleDbCommand(sql, con))
+                    return cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>Runs an insert and returns the autonumber it gave, on the same connection.</summary>
+        public int UpdInsRecLocalWithIdentity(string insertSql)
+        {
+            using (OleDbConnection con = new OleDbConnection(conStringLocal))
+            {
+                con.Open();
+                using (OleDbCommand cmd = new OleDbCommand(insertSql, con))
+                    cmd.ExecuteNonQuery();
+                using (OleDbCommand cmd = new OleDbCommand("SELECT @@IDENTITY", con))
+                    return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+
+        /// <summary>The rows of a query; an empty table when there are none.</summary>
+        public DataTable ToDataTableLocal(string sql)
+        {
+            DataTable dt = new DataTable() { TableName = "Table" };
+            using (OleDbConnection con = new OleDbConnection(conStringLocal))
+            {
+                con.Open();
+                using (OleDbDataAdapter adp = new OleDbDataAdapter(new OleDbCommand(sql, con)))
+                    adp.Fill(dt);
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// Hours an order stays locked (Config.LockHours).
+        /// </summary>
+        public long GetLockHours()
+        {
+            long hours;
+            long.TryParse(getOneRecordLocal("select LockHours from Config"), out hours);
+            return hours;
+        }
+
+        #endregion
+
+        #region Paths
+
+        /// <summary>Root of the local staging area; callers append \Uploads.</summary>
+        public static string GetUploadingPath()
+        {
+            return AppDir.FullName;
+        }
+
+        #endregion
+
+        #region Log
+
+        static readonly object logLocker = new object();
+
+        /// <summary>Appends a line to Log\yyyy-MM-dd.txt beside the program. Never throws.</summary>
+        public void AddLog(string message, Exception ex = null, string extra = "")
+        {
+            try
+            {
+                lock (logLocker)
+                {
+                    string folder = Path.Combine(AppDir.FullName, "Log");
+                    Directory.CreateDirectory(folder);
+                    File.AppendAllText(Path.Combine(folder, DateTime.Now.ToString("yyyy-MM-dd") + ".txt"),
+                        DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + message
+                        + (ex == null ? "" : " : " + ex) + (string.IsNullOrEmpty(extra) ? "" : " : " + extra) + Environment.NewLine);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        #endregion
+
+        #region Form helpers
+
+        /// <summary>
+        /// Binds a combo box to a query. With addSelectYN "Y" a "Please Select" item comes first.
+        /// </summary>
+        public void fillddl(ComboBox cmb, string sql, string valueMember, string displayMember, string addSelectYN)
+        {
+            DataTable dt = ToDataTableLocal(sql);
+            if (addSelectYN == "Y")
+            {
+                DataRow row = dt.NewRow();
+                row[displayMember] = "Please Select";
+                if (valueMember != displayMember)
+                    row[valueMember] = 0;
+                dt.Rows.InsertAt(row, 0);
+            }
+            cmb.DataSource = dt;
+            cmb.ValueMember = valueMember;
+            cmb.DisplayMember = displayMember;
+        }
+
+        public void setButtonColor(Button[] buttons)
+        {
+            foreach (Button btn in buttons)
+            {
+                btn.BackColor = Constants.btnColor;
+                btn.ForeColor = Color.White;
+                btn.FlatStyle = FlatStyle.Flat;
+            }
+        }
+
+        public void showHideProcessingMsg(bool show, Label lbl)
+        {
+            lbl.Text = show ? Properties.Resources.PleaseWait : "";
+            lbl.Visible = show;
+            Application.DoEvents();
+        }
+
+        /// <summary>The lab's logo (Company.CompLogo); null when there is none.</summary>
+        public byte[] getCompanyLogoImage()
+        {
+            using (OleDbConnection con = new OleDbConnection(conStringLocal))
+            {
+                con.Open();
+                using (OleDbCommand cmd = new OleDbCommand("select CompLogo from Company", con))
+                    return cmd.ExecuteScalar() as byte[];
+            }
+        }
+
+        /// <summary>An image from bytes; null for null, empty or unreadable bytes.</summary>
+        public Image bytearr2image(byte[] bytes)
+        {
+            if (bytes == null || bytes.Length == 0)
+                return null;
+            try
+            {
+                using (MemoryStream ms = new MemoryStream(bytes))
+                    return new Bitmap(Image.FromStream(ms));
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        #endregion
+    }
+}
