@@ -6,6 +6,8 @@ namespace PridaVio.RennoTo {
     
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
+
+        
         /// <remarks/>
         public event updateOrderUploadTimeCountCompletedEventHandler updateOrderUploadTimeCountCompleted;
         
@@ -86,5 +88,21 @@ namespace PridaVio.RennoTo {
         
         /// <remarks/>
         public event updateLabSupportNoCompletedEventHandler updateLabSupportNoCompleted;
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/getOnlineDataTable", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable getOnlineDataTable(string query) {
+            object[] results = this.Invoke("getOnlineDataTable", new object[] {
+                        query});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/getOnlineDataTableEbook", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable getOnlineDataTableEbook(string query) {
+            object[] results = this.Invoke("getOnlineDataTableEbook", new object[] {
+                        query});
+            return ((System.Data.DataTable)(results[0]));
+        }
     }
 }

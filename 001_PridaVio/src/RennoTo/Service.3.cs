@@ -7,6 +7,60 @@ namespace PridaVio.RennoTo {
     
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
+        private System.Threading.SendOrPostCallback sendAMCDueSMSOperationCompleted;
+        
+        private updateLabUploaderVersionCompletedEventHandler po;
+        
+        private getSmsDetailsByCompIdCompletedEventHandler pp;
+        
+        private getCompanyDetailByCompIdCompletedEventHandler pq;
+        
+        private getAdminInstallationDetailByCompIdCompletedEventHandler pr;
+        
+        private getAMCDetailsByCompIdCompletedEventHandler ps;
+        
+        private getCloudDataDetailsCompletedEventHandler pt;
+        
+        private updateCloudUploadByCompletedEventHandler pu;
+        
+        private getPendingOrderCloudCompletedEventHandler pv;
+        
+        private getOrderDetailsFromOnlineCompletedEventHandler pw;
+        
+        private getOrderDetailsFromOnlineForItanseCompletedEventHandler px;
+        
+        private getAllOrderDetailsFromOnlineCompletedEventHandler py;
+        
+        private insertUpdateRecordOnlineCompletedEventHandler pz;
+        
+        private getCompanyLogoImageCompletedEventHandler qa;
+        
+        private saveMasterListTableDataCompletedEventHandler qb;
+        
+        private saveMasterTableDataCompletedEventHandler qc;
+        
+        private deleteMastersDataCompletedEventHandler qd;
+        
+        private saveProductPriceListCompletedEventHandler qe;
+        
+        private deleteProductPriceListCompletedEventHandler qf;
+        
+        private saveCoverImageMasterCompletedEventHandler qg;
+        
+        private deleteCoverImageMasterCompletedEventHandler qh;
+        
+        private updateMasterDisplaySequenceCompletedEventHandler qi;
+        
+        private sendOTPSMSCompletedEventHandler qj;
+        
+        private sendUserIdAndPWDSMSCompletedEventHandler qk;
+        
+        private sendGracePeriodUseDSMSCompletedEventHandler ql;
+        
+        private sendAMCDueSMSCompletedEventHandler mb;
+        
+        private System.Threading.SendOrPostCallback sendOrderStatusUpdateSMSOperationCompleted;
+        
         /// <summary>
         /// Each event stores its handlers in its own delegate field. Attaching the same handler
         /// twice makes it run twice per completion, and removing a handler that was never attached
@@ -131,9 +185,17 @@ namespace PridaVio.RennoTo {
             add { this.ql += value; }
             remove { this.ql -= value; }
         }
+        
+        public event sendAMCDueSMSCompletedEventHandler sendAMCDueSMSCompleted {
+            add { this.mb += value; }
+            remove { this.mb -= value; }
+        }
+        
+        /// <remarks/>
+        public event sendOrderStatusUpdateSMSCompletedEventHandler sendOrderStatusUpdateSMSCompleted;
 
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://imageservice.example/sendAMCDueSMS", RequestNamespace="http://imageservice.example/", ResponseNamespace="http://imageservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/sendAMCDueSMS", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string sendAMCDueSMS(string CompName, string msg, string Mobile, string compId) {
             // Blocks the calling thread until the service replies; on the UI thread the form stops
             // responding for the whole round trip. A SOAP fault or network failure is thrown here
@@ -190,7 +252,7 @@ namespace PridaVio.RennoTo {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://imageservice.example/sendOrderStatusUpdateSMS", RequestNamespace="http://imageservice.example/", ResponseNamespace="http://imageservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/sendOrderStatusUpdateSMS", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string sendOrderStatusUpdateSMS(string UserName, string CompName, string NoofFiles, string OrderNo, string OrderDate, string Status, string Mobile, string compId) {
             // Parameters are sent in this exact order, matching the service's wrapped request;
             // reordering them changes which value the service receives for each field. NoofFiles
@@ -211,6 +273,77 @@ namespace PridaVio.RennoTo {
         public void sendOrderStatusUpdateSMSAsync(string UserName, string CompName, string NoofFiles, string OrderNo, string OrderDate, string Status, string Mobile, string compId) {
             // Passes a null userState, the same as the short sendAMCDueSMSAsync overload.
             this.sendOrderStatusUpdateSMSAsync(UserName, CompName, NoofFiles, OrderNo, OrderDate, Status, Mobile, compId, null);
+        }
+        
+        /// <remarks/>
+        public void sendOrderStatusUpdateSMSAsync(string UserName, string CompName, string NoofFiles, string OrderNo, string OrderDate, string Status, string Mobile, string compId, object userState) {
+            if ((this.sendOrderStatusUpdateSMSOperationCompleted == null)) {
+                this.sendOrderStatusUpdateSMSOperationCompleted = new System.Threading.SendOrPostCallback(this.OnsendOrderStatusUpdateSMSOperationCompleted);
+            }
+            this.InvokeAsync("sendOrderStatusUpdateSMS", new object[] {
+                        UserName,
+                        CompName,
+                        NoofFiles,
+                        OrderNo,
+                        OrderDate,
+                        Status,
+                        Mobile,
+                        compId}, this.sendOrderStatusUpdateSMSOperationCompleted, userState);
+        }
+        
+        private void OnsendOrderStatusUpdateSMSOperationCompleted(object arg) {
+            if ((this.sendOrderStatusUpdateSMSCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.sendOrderStatusUpdateSMSCompleted(this, new sendOrderStatusUpdateSMSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/sendUploaderEbookSMS", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string sendUploaderEbookSMS(string albumName, string compName, string sharingDomainName, string androidAppName, string albumId, string mobile, string compId) {
+            object[] results = this.Invoke("sendUploaderEbookSMS", new object[] {
+                        albumName,
+                        compName,
+                        sharingDomainName,
+                        androidAppName,
+                        albumId,
+                        mobile,
+                        compId});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/getAMCDetailsByCompId", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable getAMCDetailsByCompId(int compid) {
+            object[] results = this.Invoke("getAMCDetailsByCompId", new object[] {
+                        compid});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/updateCloudUploadBy", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string updateCloudUploadBy(int orderid, string cloudUploadBy) {
+            object[] results = this.Invoke("updateCloudUploadBy", new object[] {
+                        orderid,
+                        cloudUploadBy});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/getPendingOrderCloud", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable getPendingOrderCloud(int compid, string orderNos) {
+            object[] results = this.Invoke("getPendingOrderCloud", new object[] {
+                        compid,
+                        orderNos});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/insertUpdateRecordOnline", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string insertUpdateRecordOnline(string query) {
+            object[] results = this.Invoke("insertUpdateRecordOnline", new object[] {
+                        query});
+            return ((string)(results[0]));
         }
     }
 }

@@ -7,6 +7,77 @@ namespace PridaVio.RennoTo {
     using System.Data;
     
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        private System.Threading.SendOrPostCallback getUploaderOrdersImagesBillingOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback updateUploaderOrdersStatusBillingOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback updateDatabaseCreationDetailBillingOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback SychronizeOnlineiBillDatabseOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback getiBillSupportandSalesNoOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback validateiBillAppUserOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback getiBillAppOrderDetailsDateWiseOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback getiBillAppOrderDetailsDateWiseSummaryOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetOrderForPartyOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback ValidateUserOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback InsertPartyOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback InsertPartyDetailsOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback lastFileUploadOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetUserInfoOperationCompleted;
+        
+        /// <remarks/>
+        public event getUploaderOrdersImagesBillingCompletedEventHandler getUploaderOrdersImagesBillingCompleted;
+        
+        /// <remarks/>
+        public event updateUploaderOrdersStatusBillingCompletedEventHandler updateUploaderOrdersStatusBillingCompleted;
+        
+        /// <remarks/>
+        public event updateDatabaseCreationDetailBillingCompletedEventHandler updateDatabaseCreationDetailBillingCompleted;
+        
+        /// <remarks/>
+        public event SychronizeOnlineiBillDatabseCompletedEventHandler SychronizeOnlineiBillDatabseCompleted;
+        
+        /// <remarks/>
+        public event getiBillSupportandSalesNoCompletedEventHandler getiBillSupportandSalesNoCompleted;
+        
+        /// <remarks/>
+        public event validateiBillAppUserCompletedEventHandler validateiBillAppUserCompleted;
+        
+        /// <remarks/>
+        public event getiBillAppOrderDetailsDateWiseCompletedEventHandler getiBillAppOrderDetailsDateWiseCompleted;
+        
+        /// <remarks/>
+        public event getiBillAppOrderDetailsDateWiseSummaryCompletedEventHandler getiBillAppOrderDetailsDateWiseSummaryCompleted;
+        
+        /// <remarks/>
+        public event GetOrderForPartyCompletedEventHandler GetOrderForPartyCompleted;
+        
+        /// <remarks/>
+        public event ValidateUserCompletedEventHandler ValidateUserCompleted;
+        
+        /// <remarks/>
+        public event InsertPartyCompletedEventHandler InsertPartyCompleted;
+        
+        /// <remarks/>
+        public event InsertPartyDetailsCompletedEventHandler InsertPartyDetailsCompleted;
+        
+        /// <remarks/>
+        public event lastFileUploadCompletedEventHandler lastFileUploadCompleted;
+        
+        /// <remarks/>
+        public event GetUserInfoCompletedEventHandler GetUserInfoCompleted;
+        
         /// <summary>
         /// The operation name, the namespaces and the wrapped literal style in this attribute must
         /// match the service's contract exactly. The request element is named after the method, and

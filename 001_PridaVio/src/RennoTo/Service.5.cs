@@ -6,6 +6,37 @@ namespace PridaVio.RennoTo {
     
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
+        private System.Threading.SendOrPostCallback insertOrderOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback insertOrderNewOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback insertOrderOnlineOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback insertOrderOnlineWithEbookOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback insertOrderOnlineWithEbookNewOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback insertOrderOnlineWithEbookNew_WithOrderDateOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback insertOrderNewTempOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback UpdateAlbumReceiveFilesEbookOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback updateDeletedOrderOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback insertNotificationOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback updateDeletedOrderStatusOperationCompleted;
+        
+        /// <remarks/>
+        public event insertOrderCompletedEventHandler insertOrderCompleted;
+        
+        /// <remarks/>
+        public event insertOrderNewCompletedEventHandler insertOrderNewCompleted;
+        
+        /// <remarks/>
+        public event insertOrderOnlineCompletedEventHandler insertOrderOnlineCompleted;
+        
         /// <summary>
         /// This starts the call in the background and returns at once. The result comes back only
         /// through insertOrderCompleted, and userState is the same object later passed to
@@ -71,7 +102,7 @@ namespace PridaVio.RennoTo {
         /// description exactly. With document/literal wrapped style, a mismatch in any of them
         /// makes the server reject the message or fail to bind the parameters.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://labservice.example/insertOrderNew", RequestNamespace="http://labservice.example/", ResponseNamespace="http://labservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/insertOrderNew", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int insertOrderNew(string orderdate, int partyid, int compid, string foldername, int nooffilesuploaded, int nooffilesselected, double totalImageSize, double totalImageSizeUncommpressed, string products, string paper, string cover, string coating, string photosize, int qty, string albumtype, string remarks, string orderno, string albumname, string deliverymode, string paymentmode, string albumbox, string albumbag, string isclouddata, string appVersion, string imagesList) {
             // Invoke blocks until the response arrives or the request times out. A SOAP fault from
             // the server is thrown here as an exception, not returned as a value.
@@ -171,7 +202,7 @@ namespace PridaVio.RennoTo {
         /// This operation takes one more value than insertOrderNew: emboss is sent after
         /// imagesList.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://labservice.example/insertOrderOnline", RequestNamespace="http://labservice.example/", ResponseNamespace="http://labservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/insertOrderOnline", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int insertOrderOnline(string orderdate, int partyid, int compid, string foldername, int nooffilesuploaded, int nooffilesselected, double totalImageSize, double totalImageSizeUncommpressed, string products, string paper, string cover, string coating, string photosize, int qty, string albumtype, string remarks, string orderno, string albumname, string deliverymode, string paymentmode, string albumbox, string albumbag, string isclouddata, string appVersion, string imagesList, string emboss) {
             // There are 26 values, and emboss is last, matching the parameter list. Adding a
             // parameter on the service side needs a matching position here.
@@ -267,7 +298,7 @@ namespace PridaVio.RennoTo {
         /// This extends insertOrderOnline with ten e-book values after emboss, from albumid to
         /// ebookImagesList. All ten are strings, including totalFiles and the image size values.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://labservice.example/insertOrderOnlineWithEbook", RequestNamespace="http://labservice.example/", ResponseNamespace="http://labservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/insertOrderOnlineWithEbook", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int insertOrderOnlineWithEbook(string orderdate, int partyid, int compid, string foldername, int nooffilesuploaded, int nooffilesselected, double totalImageSize, double totalImageSizeUncommpressed, string products, string paper, string cover, string coating, string photosize, int qty, string albumtype, string remarks, string orderno, string albumname, string deliverymode, string paymentmode, string albumbox, string albumbag, string isclouddata, string appVersion, string imagesList, string emboss, string albumid, string ebookComid, string ebookjobNo, string totalFiles, string ImagePropHeightWidthInch, string ImagePropHeightWidthPix, string showLab, string showParty, string musicId, string ebookImagesList) {
             // There are 36 values. Many neighbours are strings, such as showLab and showParty or
             // the two ImagePropHeightWidth values, so a swap among them still compiles and is only
@@ -385,7 +416,7 @@ namespace PridaVio.RennoTo {
         /// returns a string array instead of an int. The caller has no order number to pass here,
         /// and what the array elements hold is set by the service.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://labservice.example/insertOrderOnlineWithEbookNew", RequestNamespace="http://labservice.example/", ResponseNamespace="http://labservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/insertOrderOnlineWithEbookNew", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string[] insertOrderOnlineWithEbookNew(int partyid, int compid, string foldername, int nooffilesuploaded, int nooffilesselected, double totalImageSize, double totalImageSizeUncommpressed, string products, string paper, string cover, string coating, string photosize, int qty, string albumtype, string remarks, string albumname, string deliverymode, string paymentmode, string albumbox, string albumbag, string isclouddata, string appVersion, string imagesList, string emboss, string albumid, string ebookComid, string ebookjobNo, string totalFiles, string ImagePropHeightWidthInch, string ImagePropHeightWidthPix, string showLab, string showParty, string musicId, string ebookImagesList) {
             // The 34 values start with partyid, because there is no orderdate, and remarks is
             // followed directly by albumname, because there is no orderno.
@@ -497,7 +528,7 @@ namespace PridaVio.RennoTo {
         /// This is the same as insertOrderOnlineWithEbookNew, except that orderdate is sent as the
         /// first value. orderno is still absent.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://labservice.example/insertOrderOnlineWithEbookNew_WithOrderDate", RequestNamespace="http://labservice.example/", ResponseNamespace="http://labservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/insertOrderOnlineWithEbookNew_WithOrderDate", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string[] insertOrderOnlineWithEbookNew_WithOrderDate(string orderdate, int partyid, int compid, string foldername, int nooffilesuploaded, int nooffilesselected, double totalImageSize, double totalImageSizeUncommpressed, string products, string paper, string cover, string coating, string photosize, int qty, string albumtype, string remarks, string albumname, string deliverymode, string paymentmode, string albumbox, string albumbag, string isclouddata, string appVersion, string imagesList, string emboss, string albumid, string ebookComid, string ebookjobNo, string totalFiles, string ImagePropHeightWidthInch, string ImagePropHeightWidthPix, string showLab, string showParty, string musicId, string ebookImagesList) {
             // There are 35 values: orderdate, then the same 34 as insertOrderOnlineWithEbookNew.
             // orderdate is a string, so its text format must be one the service accepts.
@@ -609,7 +640,7 @@ namespace PridaVio.RennoTo {
         /// <summary>
         /// This sends the same 25 values as insertOrderNew but returns a string instead of an int.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://labservice.example/insertOrderNewTemp", RequestNamespace="http://labservice.example/", ResponseNamespace="http://labservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/insertOrderNewTemp", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string insertOrderNewTemp(string orderdate, int partyid, int compid, string foldername, int nooffilesuploaded, int nooffilesselected, double totalImageSize, double totalImageSizeUncommpressed, string products, string paper, string cover, string coating, string photosize, int qty, string albumtype, string remarks, string orderno, string albumname, string deliverymode, string paymentmode, string albumbox, string albumbag, string isclouddata, string appVersion, string imagesList) {
             // The order is the same as insertOrderNew, with orderno included and imagesList last.
             object[] results = this.Invoke("insertOrderNewTemp", new object[] {
@@ -700,7 +731,7 @@ namespace PridaVio.RennoTo {
         /// The service returns nothing. Success is only the absence of an exception. totalFiles and
         /// albumid are strings, so numeric text must be formatted by the caller.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://labservice.example/UpdateAlbumReceiveFilesEbook", RequestNamespace="http://labservice.example/", ResponseNamespace="http://labservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/UpdateAlbumReceiveFilesEbook", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void UpdateAlbumReceiveFilesEbook(string totalFiles, string albumid) {
             // totalFiles goes before albumid. Both are strings, so a swap compiles but updates the
             // wrong album or count.
@@ -745,7 +776,7 @@ namespace PridaVio.RennoTo {
         /// orderno is the order number text and deletedby is an int. Nothing is returned, so
         /// failure is seen only as an exception.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://labservice.example/updateDeletedOrder", RequestNamespace="http://labservice.example/", ResponseNamespace="http://labservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/updateDeletedOrder", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void updateDeletedOrder(string orderno, int deletedby) {
             // orderno goes before deletedby, following the service's parameter order.
             this.Invoke("updateDeletedOrder", new object[] {
@@ -788,7 +819,7 @@ namespace PridaVio.RennoTo {
         /// Both values are strings, userid included. The int return is passed back unchanged, and
         /// its meaning is set by the service.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://labservice.example/insertNotification", RequestNamespace="http://labservice.example/", ResponseNamespace="http://labservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/insertNotification", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int insertNotification(string userid, string notification) {
             // userid goes before notification. Both are strings, so a swap compiles.
             object[] results = this.Invoke("insertNotification", new object[] {
@@ -833,7 +864,7 @@ namespace PridaVio.RennoTo {
         /// This takes orderId, unlike updateDeletedOrder, which takes orderno. The two operations
         /// identify the order by different values and should not be given one another's key.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://labservice.example/updateDeletedOrderStatus", RequestNamespace="http://labservice.example/", ResponseNamespace="http://labservice.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/updateDeletedOrderStatus", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void updateDeletedOrderStatus(string orderId, int deletedby) {
             // orderId goes before deletedby, as the service expects.
             this.Invoke("updateDeletedOrderStatus", new object[] {
@@ -846,6 +877,23 @@ namespace PridaVio.RennoTo {
         /// </summary>
         public void updateDeletedOrderStatusAsync(string orderId, int deletedby) {
             this.updateDeletedOrderStatusAsync(orderId, deletedby, null);
+        }
+        
+        /// <remarks/>
+        public void updateDeletedOrderStatusAsync(string orderId, int deletedby, object userState) {
+            if ((this.updateDeletedOrderStatusOperationCompleted == null)) {
+                this.updateDeletedOrderStatusOperationCompleted = new System.Threading.SendOrPostCallback(this.OnupdateDeletedOrderStatusOperationCompleted);
+            }
+            this.InvokeAsync("updateDeletedOrderStatus", new object[] {
+                        orderId,
+                        deletedby}, this.updateDeletedOrderStatusOperationCompleted, userState);
+        }
+        
+        private void OnupdateDeletedOrderStatusOperationCompleted(object arg) {
+            if ((this.updateDeletedOrderStatusCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.updateDeletedOrderStatusCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
     }
 }

@@ -11,6 +11,44 @@ namespace PridaVio.RennoTo {
     
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
+        private System.Threading.SendOrPostCallback IsUserNameOrPhoneAlreadyExistOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback getLicenseKeyOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback getPartyDetailsByIdOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback getAllPartyDetailsOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback UpdatePartyOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback UpdatePartyNewOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback insertOfferOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback insertOfferNewOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback getOfferDetailsOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback getOfferDetailsPartyStateWiseOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback updateOfferOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback updateOfferNewOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback deleteOfferOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback getOfferDetailsByIdOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback getOneRecordOnlineOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback getOneRecordOnlineEbookOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback testOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback updateOrderDownloadStatusOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback updateOrderDownloadCompleteStatusOperationCompleted;
+        
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/IsUserNameOrPhoneAlreadyExist", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string IsUserNameOrPhoneAlreadyExist(string user_name, string phone, int compid) {
             object[] results = this.Invoke("IsUserNameOrPhoneAlreadyExist", new object[] {
@@ -612,6 +650,13 @@ namespace PridaVio.RennoTo {
                         DownloadByUserId,
                         osname,
                         compid}, this.updateOrderDownloadCompleteStatusOperationCompleted, userState);
+        }
+        
+        private void OnupdateOrderDownloadCompleteStatusOperationCompleted(object arg) {
+            if ((this.updateOrderDownloadCompleteStatusCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.updateOrderDownloadCompleteStatusCompleted(this, new updateOrderDownloadCompleteStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
     }
 }

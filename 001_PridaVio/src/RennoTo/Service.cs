@@ -3,7 +3,15 @@ namespace PridaVio.RennoTo {
     using System.Web.Services.Protocols;
     
     
+    [System.Web.Services.WebServiceBindingAttribute(Name="ServiceSoap", Namespace="http://weldato.in/")]
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <remarks/>
+        public Service() {
+            this.Url = global::PridaVio.Properties.Settings.Default.PridaVio_RennoTo_Service;
+        }
+        
+
         
         /// <summary>
         /// Each event below is raised when the matching asynchronous web call finishes; with no
@@ -74,5 +82,21 @@ namespace PridaVio.RennoTo {
         public event getUpdateFtpDetailsByProductCodeAndProductTypeCompletedEventHandler getUpdateFtpDetailsByProductCodeAndProductTypeCompleted;
         
         public event UpdateRemarkOrderCancelByUserCompletedEventHandler UpdateRemarkOrderCancelByUserCompleted;
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/getCurrentIndianTime", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.DateTime getCurrentIndianTime() {
+            object[] results = this.Invoke("getCurrentIndianTime", new object[0]);
+            return ((System.DateTime)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/UpdateRemarkOrderCancelByUser", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void UpdateRemarkOrderCancelByUser(int orderid, int uploadedFiles, string remark) {
+            this.Invoke("UpdateRemarkOrderCancelByUser", new object[] {
+                        orderid,
+                        uploadedFiles,
+                        remark});
+        }
     }
 }
