@@ -4,6 +4,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using Limilabs.FTP.Client;
 
 namespace PridaVio
 {
@@ -217,14 +218,20 @@ namespace PridaVio
             }
         }
 
-        /// <summary>The rows of a query; an empty table when there are none.</summary>
-        public DataTable ToDataTableLocal(string sql)
+        /// <summary>
+        /// The rows of a query, its @name parameters bound in order; an empty table when there
+        /// are none.
+        /// </summary>
+        public DataTable ToDataTableLocal(string sql, params OleDbParameter[] parameters)
         {
             DataTable dt = new DataTable() { TableName = "Table" };
             using (OleDbConnection con = new OleDbConnection(conStringLocal))
             {
                 con.Open();
-                using (OleDbDataAdapter adp = new OleDbDataAdapter(new OleDbCommand(sql, con)))
+                OleDbCommand cmd = new OleDbCommand(sql, con);
+                foreach (OleDbParameter parameter in parameters)
+                    cmd.Parameters.Add(parameter);
+                using (OleDbDataAdapter adp = new OleDbDataAdapter(cmd))
                     adp.Fill(dt);
             }
             return dt;
@@ -238,6 +245,103 @@ namespace PridaVio
             long hours;
             long.TryParse(getOneRecordLocal("select LockHours from Config"), out hours);
             return hours;
+        }
+
+        #endregion
+
+        #region Web service
+
+        /// <summary>
+        /// Asks the lab's web service whether the AMC (maintenance contract) has expired. When the
+        /// service can't say, it counts as expired.
+        /// </summary>
+        public static void LoadAmcState()
+        {
+            try
+            {
+                using (RennoTo.Service service = new RennoTo.Service())
+                {
+                    DataTable dt = service.getAMCDetailsByCompId(Convert.ToInt32(CompId));
+                    isAmcAexired = dt == null || dt.Rows.Count == 0 || Convert.ToString(dt.Rows[0]["AMCExpiredYN"]) != "N";
+                }
+            }
+            catch (Exception ex)
+            {
+                isAmcAexired = true;
+                new Common().AddLog("getAMCDetailsByCompId", ex, "");
+            }
+        }
+
+        /// <summary>
+        /// Brings the lab's offers from the web service into the local Offer tables and keeps in
+        /// dtOffer those running today for the signed-in studio (by party, or by its state).
+        /// </summary>
+        public static void LoadOffers()
+        {
+            using (SynchronizeProcess sp = new SynchronizeProcess())
+                sp.SynchronizeOffer();
+            dtOffer = new Common().ToDataTableLocal("select distinct o.OfferId, o.OfferName, o.Description, o.OfferImage, o.StartDate, o.EndDate from (Offer o inner join OfferDetails d on d.offerid = o.OfferId) inner join Party p on p.Id = @PartyId"
+                + " where (d.partyid = p.Id or (d.partyid is null and d.stateid = p.StateId)) and o.StartDate <= Now() and o.EndDate >= Date() order by o.OfferId",
+                new OleDbParameter("@PartyId", PartyId));
+        }
+
+        #endregion
+
+        #region FTP
+
+        static readonly object ftpLocker = new object();
+
+        /// <summary>
+        /// The lab's (isCloud false) or the cloud's FTP server: FtpServer, UserName, Pwd. The cloud
+        /// details are kept in dtFtpCloud until restart asks for them afresh or dtFtpCloud is
+        /// cleared. Each call returns its own copy.
+        /// </summary>
+        public DataTable getFtpDetail(bool isCloud, bool restart)
+        {
+            if (!isCloud)
+                return FtpDetail("LAB");
+            lock (ftpLocker)
+            {
+                if (restart || dtFtpCloud == null || dtFtpCloud.Rows.Count == 0)
+                    dtFtpCloud = FtpDetail("CLOUD");
+                return dtFtpCloud.Copy();
+            }
+        }
+
+        /// <summary>The FTP server that orders are downloaded from: the cloud's or the lab's.</summary>
+        public DataTable getFtpDetailForDownload(bool isForCloud)
+        {
+            return getFtpDetail(isForCloud, false);
+        }
+
+        /// <summary>The e-book (album) FTP server.</summary>
+        public DataTable getFtpDetailEbook(bool isCloudHotfolder)
+        {
+            return FtpDetail("EBOOK");
+        }
+
+        DataTable FtpDetail(string serverType)
+        {
+            return ToDataTableLocal("select FtpServer, UserName, Pwd from FtpDetail where ServerType=@ServerType", new OleDbParameter("@ServerType", serverType));
+        }
+
+        /// <summary>
+        /// Between Connect and Login: sets the FTP mode of the FTPMode setting and asks the server
+        /// for TLS. A server that refuses AUTH TLS keeps the plain session; a failed TLS handshake
+        /// throws, and the callers connect again without TLS.
+        /// </summary>
+        public static void HandleSsl(ref Ftp ftp, object certificateCheck, string host)
+        {
+            ftp.Mode = Convert.ToString(Properties.Settings.Default.FTPMode) == "Active Mode" ? FtpMode.Active : FtpMode.Passive;
+            try
+            {
+                ftp.AuthTLS();
+            }
+            catch (FtpException ex)
+            {
+                if (!ex.Message.StartsWith("5"))
+                    throw;
+            }
         }
 
         #endregion

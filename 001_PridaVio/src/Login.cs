@@ -25,22 +25,15 @@ namespace PridaVio
         /// </summary>
         public static bool SignIn(string userName, string password)
         {
-            using (OleDbConnection con = new OleDbConnection(new Common().conStringLocal))
+            DataTable dt = new Common().ToDataTableLocal("select User_Name, PassWd, PartyId from UserMast where User_Name=@UserName", new OleDbParameter("@UserName", userName.Trim()));
+            foreach (DataRow row in dt.Rows)
             {
-                con.Open();
-                OleDbCommand cmd = new OleDbCommand("select User_Name, PassWd, PartyId from UserMast where User_Name=@UserName", con);
-                cmd.Parameters.Add(new OleDbParameter("@UserName", userName.Trim()));
-                DataTable dt = new DataTable();
-                new OleDbDataAdapter(cmd).Fill(dt);
-                foreach (DataRow row in dt.Rows)
+                if (Convert.ToString(row["PassWd"]) == password)
                 {
-                    if (Convert.ToString(row["PassWd"]) == password)
-                    {
-                        Common.loginUserName = Convert.ToString(row["User_Name"]);
-                        Common.loginUserPwd = password;
-                        Common.PartyId = Convert.ToString(row["PartyId"]);
-                        return true;
-                    }
+                    Common.loginUserName = Convert.ToString(row["User_Name"]);
+                    Common.loginUserPwd = password;
+                    Common.PartyId = Convert.ToString(row["PartyId"]);
+                    return true;
                 }
             }
             return false;

@@ -21,6 +21,15 @@ namespace PridaVio
                 if (login.ShowDialog() != DialogResult.OK)
                     return;
             }
+            Common.LoadAmcState();
+            try
+            {
+                Common.LoadOffers();
+            }
+            catch (Exception ex)
+            {
+                new Common().AddLog("Offers", ex, "");
+            }
             Application.Run(new Master());
         }
     }

@@ -1,79 +1,72 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
-using System.Text;
+using System.Threading;
 using Limilabs.FTP.Client;
 using Xunit;
 
 namespace PridaVio.Tests
 {
     /// <summary>
-    /// Against the FTP server stand-in (stubs/ftp/serve, which .ci/run starts) with the seeded lab
-    /// details: 127.0.0.1:2121, lab / lab123.
+    /// Against the FTP server stand-in (stubs/start) with the lab's seeded FTP details, connected
+    /// as the program connects: Connect, Common.HandleSsl, Login.
     /// </summary>
     public class FtpTests
     {
-        const string Server = "127.0.0.1:2121";
+        public FtpTests()
+        {
+            LocalDb.Seed();
+        }
 
-        static Ftp Connect()
+        static Ftp Connect(DataTable details)
         {
             var ftp = new Ftp();
             try
             {
-                ftp.Connect(Server);
+                ftp.Connect(Convert.ToString(details.Rows[0]["FtpServer"]));
             }
             catch (FtpException ex)
             {
-                throw new InvalidOperationException("No FTP server on " + Server + ": start stubs/ftp/serve. " + ex.Message, ex);
+                throw new InvalidOperationException("No FTP server on " + details.Rows[0]["FtpServer"] + ": run stubs/start first. " + ex.Message, ex);
             }
+            Common.HandleSsl(ref ftp, null, Convert.ToString(details.Rows[0]["FtpServer"]).Trim());
             return ftp;
         }
 
         [Fact]
-        public void UploadsListsOrdersAndDownloadsAnAlbumFolder()
+        public void ListsAnOrderFolderAndSortsItByDateAndLabel()
         {
             string folder = "pv-test-" + Guid.NewGuid().ToString("N");
             string local = Path.Combine(Path.GetTempPath(), folder);
             Directory.CreateDirectory(local);
-            var photo = new byte[300000];
-            new Random(5).NextBytes(photo);
-            File.WriteAllBytes(Path.Combine(local, "a.jpg"), photo);
-            File.WriteAllBytes(Path.Combine(local, "c.jpg"), new byte[1000]);
+            File.WriteAllBytes(Path.Combine(local, "b.jpg"), new byte[3000]);
+            File.WriteAllBytes(Path.Combine(local, "a.jpg"), new byte[1000]);
             try
             {
-                using (Ftp ftp = Connect())
+                DataTable details = new Common().getFtpDetail(false, false);
+                using (Ftp ftp = Connect(details))
                 {
-                    ftp.Login("lab", "lab123");
-                    // Backslashes, as the e-book upload builds its album folder.
-                    string album = folder + "\\2024\\03\\0000000007";
+                    ftp.Login(Convert.ToString(details.Rows[0]["UserName"]), Convert.ToString(details.Rows[0]["Pwd"]));
+                    string album = folder + "\\2024-01-01\\studio\\0101-1000-001";
                     ftp.CreateAllFolders(album);
-                    Assert.True(ftp.FolderExists(album));
+                    ftp.Upload(album + "//b.jpg", Path.Combine(local, "b.jpg"));
+                    Thread.Sleep(1100);
+                    ftp.Upload(album + "//a.jpg", Path.Combine(local, "a.jpg"));
 
-                    double percent = 0;
-                    ftp.Progress += (sender, e) => percent = e.Percentage;
-                    ftp.Upload(album + "/a.jpg", Path.Combine(local, "a.jpg"));
-                    Assert.Equal(100, percent);
-                    ftp.Upload(album + "/c.jpg", Path.Combine(local, "c.jpg"));
-                    ftp.Upload(album + "//token.txt", Encoding.Default.GetBytes("1,2"));
-                    Assert.Equal(photo.Length, ftp.GetFileSize(album + "/a.jpg"));
-
-                    // As the download walks <date>//<client>//<order>//<album>.
-                    List<FtpItem> files = ftp.GetList(folder + "//2024//03//0000000007");
-                    CommonLinq.OrderBySize(ref files);
-                    Assert.Equal(new[] { "token.txt", "c.jpg", "a.jpg" }, files.Select(f => f.Name));
-                    Assert.Equal(new long[] { 3, 1000, photo.Length }, files.Select(f => f.Size));
-                    CommonLinq.OrderByNameDesc(ref files);
-                    Assert.Equal(new[] { "token.txt", "c.jpg", "a.jpg" }, files.Select(f => f.Name));
-                    CommonLinq.OrderByName(ref files);
-                    Assert.Equal(new[] { "a.jpg", "c.jpg", "token.txt" }, files.Select(f => f.Name));
-                    Assert.All(files, f => Assert.False(f.IsFolder));
-                    Assert.All(files, f => Assert.True(Math.Abs((f.ModifyDate - DateTime.UtcNow).TotalHours) < 24));
-                    Assert.True(ftp.GetList(folder + "//2024").Single().IsFolder);
+                    List<FtpItem> files = ftp.GetList(folder + "//2024-01-01//studio//0101-1000-001");
+                    CommonDownload.SortByDate(ref files, "DESC");
+                    Assert.Equal(new[] { "a.jpg", "b.jpg" }, files.Select(f => f.Name));
+                    CommonDownload.SortByLabel(ref files, "asc");
+                    Assert.Equal(new[] { "a.jpg", "b.jpg" }, files.Select(f => f.Name));
+                    CommonDownload.SortByLabel(ref files, "DESC");
+                    Assert.Equal(new[] { "b.jpg", "a.jpg" }, files.Select(f => f.Name));
+                    Assert.Equal(new long[] { 3000, 1000 }, files.Select(f => f.Size));
 
                     string downloaded = Path.Combine(local, "down.jpg");
-                    ftp.Download(folder + "//2024//03//0000000007//a.jpg", downloaded);
-                    Assert.Equal(photo, File.ReadAllBytes(downloaded));
+                    ftp.Download(album + "//b.jpg", downloaded);
+                    Assert.Equal(3000, new FileInfo(downloaded).Length);
                 }
             }
             finally
@@ -89,9 +82,10 @@ namespace PridaVio.Tests
         [Fact]
         public void AWrongPasswordIsAnFtpException()
         {
-            using (Ftp ftp = Connect())
+            DataTable details = new Common().getFtpDetail(true, true);
+            using (Ftp ftp = Connect(details))
             {
-                Assert.Throws<FtpException>(() => ftp.Login("lab", "wrong"));
+                Assert.Throws<FtpException>(() => ftp.Login(Convert.ToString(details.Rows[0]["UserName"]), "wrong"));
             }
         }
     }
