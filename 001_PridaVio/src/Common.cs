@@ -447,5 +447,51 @@ namespace PridaVio
         }
 
         #endregion
+
+        #region Upload
+
+        /// <summary>Doubles ' for an SQL text literal; null gives "".</summary>
+        public string replaceSingalQoute(string value)
+        {
+            return (value ?? "").Replace("'", "''");
+        }
+
+        /// <summary>Keeps letters, digits, '_' and '.' of a folder or file name part.</summary>
+        public string RemoveSpecialCharacters(string value)
+        {
+            return System.Text.RegularExpressions.Regex.Replace(value ?? "", "[^a-zA-Z0-9_.]+", "");
+        }
+
+        /// <summary>
+        /// With a lab-only server (FTP) the orders still waiting in the queue go to the lab's server.
+        /// </summary>
+        public void UpdateServerType(bool labOnly)
+        {
+            if (labOnly)
+                UpdInsRecLocal("update Uploads set isCloudData='N' where OrderNo in (select OrderNo from ImageUploaded where Status<>1)");
+        }
+
+        /// <summary>Runs an insert, update or delete with its @name parameters bound in order.</summary>
+        public int UpdInsRecLocal(string sql, params OleDbParameter[] parameters)
+        {
+            using (OleDbConnection con = new OleDbConnection(conStringLocal))
+            {
+                con.Open();
+                using (OleDbCommand cmd = new OleDbCommand(sql, con))
+                {
+                    foreach (OleDbParameter parameter in parameters)
+                        cmd.Parameters.Add(parameter);
+                    return cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>Opens the album preview (AlbumPreview\index.html beside the program).</summary>
+        public void albumPreview()
+        {
+            System.Diagnostics.Process.Start(Path.Combine(AppDir.FullName, "AlbumPreview", "index.html"));
+        }
+
+        #endregion
     }
 }

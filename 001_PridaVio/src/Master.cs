@@ -12,6 +12,13 @@ namespace PridaVio
             mynotifyicon.Text = this.Text;
         }
 
+        private void uploadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            UploadImages frm = new UploadImages();
+            frm.MdiParent = this;
+            frm.Show();
+        }
+
         private void mergeImagesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmMergeImages frm = new frmMergeImages();

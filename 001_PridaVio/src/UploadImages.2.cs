@@ -75,7 +75,6 @@ namespace PridaVio
 				#endregion
 
 				#region writeImageNameInDb
-				var folder = new DirectoryInfo(fn);
 				foreach(DataGridViewRow row in dgv_ImagesUpload.Rows) // loop to write Insert command for all those images that are supposed to be inserted in DB
 				{
 					if(backgroundWorker1.CancellationPending)
@@ -531,7 +530,7 @@ namespace PridaVio
 			GC.SuppressFinalize(this);
 			return totNoOfFiles;
 		}
-		private void UpdateOrderServerType(string isCloudData, string orderId)
+		internal void UpdateOrderServerType(string isCloudData, string orderId)
 		{
 			try
 			{
@@ -618,8 +617,6 @@ namespace PridaVio
 		// alert and cancel the upload
 		private void btnCancel_Click(object sender, EventArgs e)
 		{
-			Common.CoverImagePath = "";
-			imgCoverImage.Image = null;
 			DialogResult result = DialogResult.Yes;
 			if (backgroundWorker1 != null && backgroundWorker1.IsBusy)
 			{
@@ -632,6 +629,8 @@ namespace PridaVio
 
 			if (result == DialogResult.Yes)
 			{
+				Common.CoverImagePath = "";
+				imgCoverImage.Image = null;
 				_cmn.UpdInsRecLocal("delete from ImageUploaded where orderno ='" + SqlText(txtOrderNo.Text) + "'");
 				_cmn.UpdInsRecLocal("delete from ImageUploadedEbook where orderno ='" + SqlText(txtOrderNo.Text) + "'");
 				_cmn.UpdInsRecLocal("Update Uploads set Remarks = '" + SqlText(txtRemarks.Text) + "_Order canceled by user while processing!'  Where OrderNo ='" + SqlText(txtOrderNo.Text) + "' ");

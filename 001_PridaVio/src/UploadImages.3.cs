@@ -959,10 +959,10 @@ namespace PridaVio
                 if (e.RowIndex == -1 && e.ColumnIndex > -1)
                 {
                     Rectangle r2 = e.CellBounds;
-                    // Columns 4–6 draw their own header text in the lower half, leaving the upper
+                    // Columns 5–7 draw their own header text in the lower half, leaving the upper
                     // half for the "Files" caption. The other headers are offset by a full cell
                     // height.
-                    if (e.ColumnIndex == 4 || e.ColumnIndex == 5 || e.ColumnIndex == 6)
+                    if (e.ColumnIndex == 5 || e.ColumnIndex == 6 || e.ColumnIndex == 7)
                     {
                         r2.Y += e.CellBounds.Height / 2;
                         r2.Height = e.CellBounds.Height / 2;

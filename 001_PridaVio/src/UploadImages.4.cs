@@ -136,7 +136,7 @@ namespace PridaVio
                     else
                     {
                         _cmn.UpdInsRecLocal("update Uploads set OrderPaused = 'YES' Where OrderNo = '" + SqlQuote(OrderNo) + "'");
-                        _up.CancelUpload();
+                        _up?.CancelUpload();
                     }
                     // Image rows left at status -1 are set back to 0 on every toggle, whichever
                     // way it went.
@@ -396,7 +396,7 @@ namespace PridaVio
                                 imgCoverImage.Image.Dispose();
                             }
                             imgCoverImage.Cursor = Cursors.Hand;
-                            imgCoverImage.Image = System.Drawing.Image.FromFile(Common.AppDir + "\\images\\ClickHere.png");
+                            imgCoverImage.Image = System.Drawing.Image.FromFile((Common.AppDir + "\\images\\ClickHere.png").Replace('\\', '/'));
                         }
                         else
                         {
@@ -407,7 +407,7 @@ namespace PridaVio
                                 imgCoverImage.Image.Dispose();
                             }
 
-                            imgCoverImage.Image = System.Drawing.Image.FromFile(Common.AppDir + "\\images\\SelectOther.png");
+                            imgCoverImage.Image = System.Drawing.Image.FromFile((Common.AppDir + "\\images\\SelectOther.png").Replace('\\', '/'));
                         }
                     });
                 }
@@ -421,7 +421,7 @@ namespace PridaVio
                             imgCoverImage.Image.Dispose();
                         }
                         imgCoverImage.Cursor = Cursors.Hand;
-                        imgCoverImage.Image = System.Drawing.Image.FromFile(Common.AppDir + "\\images\\ClickHere.png");
+                        imgCoverImage.Image = System.Drawing.Image.FromFile((Common.AppDir + "\\images\\ClickHere.png").Replace('\\', '/'));
                     }
                     else
                     {
@@ -432,7 +432,7 @@ namespace PridaVio
                             imgCoverImage.Image.Dispose();
                         }
 
-                        imgCoverImage.Image = System.Drawing.Image.FromFile(Common.AppDir + "\\images\\SelectOther.png");
+                        imgCoverImage.Image = System.Drawing.Image.FromFile((Common.AppDir + "\\images\\SelectOther.png").Replace('\\', '/'));
                     }
                 }
             }
@@ -568,7 +568,7 @@ namespace PridaVio
                 lblCoverBagBox.Text = "Select " + type + " Image";
 
                 string appLocation1, appLocation2;
-                appLocation1 = PridaVio.Properties.Settings.Default.DatabasePath;
+                appLocation1 = Common.DatabaseFile;
                 // The database file name is replaced with a space and trimmed, leaving its folder,
                 // e.g. "C:\Data\lab.sdf" with "Cover Images" becomes "C:\Data\Cover Images".
                 appLocation2 = appLocation1.Replace(Common.DatabaseName, " ").Trim() + folderName;
@@ -706,7 +706,7 @@ namespace PridaVio
 
                             imgBagImage.Cursor = Cursors.Hand;
 
-                            imgBagImage.Image = System.Drawing.Image.FromFile(Common.AppDir + "\\images\\ClickHere.png");
+                            imgBagImage.Image = System.Drawing.Image.FromFile((Common.AppDir + "\\images\\ClickHere.png").Replace('\\', '/'));
                         }
                         else
                         {
@@ -717,7 +717,7 @@ namespace PridaVio
                                 imgBagImage.Image.Dispose();
                             }
 
-                            imgBagImage.Image = System.Drawing.Image.FromFile(Common.AppDir + "\\images\\SelectOther.png");
+                            imgBagImage.Image = System.Drawing.Image.FromFile((Common.AppDir + "\\images\\SelectOther.png").Replace('\\', '/'));
                         }
                     });
 
@@ -734,7 +734,7 @@ namespace PridaVio
 
                         imgBagImage.Cursor = Cursors.Hand;
 
-                        imgBagImage.Image = System.Drawing.Image.FromFile(Common.AppDir + "\\images\\ClickHere.png");
+                        imgBagImage.Image = System.Drawing.Image.FromFile((Common.AppDir + "\\images\\ClickHere.png").Replace('\\', '/'));
                     }
                     else
                     {
@@ -745,7 +745,7 @@ namespace PridaVio
                             imgBagImage.Image.Dispose();
                         }
 
-                        imgBagImage.Image = System.Drawing.Image.FromFile(Common.AppDir + "\\images\\SelectOther.png");
+                        imgBagImage.Image = System.Drawing.Image.FromFile((Common.AppDir + "\\images\\SelectOther.png").Replace('\\', '/'));
                     }
                 }
             }
@@ -775,7 +775,7 @@ namespace PridaVio
                                 imgBoxImage.Image.Dispose();
                             }
                             imgBoxImage.Cursor = Cursors.Hand;
-                            imgBoxImage.Image = System.Drawing.Image.FromFile(Common.AppDir + "\\images\\ClickHere.png");
+                            imgBoxImage.Image = System.Drawing.Image.FromFile((Common.AppDir + "\\images\\ClickHere.png").Replace('\\', '/'));
                         }
                         else
                         {
@@ -786,7 +786,7 @@ namespace PridaVio
                                 imgBoxImage.Image.Dispose();
                             }
 
-                            imgBoxImage.Image = System.Drawing.Image.FromFile(Common.AppDir + "\\images\\SelectOther.png");
+                            imgBoxImage.Image = System.Drawing.Image.FromFile((Common.AppDir + "\\images\\SelectOther.png").Replace('\\', '/'));
                         }
                     });
 
@@ -801,7 +801,7 @@ namespace PridaVio
                             imgBoxImage.Image.Dispose();
                         }
                         imgBoxImage.Cursor = Cursors.Hand;
-                        imgBoxImage.Image = System.Drawing.Image.FromFile(Common.AppDir + "\\images\\ClickHere.png");
+                        imgBoxImage.Image = System.Drawing.Image.FromFile((Common.AppDir + "\\images\\ClickHere.png").Replace('\\', '/'));
                         imgBoxImage.Refresh();
                         imgBoxImage.BringToFront();
                     }
@@ -814,7 +814,7 @@ namespace PridaVio
                             imgBoxImage.Image.Dispose();
                         }
 
-                        imgBoxImage.Image = System.Drawing.Image.FromFile(Common.AppDir + "\\images\\SelectOther.png");
+                        imgBoxImage.Image = System.Drawing.Image.FromFile((Common.AppDir + "\\images\\SelectOther.png").Replace('\\', '/'));
                     }
                 }
             }
@@ -927,7 +927,7 @@ namespace PridaVio
 
                     // Loading through FromFile locks the previewed file until the next click
                     // disposes it; a failed load is silently ignored.
-                    imgPreview.Image = System.Drawing.Image.FromFile((dgv_ImagesUpload.Rows[e.RowIndex].Cells[ColFromFolderPath].Value) + @"\" + dgv_ImagesUpload.Rows[e.RowIndex].Cells[ColImageName].Value);
+                    imgPreview.Image = System.Drawing.Image.FromFile(((dgv_ImagesUpload.Rows[e.RowIndex].Cells[ColFromFolderPath].Value) + @"\" + dgv_ImagesUpload.Rows[e.RowIndex].Cells[ColImageName].Value).Replace('\\', '/'));
 
                     imgPreview.Refresh();
                 }

@@ -79,7 +79,7 @@ namespace PridaVio
                                         Common.FIBmp.Dispose();
                                         Common.FIBmp = null;
                                     }
-                                    Common.FIBmp = new Bitmap(strPath);
+                                    Common.FIBmp = new Bitmap(strPath.Replace('\\', '/'));
                                     if (imgFrontImage.Image != null)
                                     {
                                         imgFrontImage.Image.Dispose();
@@ -100,7 +100,7 @@ namespace PridaVio
                                         Common.FIBmp.Dispose();
                                         Common.FIBmp = null;
                                     }
-                                    Common.FIBmp = new Bitmap(strPath);
+                                    Common.FIBmp = new Bitmap(strPath.Replace('\\', '/'));
                                     if (imgFrontImage.Image != null)
                                     {
                                         imgFrontImage.Image.Dispose();
@@ -254,7 +254,7 @@ namespace PridaVio
                                         Common.BIBmp.Dispose();
                                         Common.BIBmp = null;
                                     }
-                                    Common.BIBmp = new Bitmap(strPath);
+                                    Common.BIBmp = new Bitmap(strPath.Replace('\\', '/'));
                                     if (imgBackImage.Image != null)
                                     {
                                         imgBackImage.Image.Dispose();
@@ -272,7 +272,7 @@ namespace PridaVio
                                         Common.BIBmp.Dispose();
                                         Common.BIBmp = null;
                                     }
-                                    Common.BIBmp = new Bitmap(strPath);
+                                    Common.BIBmp = new Bitmap(strPath.Replace('\\', '/'));
                                     if (imgBackImage.Image != null)
                                     {
                                         imgBackImage.Image.Dispose();
@@ -416,7 +416,7 @@ namespace PridaVio
                                         Common.BCBmp.Dispose();
                                         Common.BCBmp = null;
                                     }
-                                    Common.BCBmp = new Bitmap(strPath);
+                                    Common.BCBmp = new Bitmap(strPath.Replace('\\', '/'));
                                     if (imgBackCover.Image != null)
                                     {
                                         imgBackCover.Image.Dispose();
@@ -434,7 +434,7 @@ namespace PridaVio
                                         Common.BCBmp.Dispose();
                                         Common.BCBmp = null;
                                     }
-                                    Common.BCBmp = new Bitmap(strPath);
+                                    Common.BCBmp = new Bitmap(strPath.Replace('\\', '/'));
                                     if (imgBackCover.Image != null)
                                     {
                                         imgBackCover.Image.Dispose();
@@ -509,7 +509,7 @@ namespace PridaVio
                 string BGSoundPath = Common.AppDir.FullName + @"\BGMusic\" + cmbBGSound.SelectedValue + ".mp3";
                 DataTable compDt = _cmn.ToDataTableLocal("Select CompName,CompLocation from Company where CompId=" + Common.CompId);
                 DataTable partyDt = ServiceProcess.getDataTableOnline("Select PartyName,City,Phone as PPhone from Party where Id=" + Common.PartyId);
-                Common.PreviewCompName = "Galnetor Systems";
+                Common.PreviewCompName = compDt.Rows[0]["CompName"].ToString();
                 Common.PreviewCompLocation = compDt.Rows[0]["CompLocation"].ToString();
                 Common.PreviewPartyName = partyDt.Rows[0]["PartyName"].ToString() + ", " + partyDt.Rows[0]["City"].ToString(); 
                 Common.PreviewPartyPhone = partyDt.Rows[0]["PPhone"].ToString();
@@ -602,7 +602,7 @@ namespace PridaVio
                                 replaceText = replaceText + "<div id='div1'><img src='file:///" + imgPath + "\\" + files[ii++].Name + "' width='100%' height='100%'></div>";
                             // The right page of a pair is skipped when it is one of the named
                             // cover or back files.
-                            if (!files[ii].Name.Equals("FrontCover.jpg") && !files[ii].Name.Equals("FrontImge.jpg") && !files[ii].Name.Equals("BackImage.jpg") && !files[ii].Name.Equals("BackCover.jpg"))
+                            if (!files[ii].Name.Equals("FrontCover.jpg") && !files[ii].Name.Equals("FrontImage.jpg") && !files[ii].Name.Equals("BackImage.jpg") && !files[ii].Name.Equals("BackCover.jpg"))
 
                             {
                                 if (files[ii].Extension == ".mp4")
@@ -620,7 +620,7 @@ namespace PridaVio
                                 replaceText = replaceText + " <video   autostart='0' title='Click to Play or Pause' onclick='playPause(this)' controls poster='Images/videoThumb.png' width='640' height='360' controls  style='cursor:pointer;'> <source src='file:///" + imgPath + "\\" + files[ii++].Name + "' type='video/mp4' /><object type='application/x-shockwave-flash'   data='swf/flowplayer-3.2.18.swf' width='640' height='360' >  <param name='movie' value='swf/flowplayer-3.2.18.swf' /><param name='allowFullScreen' value='true' /> <param name='wmode' value='transparent' /></object> </video>";
                             else
                                 replaceText = replaceText + "<div id='div1'><img src='file:///" + imgPath + "\\" + files[ii++].Name + "' width='100%' height='100%'></div>";
-                            if (!files[ii].Name.Equals("FrontCover.jpg") && !files[ii].Name.Equals("FrontImge.jpg") && !files[ii].Name.Equals("BackImage.jpg") && !files[ii].Name.Equals("BackCover.jpg"))
+                            if (!files[ii].Name.Equals("FrontCover.jpg") && !files[ii].Name.Equals("FrontImage.jpg") && !files[ii].Name.Equals("BackImage.jpg") && !files[ii].Name.Equals("BackCover.jpg"))
 
                             {
                                 if (files[ii].Extension == ".mp4")

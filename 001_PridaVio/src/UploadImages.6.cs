@@ -71,7 +71,7 @@ namespace PridaVio
                     {
                         // Single quotes in the order number are doubled so the value stays inside
                         // the SQL string literal.
-                        dt = PridaVio.ServiceProcess.getDataTableOnline(@"SELECT ImageName as Photo,PaperSize, Paper,  ImageType,'Uploaded' AS Status FROM OrderImages WHERE CompId=" + Common.CompId + " AND  OrderNo='" + orderno.Replace("'", "''") + "'");
+                        dt = PridaVio.ServiceProcess.getDataTableOnline(@"SELECT ImageName as Photo,PaperSize, Paper,  ImageType,'Uploaded' AS Status FROM OrderImages WHERE CompId=" + Common.CompId + " AND  OrderNo='" + Convert.ToString(dgvOrderQueue.Rows[rowIndex].Cells["WebOrderNo"].Value).Replace("'", "''") + "'");
                         fileName = "Order No. '" + orderno + "' Images Detail";
                     }
                     else

@@ -309,6 +309,11 @@ namespace PridaVio
                         _cmn.fillddl(cmb_ModeOfPmt, "Select Description from PaymentMode order by displayorder", "Description", "Description", "N");
                         _cmn.fillddl(cmb_ModeOfDel, "Select Description from DeliveryMode order by displayorder", "Description", "Description", "N");
                         _cmn.fillddl(cmb_Products, "Select Id,Description  from Products order by displayorder", "Id", "Description", "Y");
+                        _cmn.fillddl(cmb_Paper, "Select Id,Description from Paper order by displayorder", "Id", "Description", "Y");
+                        _cmn.fillddl(cmb_Cover, "Select Id,Description from Cover order by displayorder", "Id", "Description", "Y");
+                        _cmn.fillddl(cmbAlbumbox, "Select Id,Description from AlbumBox order by displayorder", "Id", "Description", "Y");
+                        _cmn.fillddl(cmbAlbumBag, "Select Id,Description from AlbumBag order by displayorder", "Id", "Description", "Y");
+                        _cmn.fillddl(cmbBGSound, "Select ID,MusicPath from AlbumBGMusic order by ID", "ID", "MusicPath", "Y");
 
                         // set total images count
                         lblTotImages.Text = "0";

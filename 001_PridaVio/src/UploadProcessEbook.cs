@@ -7,13 +7,11 @@ using System.Net;
 using System.Text;
 using Limilabs.FTP.Client;
 using System.ComponentModel;
-using Limilabs.FTP.Client.Services;
 using System.Windows.Forms;
 using CredentialCache = System.Net.CredentialCache;
 using NetworkCredential = System.Net.NetworkCredential;
 using System.Threading;
 using System.Runtime.InteropServices;
-using Limilabs.FTP.Client.Extensions;
 using System.Drawing.Imaging;
 
 namespace PridaVio

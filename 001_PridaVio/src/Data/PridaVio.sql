@@ -95,6 +95,19 @@ CREATE TABLE paperSizeMast (id INTEGER PRIMARY KEY, Description TEXT COLLATE NOC
 INSERT INTO paperSizeMast VALUES (1, '12X18'), (2, '12X24'), (3, '12X30'), (4, '12X36'), (5, '10X24'), (6, '8X24'), (7, '6X8'), (8, '4X6');
 
 CREATE TABLE AlbumBGMusic (ID INTEGER PRIMARY KEY, MusicPath TEXT);
+INSERT INTO AlbumBGMusic VALUES (9, 'BGMusic/9.mp3');
+
+CREATE TABLE Paper (Id INTEGER PRIMARY KEY, Description TEXT COLLATE NOCASE, displayorder INTEGER);
+INSERT INTO Paper VALUES (1, 'Glossy', 1), (2, 'Matte', 2), (3, 'Lustre', 3);
+
+CREATE TABLE Cover (Id INTEGER PRIMARY KEY, Description TEXT COLLATE NOCASE, displayorder INTEGER);
+INSERT INTO Cover VALUES (1, 'Leather - Rs. 500', 1), (2, 'Photo Cover - Rs. 300', 2), (3, 'Other', 3);
+
+CREATE TABLE AlbumBox (Id INTEGER PRIMARY KEY, Description TEXT COLLATE NOCASE, displayorder INTEGER);
+INSERT INTO AlbumBox VALUES (1, 'Wooden Box - Rs. 800', 1), (2, 'Other', 2);
+
+CREATE TABLE AlbumBag (Id INTEGER PRIMARY KEY, Description TEXT COLLATE NOCASE, displayorder INTEGER);
+INSERT INTO AlbumBag VALUES (1, 'Cloth Bag - Rs. 200', 1), (2, 'Other', 2);
 
 CREATE TABLE Images (Photo TEXT COLLATE NOCASE, FromFolderPath TEXT COLLATE NOCASE, Status TEXT COLLATE NOCASE);
 
