@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -169,7 +170,7 @@ namespace PridaVio
             foreach (DataRow size in sizes.Rows)
                 colPaperSize.Items.Add(Convert.ToString(size["Description"]));
             DirectoryInfo root = new DirectoryInfo(folder);
-            foreach (DirectoryInfo dir in new[] { root }.Concat(root.GetDirectories("*", SearchOption.AllDirectories)))
+            foreach (DirectoryInfo dir in new[] { root }.Concat(root.GetDirectories("*", SearchOption.AllDirectories).OrderBy(d => d.FullName)))
             {
                 if (dir.GetFiles().Any(f => Constants.ImageExtensionsOnlyImageType.Contains(f.Extension.ToLower())))
                     dgvFolders.Rows.Add(dir.FullName, "Please Select", dir.Name);
@@ -267,7 +268,7 @@ namespace PridaVio
             ArrayList sizes;
             ArrayList toFolders;
             Selectpagesize(out sizes, out toFolders);
-            string paperSizes = string.Join(",", sizes.Cast<string>().Distinct());
+            string paperSizes = string.Join("/", sizes.Cast<string>().Distinct());
             selectedOptions = new string[] { Choice(cmb_Products), paperSizes, Choice(cmb_Paper), "", paperSizes, Choice(cmb_Cover), "1", "",
                 txtRemarks.Text, count.ToString(), txtOrderNo.Text, txtAlbumName.Text, cmb_ModeOfDel.Text, cmb_ModeOfPmt.Text,
                 Choice(cmbAlbumbox), Choice(cmbAlbumBag), txt_SelectFolder.Text, "", "", Convert.ToString(cmb_Cover.SelectedValue),
@@ -332,20 +333,36 @@ namespace PridaVio
             try
             {
                 this.Invoke((MethodInvoker)fillOrder);
-                using (DataTable dt = _cmn.ToDataTableLocal("select distinct Up.OrderNo from Uploads Up inner join ImageUploaded Im on Im.OrderNo = Up.OrderNo where Im.Status = 0 and Up.orderpaused <> 'YES' and (Up.WebOrderId is null or Up.WebOrderId = 0)"))
+                // Orders prepared while the queue runs are registered and sent in the next round.
+                string unregistered = "select distinct Up.OrderNo from Uploads Up inner join ImageUploaded Im on Im.OrderNo = Up.OrderNo where Im.Status = 0 and Up.orderpaused <> 'YES' and (Up.WebOrderId is null or Up.WebOrderId = 0)";
+                List<string> tried = new List<string>();
+                DataTable dt = _cmn.ToDataTableLocal(unregistered);
+                do
                 {
                     foreach (DataRow row in dt.Rows)
-                        saveWebOrderId(Convert.ToString(row["OrderNo"]));
-                }
-                if (_cmn.getOneRecordLocal("select count(*) from ImageUploadedEbook where status = 0") != "0")
-                {
-                    if (_upEbook == null)
-                        _upEbook = new UploadProcessEbook(this, notify);
-                    _upEbook.StartUpload();
-                }
-                if (_up == null)
-                    _up = new UploadProcess(this, notify);
-                _up.StartUpload();
+                    {
+                        if (tried.Contains(Convert.ToString(row["OrderNo"])))
+                            continue;
+                        tried.Add(Convert.ToString(row["OrderNo"]));
+                        try
+                        {
+                            saveWebOrderId(Convert.ToString(row["OrderNo"]));
+                        }
+                        catch (Exception ex)
+                        {
+                            _cmn.AddLog("saveWebOrderId " + row["OrderNo"], ex, "");
+                        }
+                    }
+                    if (_cmn.getOneRecordLocal("select count(*) from ImageUploadedEbook where status = 0") != "0")
+                    {
+                        if (_upEbook == null)
+                            _upEbook = new UploadProcessEbook(this, notify);
+                        _upEbook.StartUpload();
+                    }
+                    if (_up == null)
+                        _up = new UploadProcess(this, notify);
+                    _up.StartUpload();
+                } while ((dt = _cmn.ToDataTableLocal(unregistered)).Rows.Cast<DataRow>().Any(row => !tried.Contains(Convert.ToString(row["OrderNo"]))));
             }
             catch (Exception ex)
             {

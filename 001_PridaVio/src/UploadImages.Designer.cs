@@ -217,7 +217,7 @@ namespace PridaVio
             this.labelHeader.ForeColor = System.Drawing.Color.White;
             this.labelHeader.Location = new System.Drawing.Point(0, 0);
             this.labelHeader.Name = "labelHeader";
-            this.labelHeader.Size = new System.Drawing.Size(1260, 26);
+            this.labelHeader.Size = new System.Drawing.Size(1230, 26);
             this.labelHeader.Text = "Upload Images";
             this.labelHeader.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -265,7 +265,7 @@ namespace PridaVio
             // picLogo
             // 
             this.picLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.picLogo.Location = new System.Drawing.Point(1160, 32);
+            this.picLogo.Location = new System.Drawing.Point(1130, 32);
             this.picLogo.Name = "picLogo";
             this.picLogo.Size = new System.Drawing.Size(88, 60);
             this.picLogo.TabStop = false;
@@ -572,7 +572,7 @@ namespace PridaVio
             // 
             this.groupBoxOthers.Location = new System.Drawing.Point(852, 134);
             this.groupBoxOthers.Name = "groupBoxOthers";
-            this.groupBoxOthers.Size = new System.Drawing.Size(396, 230);
+            this.groupBoxOthers.Size = new System.Drawing.Size(366, 230);
             this.groupBoxOthers.TabIndex = 4;
             this.groupBoxOthers.TabStop = false;
             this.groupBoxOthers.Text = "Others";
@@ -659,7 +659,7 @@ namespace PridaVio
             this.labelSelectImages.ForeColor = System.Drawing.Color.White;
             this.labelSelectImages.Location = new System.Drawing.Point(0, 370);
             this.labelSelectImages.Name = "labelSelectImages";
-            this.labelSelectImages.Size = new System.Drawing.Size(1260, 24);
+            this.labelSelectImages.Size = new System.Drawing.Size(1230, 24);
             this.labelSelectImages.Text = "Select Images";
             this.labelSelectImages.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -750,7 +750,7 @@ namespace PridaVio
             this.txtfullpath.Location = new System.Drawing.Point(1136, 404);
             this.txtfullpath.Name = "txtfullpath";
             this.txtfullpath.ReadOnly = true;
-            this.txtfullpath.Size = new System.Drawing.Size(112, 20);
+            this.txtfullpath.Size = new System.Drawing.Size(82, 20);
             this.txtfullpath.TabIndex = 9;
             // 
             // dgv_ImagesUpload
@@ -871,7 +871,7 @@ namespace PridaVio
             this.imgPreview.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.imgPreview.Location = new System.Drawing.Point(660, 434);
             this.imgPreview.Name = "imgPreview";
-            this.imgPreview.Size = new System.Drawing.Size(200, 200);
+            this.imgPreview.Size = new System.Drawing.Size(170, 200);
             this.imgPreview.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.imgPreview.TabStop = false;
             this.imgPreview.DragDrop += new System.Windows.Forms.DragEventHandler(this.imgPreview_DragDrop);
@@ -901,7 +901,7 @@ namespace PridaVio
             // label15
             // 
             this.label15.AutoSize = true;
-            this.label15.Location = new System.Drawing.Point(870, 434);
+            this.label15.Location = new System.Drawing.Point(850, 434);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(77, 13);
             this.label15.Text = "Front Image";
@@ -910,9 +910,9 @@ namespace PridaVio
             // 
             this.imgFrontImage.AllowDrop = true;
             this.imgFrontImage.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.imgFrontImage.Location = new System.Drawing.Point(870, 450);
+            this.imgFrontImage.Location = new System.Drawing.Point(850, 450);
             this.imgFrontImage.Name = "imgFrontImage";
-            this.imgFrontImage.Size = new System.Drawing.Size(120, 80);
+            this.imgFrontImage.Size = new System.Drawing.Size(110, 80);
             this.imgFrontImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.imgFrontImage.TabStop = false;
             this.imgFrontImage.DragDrop += new System.Windows.Forms.DragEventHandler(this.imgFrontImage_DragDrop);
@@ -922,7 +922,7 @@ namespace PridaVio
             // 
             this.pictFIDel.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pictFIDel.Image = global::PridaVio.Properties.Resources.del;
-            this.pictFIDel.Location = new System.Drawing.Point(972, 432);
+            this.pictFIDel.Location = new System.Drawing.Point(942, 432);
             this.pictFIDel.Name = "pictFIDel";
             this.pictFIDel.Size = new System.Drawing.Size(16, 16);
             this.pictFIDel.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -933,7 +933,7 @@ namespace PridaVio
             // label16
             // 
             this.label16.AutoSize = true;
-            this.label16.Location = new System.Drawing.Point(996, 434);
+            this.label16.Location = new System.Drawing.Point(970, 434);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(70, 13);
             this.label16.Text = "Back Image";
@@ -942,9 +942,9 @@ namespace PridaVio
             // 
             this.imgBackImage.AllowDrop = true;
             this.imgBackImage.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.imgBackImage.Location = new System.Drawing.Point(996, 450);
+            this.imgBackImage.Location = new System.Drawing.Point(970, 450);
             this.imgBackImage.Name = "imgBackImage";
-            this.imgBackImage.Size = new System.Drawing.Size(120, 80);
+            this.imgBackImage.Size = new System.Drawing.Size(110, 80);
             this.imgBackImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.imgBackImage.TabStop = false;
             this.imgBackImage.DragDrop += new System.Windows.Forms.DragEventHandler(this.imgBackImage_DragDrop);
@@ -954,7 +954,7 @@ namespace PridaVio
             // 
             this.pictBIDel.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pictBIDel.Image = global::PridaVio.Properties.Resources.del;
-            this.pictBIDel.Location = new System.Drawing.Point(1098, 432);
+            this.pictBIDel.Location = new System.Drawing.Point(1062, 432);
             this.pictBIDel.Name = "pictBIDel";
             this.pictBIDel.Size = new System.Drawing.Size(16, 16);
             this.pictBIDel.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -965,7 +965,7 @@ namespace PridaVio
             // label17
             // 
             this.label17.AutoSize = true;
-            this.label17.Location = new System.Drawing.Point(1122, 434);
+            this.label17.Location = new System.Drawing.Point(1090, 434);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(70, 13);
             this.label17.Text = "Back Cover";
@@ -974,9 +974,9 @@ namespace PridaVio
             // 
             this.imgBackCover.AllowDrop = true;
             this.imgBackCover.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.imgBackCover.Location = new System.Drawing.Point(1122, 450);
+            this.imgBackCover.Location = new System.Drawing.Point(1090, 450);
             this.imgBackCover.Name = "imgBackCover";
-            this.imgBackCover.Size = new System.Drawing.Size(120, 80);
+            this.imgBackCover.Size = new System.Drawing.Size(110, 80);
             this.imgBackCover.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.imgBackCover.TabStop = false;
             this.imgBackCover.DragDrop += new System.Windows.Forms.DragEventHandler(this.imgBackCover_DragDrop);
@@ -986,7 +986,7 @@ namespace PridaVio
             // 
             this.pictBCDel.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pictBCDel.Image = global::PridaVio.Properties.Resources.del;
-            this.pictBCDel.Location = new System.Drawing.Point(1224, 432);
+            this.pictBCDel.Location = new System.Drawing.Point(1182, 432);
             this.pictBCDel.Name = "pictBCDel";
             this.pictBCDel.Size = new System.Drawing.Size(16, 16);
             this.pictBCDel.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -996,9 +996,9 @@ namespace PridaVio
             // 
             // btnUpload
             // 
-            this.btnUpload.Location = new System.Drawing.Point(870, 544);
+            this.btnUpload.Location = new System.Drawing.Point(850, 544);
             this.btnUpload.Name = "btnUpload";
-            this.btnUpload.Size = new System.Drawing.Size(90, 30);
+            this.btnUpload.Size = new System.Drawing.Size(80, 30);
             this.btnUpload.TabIndex = 38;
             this.btnUpload.Text = "Upload";
             this.btnUpload.UseVisualStyleBackColor = true;
@@ -1006,9 +1006,9 @@ namespace PridaVio
             // 
             // btnPreview
             // 
-            this.btnPreview.Location = new System.Drawing.Point(966, 544);
+            this.btnPreview.Location = new System.Drawing.Point(935, 544);
             this.btnPreview.Name = "btnPreview";
-            this.btnPreview.Size = new System.Drawing.Size(90, 30);
+            this.btnPreview.Size = new System.Drawing.Size(80, 30);
             this.btnPreview.TabIndex = 39;
             this.btnPreview.Text = "Preview";
             this.btnPreview.UseVisualStyleBackColor = true;
@@ -1017,9 +1017,9 @@ namespace PridaVio
             // 
             // btnProceed
             // 
-            this.btnProceed.Location = new System.Drawing.Point(1062, 544);
+            this.btnProceed.Location = new System.Drawing.Point(1020, 544);
             this.btnProceed.Name = "btnProceed";
-            this.btnProceed.Size = new System.Drawing.Size(90, 30);
+            this.btnProceed.Size = new System.Drawing.Size(80, 30);
             this.btnProceed.TabIndex = 40;
             this.btnProceed.Text = "Proceed";
             this.btnProceed.UseVisualStyleBackColor = true;
@@ -1028,9 +1028,9 @@ namespace PridaVio
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(1158, 544);
+            this.btnCancel.Location = new System.Drawing.Point(1105, 544);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(90, 30);
+            this.btnCancel.Size = new System.Drawing.Size(80, 30);
             this.btnCancel.TabIndex = 41;
             this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = true;
@@ -1038,9 +1038,9 @@ namespace PridaVio
             // 
             // btnResend
             // 
-            this.btnResend.Location = new System.Drawing.Point(870, 584);
+            this.btnResend.Location = new System.Drawing.Point(850, 584);
             this.btnResend.Name = "btnResend";
-            this.btnResend.Size = new System.Drawing.Size(90, 30);
+            this.btnResend.Size = new System.Drawing.Size(80, 30);
             this.btnResend.TabIndex = 42;
             this.btnResend.Text = "Resend";
             this.btnResend.UseVisualStyleBackColor = true;
@@ -1050,9 +1050,9 @@ namespace PridaVio
             // lvimages
             // 
             this.lvimages.HideSelection = false;
-            this.lvimages.Location = new System.Drawing.Point(1158, 584);
+            this.lvimages.Location = new System.Drawing.Point(1105, 584);
             this.lvimages.Name = "lvimages";
-            this.lvimages.Size = new System.Drawing.Size(90, 30);
+            this.lvimages.Size = new System.Drawing.Size(80, 30);
             this.lvimages.TabIndex = 20;
             this.lvimages.UseCompatibleStateImageBehavior = false;
             this.lvimages.Visible = false;
@@ -1062,7 +1062,7 @@ namespace PridaVio
             this.panelProgress.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelProgress.Location = new System.Drawing.Point(12, 662);
             this.panelProgress.Name = "panelProgress";
-            this.panelProgress.Size = new System.Drawing.Size(1236, 52);
+            this.panelProgress.Size = new System.Drawing.Size(1206, 52);
             this.panelProgress.TabIndex = 21;
             this.panelProgress.Controls.Add(this.label18);
             this.panelProgress.Controls.Add(this.label19);
@@ -1221,7 +1221,7 @@ namespace PridaVio
             this.dgvOrderQueue.Name = "dgvOrderQueue";
             this.dgvOrderQueue.ReadOnly = true;
             this.dgvOrderQueue.RowHeadersVisible = false;
-            this.dgvOrderQueue.Size = new System.Drawing.Size(1236, 170);
+            this.dgvOrderQueue.Size = new System.Drawing.Size(1206, 170);
             this.dgvOrderQueue.TabIndex = 22;
             this.dgvOrderQueue.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvOrderQueue_CellContentClick);
             this.dgvOrderQueue.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvOrderQueue_CellMouseDown);
@@ -1468,7 +1468,7 @@ namespace PridaVio
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1260, 900);
+            this.ClientSize = new System.Drawing.Size(1230, 900);
             this.Controls.Add(this.lblMsg);
             this.Controls.Add(this.pnlLoading);
             this.Controls.Add(this.pnlCoverImages);

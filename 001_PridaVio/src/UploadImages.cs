@@ -364,17 +364,17 @@ namespace PridaVio
                         {
                             imgCoverImage.Image.Dispose();
                         }
-                        imgCoverImage.Image = Image.FromFile(Common.AppDir + @"\images\SelectOther.png");
+                        imgCoverImage.Image = Image.FromFile((Common.AppDir + @"\images\SelectOther.png").Replace('\\', '/'));
                         if (imgBagImage.Image != null)
                         {
                             imgBagImage.Image.Dispose();
                         }
-                        imgBagImage.Image = Image.FromFile(Common.AppDir + @"\images\SelectOther.png");
+                        imgBagImage.Image = Image.FromFile((Common.AppDir + @"\images\SelectOther.png").Replace('\\', '/'));
                         if (imgBoxImage.Image != null)
                         {
                             imgBoxImage.Image.Dispose();
                         }
-                        imgBoxImage.Image = Image.FromFile(Common.AppDir + @"\images\SelectOther.png");
+                        imgBoxImage.Image = Image.FromFile((Common.AppDir + @"\images\SelectOther.png").Replace('\\', '/'));
                     }
                     catch (Exception)
                     {

@@ -118,7 +118,15 @@ namespace PridaVio
                     string remote = orderFolder + "\\" + album + "/" + dr["Photo"];
                     if (!ftp.FolderExists(orderFolder + "\\" + album))
                         ftp.CreateAllFolders(orderFolder + "\\" + album);
-                    EventHandler<ProgressEventArgs> progress = (sender, e) => _UploadImages.Invoke((MethodInvoker)delegate { _UploadImages.doProgress(slot, e); });
+                    // The form hears of every fifth of the file, so that its updates keep up.
+                    double shown = -100;
+                    EventHandler<ProgressEventArgs> progress = (sender, e) =>
+                    {
+                        if (e.Percentage < shown + 20 && e.Percentage < 100)
+                            return;
+                        shown = e.Percentage;
+                        _UploadImages.BeginInvoke((MethodInvoker)delegate { _UploadImages.doProgress(slot, e); });
+                    };
                     ftp.Progress += progress;
                     try
                     {

@@ -1,0 +1,126 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using Limilabs.FTP.Client;
+using Xunit;
+
+namespace PridaVio.Tests
+{
+    /// <summary>
+    /// The upload screen as the program opens it (an MDI child of Master) against the stand-ins:
+    /// a folder of two albums is listed, prepared, registered and sent to the FTP server.
+    /// </summary>
+    public class UploadTests : IClassFixture<WebServiceStandIn>, IDisposable
+    {
+        readonly Master master = new Master();
+        readonly UploadImages form;
+        readonly Common cmn = new Common();
+        readonly string pictures = Path.Combine(Path.GetTempPath(), "pv-upload-" + Guid.NewGuid().ToString("N"));
+
+        public UploadTests(WebServiceStandIn standIn)
+        {
+            LocalDb.Seed();
+            Assert.True(Login.SignIn("studio", "studio123"));
+            cmn.UpdInsRecLocal("delete from ImageUploaded");
+            foreach (string album in new[] { "Album1", "Album2" })
+            {
+                Directory.CreateDirectory(Path.Combine(pictures, album));
+                for (int i = 1; i <= 6; i++)
+                    using (var bmp = new Bitmap(300, 200))
+                        bmp.Save(Path.Combine(pictures, album, "p" + i + ".jpg"), ImageFormat.Jpeg);
+            }
+            master.Show();
+            form = new UploadImages { MdiParent = master };
+            form.Show();
+            Pump(() => Priv.Field<TextBox>(form, "txtOrderNo").Text != "");
+            // The queue's header painting collects garbage for every cell; unseen, it costs nothing.
+            Priv.Field<DataGridView>(form, "dgvOrderQueue").Visible = false;
+        }
+
+        public void Dispose()
+        {
+            master.Close();
+            Directory.Delete(pictures, true);
+        }
+
+        static void Pump(Func<bool> done, int seconds = 60)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        T Ctl<T>(string name) => Priv.Field<T>(form, name);
+
+        // Select Folder and the paper sizes of its two albums, then Upload (prepare).
+        string Prepare(bool ebook = false)
+        {
+            Ctl<TextBox>("txt_SelectFolder").Text = pictures;
+            Priv.Invoke(form, "fillFolders", pictures);
+            var folders = Ctl<DataGridView>("dgvFolders");
+            Assert.Equal(2, folders.Rows.Count);
+            folders.Rows[0].Cells[1].Value = "12X36";
+            folders.Rows[1].Cells[1].Value = "12X18";
+            Ctl<Button>("btnFolder_ok").PerformClick();
+            Ctl<ComboBox>("cmb_Products").SelectedIndex = 1;
+            Ctl<ComboBox>("cmb_Cover").SelectedIndex = 1;
+            Ctl<TextBox>("txtAlbumName").Text = "Wedding";
+            Ctl<CheckBox>("chkUploadWithEbook").Checked = ebook;
+            string orderNo = Ctl<TextBox>("txtOrderNo").Text;
+            Ctl<Button>("btnUpload").PerformClick();
+            Pump(() => Ctl<Button>("btnProceed").Visible);
+            return orderNo;
+        }
+
+        [Fact]
+        public void PreparesTheImagesOfTwoAlbumsIntoTheStagingFolder()
+        {
+            Assert.Equal("Demo Photo Lab", Ctl<Label>("lblCompName").Text);
+            Assert.Matches(@"^\d{4}-\d{4}-\d{3}$", Ctl<TextBox>("txtOrderNo").Text);
+            string orderNo = Prepare();
+
+            Assert.Equal("12", Ctl<Label>("lblSelectedImages").Text);
+            DataTable up = cmn.ToDataTableLocal("select * from Uploads where OrderNo='" + orderNo + "'");
+            Assert.Equal(12, Convert.ToInt32(up.Rows[0]["NoOfFilesSelected"]));
+            Assert.Equal("Wedding", up.Rows[0]["AlbumName"]);
+            Assert.Equal("Leather ", up.Rows[0]["Cover"]);
+            Assert.Equal("Album", up.Rows[0]["Products"]);
+            Assert.Equal("12", cmn.getOneRecordLocal("select count(*) from ImageUploaded where Status=0 and OrderNo='" + orderNo + "'"));
+            string staged = Common.GetUploadingPath() + "/Uploads/" + up.Rows[0]["FolderName"].ToString().Replace('\\', '/');
+            Assert.Equal(6, Directory.GetFiles(staged + "/12X36_Album1").Length);
+            Assert.Equal(6, Directory.GetFiles(staged + "/12X18_Album2").Length);
+        }
+
+        [Fact]
+        public void ProceedRegistersTheOrderAndSendsItsFilesAndToken()
+        {
+            string orderNo = Prepare();
+            Ctl<Button>("btnProceed").PerformClick();
+            Pump(() => cmn.getOneRecordLocal("select count(*) from ImageUploaded where Status=1 and OrderNo='" + orderNo + "'") == "12" && !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker2").IsBusy, 120);
+
+            DataTable up = cmn.ToDataTableLocal("select * from Uploads where OrderNo='" + orderNo + "'");
+            Assert.Equal(12, Convert.ToInt32(up.Rows[0]["NoOfFilesUploaded"]));
+            string webId = up.Rows[0]["WebOrderId"].ToString();
+            Assert.Equal("12", ServiceProcess.getOneRecordOnline("select NoOfFilesUploaded from orders where id=" + webId));
+            Assert.Equal("12", ServiceProcess.getOneRecordOnline("select count(*) from OrderImages where OrderNo='" + up.Rows[0]["WebOrderNo"] + "'"));
+            using (var ftp = new Ftp())
+            {
+                ftp.Connect("127.0.0.1:2121");
+                ftp.Login("lab", "lab123");
+                string folder = up.Rows[0]["WebFolder"].ToString().Replace('\\', '/');
+                Assert.Equal(6, ftp.GetList(folder + "/12X36_Album1").Count);
+                Assert.Equal(6, ftp.GetList(folder + "/12X18_Album2").Count);
+                Assert.True(ftp.FileExists(folder + "/Token.txt"));
+            }
+            Assert.Equal("Upload process completed.", Ctl<Label>("lblUpStatus").Text);
+        }
+    }
+}
