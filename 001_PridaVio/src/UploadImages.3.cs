@@ -406,6 +406,7 @@ namespace PridaVio
                         else 
                         {
                             txt = "Uploading Process completed!" + Environment.NewLine + "Use Resend Button to Upload failed Files!";
+                            btnResend.Visible = true;
                         }
                         lblUpStatus.Text = txt;
                         if (notify != null)
@@ -436,6 +437,7 @@ namespace PridaVio
                     else
                     {
                         txt = "Uploading Process completed!" + Environment.NewLine + "Use Resend Button to Upload failed Files!";
+                        btnResend.Visible = true;
                     }
                     lblUpStatus.Text = txt;
                     if (notify != null)

@@ -25,7 +25,6 @@ namespace PridaVio
         NotifyIcon notify;
         Master frmParent;
         UploadProcess _up;
-        UploadProcessEbook _upEbook;
         CompressProcess _cp;
         Color _formBackColor;
         int _formWidth;
@@ -352,12 +351,6 @@ namespace PridaVio
                         {
                             _cmn.AddLog("saveWebOrderId " + row["OrderNo"], ex, "");
                         }
-                    }
-                    if (_cmn.getOneRecordLocal("select count(*) from ImageUploadedEbook where status = 0") != "0")
-                    {
-                        if (_upEbook == null)
-                            _upEbook = new UploadProcessEbook(this, notify);
-                        _upEbook.StartUpload();
                     }
                     if (_up == null)
                         _up = new UploadProcess(this, notify);

@@ -26,6 +26,7 @@ namespace PridaVio
         private static Object TokenLocker = new Object();
         private BackgroundWorker[] _bgWorker = new BackgroundWorker[2];
         private Ftp[] _ftp = new Ftp[2];
+        private UploadProcessEbook _upEbook;
 
         /// <summary>The row each slot is sending, for the form's progress labels.</summary>
         public static DataRow ci0 = null;
@@ -178,9 +179,16 @@ namespace PridaVio
             _UploadImages.updateQueue(orderno);
             if (done)
             {
-                // The album-ready text goes once the e-book album is up too.
-                while (Convert.ToString(dr["UploadWithEbook"]) == "Y" && UploadProcessEbook.IsBusy)
-                    Thread.Sleep(500);
+                // With an e-book the album goes to the e-book server next; the album-ready text
+                // follows once it is up.
+                if (Convert.ToString(dr["UploadWithEbook"]) == "Y")
+                {
+                    if (_upEbook == null)
+                        _upEbook = new UploadProcessEbook(_UploadImages, notify);
+                    _upEbook.StartUpload();
+                    while (UploadProcessEbook.IsBusy)
+                        Thread.Sleep(500);
+                }
                 _UploadImages.NotifyParent(true, orderno);
             }
         }
@@ -231,6 +239,8 @@ namespace PridaVio
                 if (bgWorker != null)
                     bgWorker.CancelAsync();
             CancelUpload();
+            if (_upEbook != null)
+                _upEbook.Dispose();
         }
 
         private void disposeFtp(int slot)

@@ -405,20 +405,17 @@ namespace PridaVio
                                             // which drops the handlers added so far.
                                             _ftp0.Progress += new EventHandler<ProgressEventArgs>(Ftp0_Progress);
 
-                                            // Inside this retry loop some checks read _bgWorker1
-                                            // rather than _bgWorker0, so cancelling worker 1 also
-                                            // stops worker 0 at those points.
-                                            if (_bgWorker1.CancellationPending) return;
+                                            if (_bgWorker0.CancellationPending) return;
                                             if (_ftp0.FileExists(albumFolder + "/" + drFrom["Photo"].ToString()))
                                             {
-                                                if (_bgWorker1.CancellationPending) return;
+                                                if (_bgWorker0.CancellationPending) return;
                                                 // A remote file of the same name is uploaded again
                                                 // only when it is smaller than the local one. A
                                                 // remote file that is larger or equal is kept as it
                                                 // is.
                                                 if (_ftp0.GetFileSize(albumFolder + "/" + drFrom["Photo"].ToString()) < fi.Length)
                                                 {
-                                                    if (_bgWorker1.CancellationPending) return;
+                                                    if (_bgWorker0.CancellationPending) return;
                                                     _ftp0.Upload(albumFolder + "/" + drFrom["Photo"].ToString(), fi.FullName);
                                                 }
                                             }
@@ -427,13 +424,14 @@ namespace PridaVio
                                                 _ftp0.Upload(albumFolder + "/" + drFrom["Photo"].ToString(), fi.FullName);
                                             }
 
-                                            if (_bgWorker1.CancellationPending) return;
+                                            if (_bgWorker0.CancellationPending) return;
 
                                             // The row is marked uploaded only after the remote
                                             // size is confirmed to be at least the local size.
                                             if (_ftp0.GetFileSize(albumFolder + "/" + drFrom["Photo"].ToString()) >= fi.Length)
                                             {
                                                 updateDatabase(Convert.ToInt32(drFrom["Id"]), Convert.ToString(drFrom["orderno"]));
+                                                setOrderMessages(ref _ftp0, Convert.ToString(drFrom["orderno"]), albumFolder);
                                                 progCount += 50;
                                             }
                                         }
@@ -498,6 +496,7 @@ namespace PridaVio
 
                         _ftp0.Dispose();
                     }
+                    checkComplete();
                 }
             }
             catch (Exception ex)
@@ -585,6 +584,7 @@ namespace PridaVio
                                             if (_ftp1.GetFileSize(albumFolder + "/" + dr["Photo"].ToString()) >= fi.Length)
                                             {
                                                 updateDatabase(Convert.ToInt32(dr["Id"]), Convert.ToString(dr["orderno"]));
+                                                setOrderMessages(ref _ftp1, Convert.ToString(dr["orderno"]), albumFolder);
                                                 progCount += 50;
                                             }
                                         }
@@ -636,6 +636,7 @@ namespace PridaVio
 
                         _ftp1.Dispose();
                     }
+                    checkComplete();
                 }
             }
             catch (Exception ex)
@@ -675,7 +676,7 @@ namespace PridaVio
 
             int progCount = 0;
             // On success the first pass returns. After a failure, progCount moves from 1 to 2 and
-            // so on, so the loop keeps retrying with no delay until it succeeds or is cancelled.
+            // so on, so the loop retries with no delay, up to 49 times, unless it is cancelled.
             do
             {
                 progCount = progCount + 1;
@@ -765,9 +766,9 @@ namespace PridaVio
 
             }
 
-            // This point is reached only through the swallowed outer catch, for example a settings
-            // table with no rows. It reports success even though no connection was made.
-            return true;
+            // Reached when every attempt failed, or through the swallowed outer catch (for example a
+            // settings table with no rows): no connection was made.
+            return false;
            
         }
  
@@ -815,6 +816,13 @@ namespace PridaVio
                 try
                 {
                     _cmn.UpdInsRecLocal("Update imageuploadedEbook set status = 1 Where Id = " + imageid);
+                    // Once the whole album is up, its staging copies and rows go.
+                    string ebookFolder = _cmn.getOneRecordLocal("select FolderNameEbook from uploads where OrderNo='" + orderno.Replace("'", "''") + "'");
+                    if (ebookFolder != "" && _cmn.getOneRecordLocal("select count(*) from imageuploadedEbook where status <> 1 and OrderNo='" + orderno.Replace("'", "''") + "'") == "0")
+                    {
+                        clrCmpressdImgsFrmFolder(Common.GetUploadingPath() + "\\Uploads\\" + ebookFolder);
+                        DelTempRec(orderno);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -827,6 +835,8 @@ namespace PridaVio
         {
             try
             {
+                if (e.Percentage >= 100)
+                    _UploadImages.BeginInvoke((MethodInvoker)delegate { _UploadImages.doProgress(0, e); });
             }
             catch (Exception ex)
             {
@@ -838,6 +848,8 @@ namespace PridaVio
         {
             try
             {
+                if (e.Percentage >= 100)
+                    _UploadImages.BeginInvoke((MethodInvoker)delegate { _UploadImages.doProgress(1, e); });
             }
             catch (Exception ex)
             {

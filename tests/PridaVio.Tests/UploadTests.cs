@@ -43,8 +43,25 @@ namespace PridaVio.Tests
 
         public void Dispose()
         {
-            master.Close();
+            if (!master.IsDisposed)
+                master.Close();
             Directory.Delete(pictures, true);
+        }
+
+        string Status(string orderNo, int status) => cmn.getOneRecordLocal("select count(*) from ImageUploaded where Status=" + status + " and OrderNo='" + orderNo + "'");
+
+        void Proceed()
+        {
+            Ctl<Button>("btnProceed").PerformClick();
+            Pump(() => !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker2").IsBusy, 120);
+        }
+
+        static Ftp Lab()
+        {
+            var ftp = new Ftp();
+            ftp.Connect("127.0.0.1:2121");
+            ftp.Login("lab", "lab123");
+            return ftp;
         }
 
         static void Pump(Func<bool> done, int seconds = 60)
@@ -103,24 +120,127 @@ namespace PridaVio.Tests
         public void ProceedRegistersTheOrderAndSendsItsFilesAndToken()
         {
             string orderNo = Prepare();
-            Ctl<Button>("btnProceed").PerformClick();
-            Pump(() => cmn.getOneRecordLocal("select count(*) from ImageUploaded where Status=1 and OrderNo='" + orderNo + "'") == "12" && !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker2").IsBusy, 120);
+            Proceed();
+            Assert.Equal("12", Status(orderNo, 1));
 
             DataTable up = cmn.ToDataTableLocal("select * from Uploads where OrderNo='" + orderNo + "'");
             Assert.Equal(12, Convert.ToInt32(up.Rows[0]["NoOfFilesUploaded"]));
             string webId = up.Rows[0]["WebOrderId"].ToString();
             Assert.Equal("12", ServiceProcess.getOneRecordOnline("select NoOfFilesUploaded from orders where id=" + webId));
             Assert.Equal("12", ServiceProcess.getOneRecordOnline("select count(*) from OrderImages where OrderNo='" + up.Rows[0]["WebOrderNo"] + "'"));
-            using (var ftp = new Ftp())
+            using (var ftp = Lab())
             {
-                ftp.Connect("127.0.0.1:2121");
-                ftp.Login("lab", "lab123");
                 string folder = up.Rows[0]["WebFolder"].ToString().Replace('\\', '/');
                 Assert.Equal(6, ftp.GetList(folder + "/12X36_Album1").Count);
                 Assert.Equal(6, ftp.GetList(folder + "/12X18_Album2").Count);
                 Assert.True(ftp.FileExists(folder + "/Token.txt"));
             }
             Assert.Equal("Upload process completed.", Ctl<Label>("lblUpStatus").Text);
+        }
+
+        [Fact]
+        public void WithTheLabServerDownTheFilesWaitForResend()
+        {
+            string orderNo = Prepare();
+            cmn.UpdInsRecLocal("update FtpDetail set FtpServer='127.0.0.1:2199' where ServerType='LAB'");
+            try
+            {
+                Proceed();
+                Assert.StartsWith("Connection to Lab Server  Failed,", Ctl<Label>("lblFTPConnection").Text);
+                Assert.StartsWith("Uploading Process completed!", Ctl<Label>("lblUpStatus").Text);
+                Assert.True(Ctl<Button>("btnResend").Visible);
+                Assert.Equal("0", Status(orderNo, 1));
+            }
+            finally
+            {
+                cmn.UpdInsRecLocal("update FtpDetail set FtpServer='127.0.0.1:2121' where ServerType='LAB'");
+            }
+            Ctl<Button>("btnResend").PerformClick();
+            Pump(() => !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker1").IsBusy);
+            Pump(() => Status(orderNo, 1) == "12" && !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker2").IsBusy, 120);
+        }
+
+        [Fact]
+        public void AnEbookOrderAlsoSendsItsAlbumToTheEbookServer()
+        {
+            string orderNo = Prepare(ebook: true);
+            string albumId = cmn.getOneRecordLocal("select albumid from Uploads where OrderNo='" + orderNo + "'");
+            Assert.Equal("12", cmn.getOneRecordLocal("select count(*) from ImageUploadedEbook where albumid='" + albumId + "'"));
+            Proceed();
+            Pump(() => !UploadProcessEbook.IsBusy);
+            Assert.Equal("12", Status(orderNo, 1));
+            Assert.Equal("0", cmn.getOneRecordLocal("select count(*) from ImageUploadedEbook where OrderNo='" + orderNo + "'"));
+            string album = "Albums/000001-0DEMOLAB/" + DateTime.Now.ToString("yyyy/MM/dd") + "/" + albumId;
+            using (var ftp = Lab())
+            {
+                Assert.True(ftp.FileExists(album + "/p1.jpg"));
+                Assert.True(ftp.FileExists(album + "/Token.txt"));
+            }
+        }
+
+        [Fact]
+        public void PausedOrdersWaitInTheQueueUntilResumed()
+        {
+            string orderNo = Prepare();
+            Priv.Invoke(form, "fillOrder");
+            var queue = Ctl<DataGridView>("dgvOrderQueue");
+            Priv.Invoke(form, "dgvOrderQueue_CellContentClick", queue, new DataGridViewCellEventArgs(8, 0));
+            Pump(() => !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker2").IsBusy);
+            Assert.Equal("YES", cmn.getOneRecordLocal("select orderpaused from Uploads where OrderNo='" + orderNo + "'"));
+            Assert.Equal("Paused", queue.Rows[0].Cells["OrderStatus"].Value);
+            Assert.Equal("0", Status(orderNo, 1));
+
+            Priv.Invoke(form, "dgvOrderQueue_CellContentClick", queue, new DataGridViewCellEventArgs(8, 0));
+            Pump(() => Status(orderNo, 1) == "12" && !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker2").IsBusy, 120);
+        }
+
+        [Fact]
+        public void CancelDropsThePreparedOrderAndStartsANewOne()
+        {
+            string orderNo = Prepare();
+            Ctl<Button>("btnCancel").PerformClick();
+            Assert.Equal("0", cmn.getOneRecordLocal("select count(*) from ImageUploaded where OrderNo='" + orderNo + "'"));
+            Assert.EndsWith("_Order canceled by user while processing!", cmn.getOneRecordLocal("select Remarks from Uploads where OrderNo='" + orderNo + "'"));
+            Assert.Equal(0, Ctl<DataGridView>("dgv_ImagesUpload").Rows.Count);
+            Assert.True(Ctl<Button>("btnUpload").Visible);
+        }
+
+        [Fact]
+        public void OffersOpenFromTheOfferButton()
+        {
+            Common.LoadOffers();
+            form.showOffer();
+            Assert.True(Ctl<Button>("btnOffer").Visible);
+            string shown = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                    if (open is ViewOffer)
+                    {
+                        shown = Priv.Field<Label>(open, "lblOfferName").Text;
+                        timer.Stop();
+                        open.Close();
+                        return;
+                    }
+            };
+            timer.Start();
+            Priv.Invoke(form, "btnOffer_Click", form, EventArgs.Empty);
+            Assert.Equal("Album Festival", shown);
+        }
+
+        [Fact]
+        public void ShutdownAfterUploadClosesTheProgramAndAsksWindowsToShutDown()
+        {
+            string log = Path.Combine(pictures, "shutdown.log");
+            Environment.SetEnvironmentVariable("PRIDAVIO_SHUTDOWN_LOG", log);
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(LocalDb.RepoRoot, "stubs", "bin") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            Ctl<CheckBox>("checkBoxShutdownPC").Checked = true;
+            Assert.True(Ctl<CheckBox>("checkBoxCloseApp").Checked);
+            form.updateOrderMessage();
+            Pump(() => File.Exists(log) && File.ReadAllLines(log).Length == 3, 10);
+            Assert.Equal(new[] { "cmd /C shutdown -s -f -t 60", "cmd.exe /C shutdown -s -f -t 60", "Shutdown -s -f -t 60" }, File.ReadAllLines(log));
+            Assert.Equal("Closed", form.Tag);
         }
     }
 }
