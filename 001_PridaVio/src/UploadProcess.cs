@@ -27,6 +27,7 @@ namespace PridaVio
         private BackgroundWorker[] _bgWorker = new BackgroundWorker[2];
         private Ftp[] _ftp = new Ftp[2];
         private UploadProcessEbook _upEbook;
+        private int[] _progressShowing = new int[2];
 
         /// <summary>The row each slot is sending, for the form's progress labels.</summary>
         public static DataRow ci0 = null;
@@ -119,14 +120,19 @@ namespace PridaVio
                     string remote = orderFolder + "\\" + album + "/" + dr["Photo"];
                     if (!ftp.FolderExists(orderFolder + "\\" + album))
                         ftp.CreateAllFolders(orderFolder + "\\" + album);
-                    // The form hears of every fifth of the file, so that its updates keep up.
+                    // The form hears of every fifth of the file, and of no more while it is still showing
+                    // the last (doProgress lets the form's messages run, so updates would pile up).
                     double shown = -100;
                     EventHandler<ProgressEventArgs> progress = (sender, e) =>
                     {
-                        if (e.Percentage < shown + 20 && e.Percentage < 100)
+                        if ((e.Percentage < shown + 20 && e.Percentage < 100) || Interlocked.CompareExchange(ref _progressShowing[slot], 1, 0) != 0)
                             return;
                         shown = e.Percentage;
-                        _UploadImages.BeginInvoke((MethodInvoker)delegate { _UploadImages.doProgress(slot, e); });
+                        _UploadImages.BeginInvoke((MethodInvoker)delegate
+                        {
+                            _UploadImages.doProgress(slot, e);
+                            _progressShowing[slot] = 0;
+                        });
                     };
                     ftp.Progress += progress;
                     try
