@@ -242,5 +242,43 @@ namespace PridaVio.Tests
             Assert.Equal(new[] { "cmd /C shutdown -s -f -t 60", "cmd.exe /C shutdown -s -f -t 60", "Shutdown -s -f -t 60" }, File.ReadAllLines(log));
             Assert.Equal("Closed", form.Tag);
         }
+
+        [Fact]
+        public void AnOtherCoverIsPickedFromTheSampleCovers()
+        {
+            Ctl<ComboBox>("cmb_Cover").SelectedIndex = 3;
+            Assert.True(Ctl<PictureBox>("imgCoverImage").Enabled);
+            Priv.Invoke(form, "btnCoverImage_Click", form, EventArgs.Empty);
+            Assert.True(Ctl<Panel>("pnlCoverImages").Visible);
+            var thumb = (PictureBox)Ctl<Panel>("pnlImages").Controls[0];
+            Priv.Invoke(form, "panelImage_Click", thumb, EventArgs.Empty);
+            Assert.EndsWith("Cover1.png", Common.CoverImagePath);
+            Assert.False(Ctl<Panel>("pnlCoverImages").Visible);
+            Common.CoverImagePath = "";
+        }
+
+        [Fact]
+        public void TheFtpModeFollowsTheLabsInstallation()
+        {
+            Properties.Settings.Default.FTPMode = "Active Mode";
+            form.RefreshFTPModeCDeatil(null);
+            Assert.Equal("Passive Mode", Properties.Settings.Default.FTPMode);
+        }
+
+        [Fact]
+        public void TheEbookConnectionReportsFailureOnceItsRetriesRunOut()
+        {
+            cmn.UpdInsRecLocal("update FtpDetail set FtpServer='127.0.0.1:2199' where ServerType='EBOOK'");
+            try
+            {
+                Ftp ftp = null;
+                var worker = new System.ComponentModel.BackgroundWorker();
+                Assert.False(new UploadProcessEbook(form, null).ConnectFtp(ref ftp, "Y", ref worker, ""));
+            }
+            finally
+            {
+                cmn.UpdInsRecLocal("update FtpDetail set FtpServer='127.0.0.1:2121' where ServerType='EBOOK'");
+            }
+        }
     }
 }
