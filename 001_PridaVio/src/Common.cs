@@ -249,6 +249,159 @@ namespace PridaVio
 
         #endregion
 
+        #region Download
+
+        static readonly object downloadLocker = new object();
+
+        /// <summary>Runs an insert, update or delete with its @name parameters bound in order.</summary>
+        public int UpdInsRecLocal(string sql, params OleDbParameter[] parameters)
+        {
+            using (OleDbConnection con = new OleDbConnection(conStringLocal))
+            {
+                con.Open();
+                using (OleDbCommand cmd = new OleDbCommand(sql, con))
+                {
+                    foreach (OleDbParameter parameter in parameters)
+                        cmd.Parameters.Add(parameter);
+                    return cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        // Local Orders columns and the online Orders columns they are brought from.
+        static readonly string[,] onlineOrderColumns =
+        {
+            { "WebOrderId", "Id" }, { "OrderNo", "OrderNo" }, { "OrderDate", "OrderDate" }, { "PartyId", "PartyId" }, { "AlbumName", "AlbumName" },
+            { "FolderName", "FolderName" }, { "AlbumBox", "AlbumBox" }, { "AlbumBag", "AlbumBag" }, { "Products", "Products" }, { "Paper", "Paper" },
+            { "Cover", "Cover" }, { "Coating", "Coating" }, { "PhotoSize", "PhotoSize" }, { "AlbumType", "AlbumType" }, { "DeliveryMode", "DeliveryMode" },
+            { "PaymentMode", "PaymentMode" }, { "Remarks", "Remarks" }, { "imageQuality", "ImageQuality" }, { "imageResize", "ImageResize" }, { "Qty", "Qty" },
+            { "NoOfFilesSelected", "NoOfFilesSelected" }, { "NoOfFilesUploaded", "NoOfFilesUploaded" }, { "isCloudData", "IsCloudData" },
+            { "OrderDeletedYN", "DeletedYN" }, { "OrderPaused", "OrderPaused" }, { "AppVersion", "AppVersion" }
+        };
+
+        /// <summary>
+        /// Brings the lab's orders of the last displayDaysforDownloadGrid days (server time) from the
+        /// web service into the local Orders table: new ones are added, and the upload count,
+        /// file count and deleted flag of the others follow the server. Returns "NR" when the server
+        /// has no such orders, "NU" when nothing was new or changed, else "U".
+        /// </summary>
+        public string FetchOrders()
+        {
+            string select = "";
+            for (int i = 0; i < onlineOrderColumns.GetLength(0); i++)
+                select += (i == 0 ? "" : ", ") + onlineOrderColumns[i, 1];
+            DataTable online = ServiceProcess.getDataTableOnline("select " + select + " from Orders where CompId = " + Convert.ToInt32(CompId)
+                + " and OrderDate >= '" + ServiceProcess.GetCurrentDateTime().AddDays(-displayDaysforDownloadGrid).ToString("yyyy-MM-dd") + "'");
+            if (online == null || online.Rows.Count == 0)
+                return "NR";
+            int changed = 0;
+            lock (downloadLocker)
+            {
+                foreach (DataRow row in online.Rows)
+                {
+                    DataTable local = ToDataTableLocal("select NoOfFilesUploaded, NoOfFilesSelected, OrderDeletedYN from Orders where WebOrderId = @WebOrderId", new OleDbParameter("@WebOrderId", row["Id"]));
+                    if (local.Rows.Count == 0)
+                    {
+                        string columns = "", values = "";
+                        OleDbParameter[] parameters = new OleDbParameter[onlineOrderColumns.GetLength(0)];
+                        for (int i = 0; i < parameters.Length; i++)
+                        {
+                            columns += (i == 0 ? "" : ", ") + onlineOrderColumns[i, 0];
+                            values += (i == 0 ? "@" : ", @") + onlineOrderColumns[i, 0];
+                            parameters[i] = new OleDbParameter("@" + onlineOrderColumns[i, 0], row[onlineOrderColumns[i, 1]]);
+                        }
+                        changed += UpdInsRecLocal("insert into Orders (" + columns + ") values (" + values + ")", parameters);
+                    }
+                    else if (Convert.ToString(local.Rows[0]["NoOfFilesUploaded"]) != Convert.ToString(row["NoOfFilesUploaded"])
+                        || Convert.ToString(local.Rows[0]["NoOfFilesSelected"]) != Convert.ToString(row["NoOfFilesSelected"])
+                        || Convert.ToString(local.Rows[0]["OrderDeletedYN"]) != Convert.ToString(row["DeletedYN"]))
+                    {
+                        changed += UpdInsRecLocal("update Orders set NoOfFilesUploaded = @NoOfFilesUploaded, NoOfFilesSelected = @NoOfFilesSelected, OrderDeletedYN = @OrderDeletedYN where WebOrderId = @WebOrderId",
+                            new OleDbParameter("@NoOfFilesUploaded", row["NoOfFilesUploaded"]), new OleDbParameter("@NoOfFilesSelected", row["NoOfFilesSelected"]),
+                            new OleDbParameter("@OrderDeletedYN", row["DeletedYN"]), new OleDbParameter("@WebOrderId", row["Id"]));
+                    }
+                }
+            }
+            return changed == 0 ? "NU" : "U";
+        }
+
+        /// <summary>
+        /// Brings the local Orders rows still being downloaded in line with their folders under
+        /// LOCAL_FOLDER: the files received (in the album folders), the sample cover, bag and box
+        /// pictures beside the token file, and DownloadStatus 1 once Token.txt is there and the
+        /// files received reach NoOfFilesSelected.
+        /// </summary>
+        public void SyncLocalDb()
+        {
+            lock (downloadLocker)
+            {
+                DataTable orders = ToDataTableLocal("select Id, FolderName, NoOfFilesSelected from Orders where (DownloadStatus = 0 or DownloadStatus is null) and (OrderDeletedYN is null or OrderDeletedYN <> 'Y')");
+                foreach (DataRow order in orders.Rows)
+                {
+                    DirectoryInfo folder = new DirectoryInfo(Path.Combine(LOCAL_FOLDER, Convert.ToString(order["FolderName"]).Replace('\\', Path.DirectorySeparatorChar)));
+                    if (!folder.Exists)
+                        continue;
+                    int received = 0, selected;
+                    foreach (DirectoryInfo album in folder.GetDirectories())
+                        received += album.GetFiles("*", SearchOption.AllDirectories).Length;
+                    string cover = "", bag = "", box = "";
+                    foreach (FileInfo file in folder.GetFiles())
+                    {
+                        if (file.Name.StartsWith(SampleCoverImage_))
+                            cover = file.Name;
+                        else if (file.Name.StartsWith(SampleBagImage_))
+                            bag = file.Name;
+                        else if (file.Name.StartsWith(SampleBoxImagePath_))
+                            box = file.Name;
+                    }
+                    int.TryParse(Convert.ToString(order["NoOfFilesSelected"]), out selected);
+                    bool complete = File.Exists(Path.Combine(folder.FullName, "Token.txt")) && received >= selected;
+                    UpdInsRecLocal("update Orders set NoOfFilesReceived = @NoOfFilesReceived, CoverImageName = @CoverImageName, BagImagePath = @BagImagePath, BoxImagePath = @BoxImagePath,"
+                        + " DownloadStatus = @DownloadStatus, DownloadDate = @DownloadDate where Id = @Id",
+                        new OleDbParameter("@NoOfFilesReceived", received), new OleDbParameter("@CoverImageName", cover), new OleDbParameter("@BagImagePath", bag),
+                        new OleDbParameter("@BoxImagePath", box), new OleDbParameter("@DownloadStatus", complete ? 1 : 0),
+                        new OleDbParameter("@DownloadDate", complete ? (object)DateTime.Now : DBNull.Value), new OleDbParameter("@Id", order["Id"]));
+                }
+            }
+        }
+
+        /// <summary>True when the local Orders table has this order number.</summary>
+        public bool IsExistingOrder(string orderNo)
+        {
+            return ToDataTableLocal("select Id from Orders where OrderNo = @OrderNo", new OleDbParameter("@OrderNo", orderNo)).Rows.Count > 0;
+        }
+
+        /// <summary>Writes the order's details, one "name : value" line each, to OrderDetail.txt in its folder.</summary>
+        public void createOrderDetails(DirectoryInfo orderFolder, string localOrderId)
+        {
+            DataTable order = ToDataTableLocal("select o.OrderNo, o.OrderDate, p.PartyName, p.City, p.Phone, o.AlbumName, o.Products, o.Paper, o.Cover, o.Coating, o.PhotoSize, o.Qty,"
+                + " o.AlbumType, o.AlbumBox, o.AlbumBag, o.DeliveryMode, o.PaymentMode, o.JobNo, o.NoOfFilesSelected, o.NoOfFilesReceived, o.Remarks"
+                + " from Orders o left join Party p on p.Id = o.PartyId where o.Id = @Id", new OleDbParameter("@Id", localOrderId));
+            if (order.Rows.Count == 0)
+                return;
+            System.Text.StringBuilder text = new System.Text.StringBuilder();
+            foreach (DataColumn column in order.Columns)
+                text.AppendLine(column.ColumnName + " : " + Convert.ToString(order.Rows[0][column]));
+            File.WriteAllText(Path.Combine(orderFolder.FullName, "OrderDetail.txt"), text.ToString());
+        }
+
+        /// <summary>
+        /// The pass phrase of the images that versions 5.2.3.0 and 5.2.3.1 encrypted. It can't be
+        /// derived from the program: the lab keeps it in Config.ImageKey.
+        /// </summary>
+        public string GenerateKey()
+        {
+            return getOneRecordLocal("select ImageKey from Config");
+        }
+
+        /// <summary>A PDF image from bytes (the company logo).</summary>
+        public iTextSharp.text.Image bytearr2imageiTextSharp(byte[] bytes)
+        {
+            return iTextSharp.text.Image.GetInstance(bytes);
+        }
+
+        #endregion
+
         #region Web service
 
         /// <summary>

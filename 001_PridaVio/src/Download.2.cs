@@ -20,11 +20,11 @@ namespace PridaVio
         {
             try
             {
-                var orderno = dgv_Downloads.Rows[e.RowIndex].Cells["OrderNo"].Value.ToString();
-                string orderid = dgv_Downloads.Rows[e.RowIndex].Cells["WebOrderId"].Value.ToString();
-
                 if (e.RowIndex != -1)
                 {
+                    var orderno = dgv_Downloads.Rows[e.RowIndex].Cells["OrderNo"].Value.ToString();
+                    string orderid = dgv_Downloads.Rows[e.RowIndex].Cells["WebOrderId"].Value.ToString();
+
                     txtSearch.Text = orderno;
                     bindOrderDeatil();
                     DialogResult l_answer = default(DialogResult);
@@ -341,7 +341,7 @@ namespace PridaVio
                     inputFilePath, FileMode.Open, FileAccess.Read);
 
                 writer = new FileStream(
-                    outputfilePath, FileMode.OpenOrCreate, FileAccess.Write);
+                    outputfilePath, FileMode.Create, FileAccess.Write);
 
                 var keyhash =
                     hashmd5.ComputeHash(
@@ -371,11 +371,13 @@ namespace PridaVio
                     cryptostream.Write(desBufferRead, 0,
                         (int)bytesread);
                 }
+                cryptostream.FlushFinalBlock();
                 reader.Close();
                 writer.Close();
             }
             catch (Exception)
             {
+                throw;
             }
         }
         #endregion

@@ -23,6 +23,343 @@ namespace PridaVio
     #region WeldatoUploder
     public partial class Download : Form
     {
+        #region Fields
+        private const int DELETE_ORDER = 1;
+        private const int SINGLE_ORDER = 2;
+        private const string GridSql = "select o.Id, o.WebOrderId, o.OrderNo, o.OrderDate, p.PartyName, o.AlbumName, o.FolderName, o.NoOfFilesSelected, o.NoOfFilesUploaded, o.NoOfFilesReceived,"
+            + " IIf(o.DownloadStatus=1,'YES','NO') as DownYN, o.Status, o.JobNo, IIf(o.isCloudData='Y','Cloud','Lab') as colIsCloudData, o.OrderDeletedYN as DeletedYN, o.OrderPaused"
+            + " from Orders o left join Party p on p.Id = o.PartyId where o.OrderDate >= @FromDate order by o.Id desc";
+
+        private Common _cmn = new Common();
+        private DataTable _dtFtp;
+        private DataTable DtPhotos;
+        private DownloadProcess _dp;
+        private System.Threading.Timer _myRefreshTimerForAlbumQuota;
+        private System.Threading.Timer _myRefreshTimerPendigOrderCloud;
+        private System.ComponentModel.BackgroundWorker _bgThreadRefresh = new System.ComponentModel.BackgroundWorker();
+        private bool _gridRefreshinProgress = false;
+        private bool _downloadInprogress = false;
+        private int rowIndex = -1;
+        private int newrecord = 0;
+        private string reDownloadRowOrderNo = "";
+        private NotifyIcon notify;
+        private Master frmParent;
+
+        private int _id_ColIndex;
+        private int _OrderNo_ColIndex;
+        private int _WebOrderId_ColIndex;
+        private int _folderName_ColIndex;
+        private int _Received_ColIndex;
+        private int _Uploaded_ColIndex;
+        private int _filesUploaded_ColIndex;
+        private int _Status_ColIndex;
+        private int _JobNo_ColIndex;
+        private int OrderPause_ColIndex;
+        #endregion
+
+        public Download()
+        {
+            InitializeComponent();
+            dgv_Downloads.AutoGenerateColumns = false;
+            _id_ColIndex = Id.Index;
+            _OrderNo_ColIndex = OrderNo.Index;
+            _WebOrderId_ColIndex = WebOrderId.Index;
+            _folderName_ColIndex = FolderName.Index;
+            _Received_ColIndex = NoOfFilesReceived.Index;
+            _Uploaded_ColIndex = NoOfFilesUploaded.Index;
+            _filesUploaded_ColIndex = NoOfFilesSelected.Index;
+            _Status_ColIndex = Status.Index;
+            _JobNo_ColIndex = JobNo.Index;
+            OrderPause_ColIndex = OrderPause.Index;
+        }
+
+        private void Download_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                frmParent = this.MdiParent as Master;
+                if (frmParent != null)
+                    notify = frmParent.mynotifyicon;
+                lblAmcAlert.Text = "Your AMC has expired: no downloads. Click here for details.";
+                lblAmcAlert.Visible = Common.isAmcAexired;
+                fillGridFromDatabase();
+                refreshAlbumQuota(null);
+                getPendingOrderCloud(null);
+                RefreshGrid(null);
+                backgroundWorkerInsertRecord.RunWorkerAsync();
+                checkNewPartyCreation(null);
+                timerDownload_Tick(timerDownload, EventArgs.Empty);
+                timerDownload.Start();
+            }
+            catch (Exception ex)
+            {
+                _cmn.AddLog("Download_Load : " + ex.Message, ex, "");
+            }
+        }
+
+        private void Download_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            timerDownload.Stop();
+            if (_myRefreshTimerForAlbumQuota != null)
+                _myRefreshTimerForAlbumQuota.Dispose();
+            if (_myRefreshTimerPendigOrderCloud != null)
+                _myRefreshTimerPendigOrderCloud.Dispose();
+            if (bgDownloder.IsBusy)
+                bgDownloder.CancelAsync();
+        }
+
+        #region Grid
+        private DataTable GetGridOrders()
+        {
+            return _cmn.ToDataTableLocal(GridSql, new System.Data.OleDb.OleDbParameter("@FromDate", DateTime.Today.AddDays(-Common.displayDaysforDownloadGrid)));
+        }
+
+        /// <summary>
+        /// Binds the orders of the last displayDaysforDownloadGrid days to the grid (UI thread).
+        /// </summary>
+        private void fillGridFromDatabase()
+        {
+            _gridRefreshinProgress = true;
+            try
+            {
+                DtPhotos = GetGridOrders();
+                dgv_Downloads.DataSource = DtPhotos;
+            }
+            finally
+            {
+                _gridRefreshinProgress = false;
+            }
+        }
+
+        /// <summary>Fills the grid afresh from the local database, from any thread.</summary>
+        private void FillGrid()
+        {
+            if (this.InvokeRequired)
+                this.Invoke(new MethodInvoker(fillGridFromDatabase));
+            else
+                fillGridFromDatabase();
+        }
+
+        /// <summary>
+        /// Updates the grid's rows in place (by Id) from the local database, keeping the selection.
+        /// </summary>
+        private void UpdateGrid(DataTable dt)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(delegate { UpdateGrid(dt); }));
+                return;
+            }
+            if (dt == null)
+                return;
+            _gridRefreshinProgress = true;
+            try
+            {
+                dt.PrimaryKey = new DataColumn[] { dt.Columns["Id"] };
+                dt.Merge(GetGridOrders());
+            }
+            finally
+            {
+                _gridRefreshinProgress = false;
+            }
+        }
+
+        /// <summary>Fetches the orders from the web service in the background, then refreshes the grid.</summary>
+        private void RefreshGrid(object obj)
+        {
+            if (_bgThreadRefresh.IsBusy)
+                return;
+            _bgThreadRefresh.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgThreadRefresh_DoWork);
+            _bgThreadRefresh.RunWorkerAsync();
+        }
+
+        internal void RefreshMyGrid(object obj)
+        {
+            FillGrid();
+        }
+
+        /// <summary>Shows the images of the order in txtSearch in the image panel.</summary>
+        private void bindOrderDeatil()
+        {
+            if (!backgroundWorkerImageView.IsBusy)
+                backgroundWorkerImageView.RunWorkerAsync();
+        }
+
+        private void viewImages()
+        {
+            while (lvimages.Controls.Count > 0)
+                lvimages.Controls[0].Dispose();
+            DataTable order = _cmn.ToDataTableLocal("select FolderName from Orders where OrderNo = @OrderNo", new System.Data.OleDb.OleDbParameter("@OrderNo", txtSearch.Text));
+            if (order.Rows.Count > 0)
+            {
+                DirectoryInfo folder = new DirectoryInfo(Path.Combine(_cmn.LOCAL_FOLDER, Convert.ToString(order.Rows[0][0]).Replace('\\', Path.DirectorySeparatorChar)));
+                if (folder.Exists)
+                {
+                    foreach (FileInfo file in folder.GetFiles("*.*", SearchOption.AllDirectories))
+                    {
+                        if (Constants.ImageExtensionsOnlyImageType.Contains(file.Extension.ToLower()))
+                            lvimages.Controls.Add(ImageTile(file));
+                    }
+                }
+            }
+            panelImageView.Visible = lvimages.Controls.Count > 0;
+        }
+
+        /// <summary>
+        /// One tile of the image panel: the name and close icon above the thumbnail. The close icon
+        /// sits three levels below the tile (pictClose_Click removes that ancestor).
+        /// </summary>
+        private Panel ImageTile(FileInfo file)
+        {
+            PictureBox pictImage = new PictureBox() { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.CenterImage, Tag = file.FullName, Cursor = Cursors.Hand };
+            using (Bitmap image = new Bitmap(file.FullName))
+                pictImage.Image = getThumb(image, 120);
+            pictImage.MouseDown += new MouseEventHandler(pictImage_Down);
+            pictImage.DoubleClick += new EventHandler(pictImage_DoubleClick);
+            Label lblLvImageName = new Label() { Name = "lblLvImageName", Text = file.Name, Dock = DockStyle.Fill, AutoEllipsis = true };
+            PictureBox pictClose = new PictureBox() { Image = Properties.Resources.del, Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom, Cursor = Cursors.Hand };
+            pictClose.Click += new EventHandler(pictClose_Click);
+            Panel pnlName = new Panel() { Dock = DockStyle.Fill };
+            pnlName.Controls.Add(lblLvImageName);
+            Panel pnlClose = new Panel() { Dock = DockStyle.Right, Width = 20 };
+            pnlClose.Controls.Add(pictClose);
+            Panel pnlTop = new Panel() { Dock = DockStyle.Top, Height = 20 };
+            pnlTop.Controls.Add(pnlName);
+            pnlTop.Controls.Add(pnlClose);
+            Panel tile = new Panel() { Size = new Size(130, 150), BorderStyle = BorderStyle.FixedSingle };
+            tile.Controls.Add(pictImage);
+            tile.Controls.Add(pnlTop);
+            return tile;
+        }
+
+        /// <summary>Marks the clicked tile as the selected one.</summary>
+        private void pictImage_Click(object sender, EventArgs e)
+        {
+            foreach (Control tile in lvimages.Controls)
+                tile.BackColor = tile == ((Control)sender).Parent ? Color.LightSkyBlue : SystemColors.Control;
+        }
+
+        /// <summary>Row icons after binding: restore for deleted orders, resume for paused ones.</summary>
+        private void BGWorkerGridBindingComplate_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            Common.isBindingInProgress = true;
+            try
+            {
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    foreach (DataGridViewRow row in dgv_Downloads.Rows)
+                    {
+                        DataRowView order = (DataRowView)row.DataBoundItem;
+                        row.Cells["colProcess"].Value = colProcess.Image;
+                        row.Cells["Open"].Value = Open.Image;
+                        row.Cells["colDel"].Value = colDel.Image;
+                        if (Convert.ToString(order["DeletedYN"]) == "Y")
+                        {
+                            row.Cells["colDel"].Value = Properties.Resources.restore;
+                            row.Cells["colDel"].ToolTipText = Properties.Resources.RestoreToolTipTitle;
+                        }
+                        bool paused = Convert.ToString(order["OrderPaused"]) == "YES";
+                        row.Cells[OrderPause_ColIndex].Value = paused ? Properties.Resources.resume : Properties.Resources.pause;
+                        row.Cells[OrderPause_ColIndex].ToolTipText = paused ? Properties.Resources.ResumeDownloading : Properties.Resources.PausedDownloading;
+                    }
+                }));
+            }
+            finally
+            {
+                Common.isBindingInProgress = false;
+            }
+        }
+        #endregion
+
+        #region Workers
+        private void timerDownload_Tick(object sender, EventArgs e)
+        {
+            if (!bgDownloder.IsBusy)
+                bgDownloder.RunWorkerAsync();
+        }
+
+        /// <summary>A download round, or the one order that SINGLE_ORDER hands over (job 7).</summary>
+        private void bgDownloder_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            MyArgument arg = e.Argument as MyArgument;
+            if (arg == null)
+                GetNewFtpRecords();
+            else
+                using (DownloadProcess dp = new DownloadProcess(this, ref bgDownloder))
+                    e.Result = dp.DownloadSingleOrder(arg.StringArg1, arg.BoolArg1);
+        }
+
+        private void bgDownloder_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            ImgProgress.Visible = false;
+            if (e.Error != null)
+                _cmn.AddLog("bgDownloder : " + e.Error.Message, e.Error, "");
+            else if (e.Result is string)
+            {
+                fillGridFromDatabase();
+                MessageBox.Show(this, Convert.ToString(e.Result), "Redownload Images");
+            }
+        }
+
+        private void BgWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            MyArgument arg = (MyArgument)e.Argument;
+            if (arg.WorkType == DELETE_ORDER)
+            {
+                DeleteOrder(arg.StringArg1);
+                return;
+            }
+            // The download methods stop while bgDownloder is cancelled, as it is after each round,
+            // so the order is downloaded on bgDownloder itself, as soon as it is free.
+            bool started = false;
+            while (!started)
+            {
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    if (!bgDownloder.IsBusy)
+                    {
+                        bgDownloder.RunWorkerAsync(arg);
+                        started = true;
+                    }
+                }));
+                Thread.Sleep(1000);
+            }
+            while (bgDownloder.IsBusy)
+                Thread.Sleep(1000);
+        }
+
+        /// <summary>
+        /// Marks the order deleted online and in the local database (DELETE_ORDER); its files stay.
+        /// </summary>
+        internal void DeleteOrder(string id)
+        {
+            string webOrderId = Convert.ToString(_cmn.ToDataTableLocal("select WebOrderId from Orders where Id = @Id", new System.Data.OleDb.OleDbParameter("@Id", id)).Rows[0][0]);
+            string clientIp = Convert.ToString(System.Net.Dns.GetHostAddresses(System.Net.Dns.GetHostName()).FirstOrDefault(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork));
+            DateTime now = ServiceProcess.GetCurrentDateTime();
+            ServiceProcess.insertUpdateRecordOnline("UPDATE Orders set deletedbyclientip='" + clientIp + "', deletedon='" + now.ToString("yyyy-MM-dd HH:mm:ss").Replace(".", ":") + "', DeletedYN='Y' where id = '"
+                + Convert.ToInt64(webOrderId) + "' and compid=" + Convert.ToInt32(Common.CompId));
+            _cmn.UpdInsRecLocal("update Orders set OrderDeletedYN='Y', OrderDeleteDt=@OrderDeleteDt where Id=@Id", new System.Data.OleDb.OleDbParameter("@OrderDeleteDt", now), new System.Data.OleDb.OleDbParameter("@Id", id));
+        }
+
+        /// <summary>Starts the party synchronisation (bgSynchronizeDB), which asks to activate new parties.</summary>
+        private void checkNewPartyCreation(object obj)
+        {
+            if (!bgSynchronizeDB.IsBusy)
+                bgSynchronizeDB.RunWorkerAsync();
+        }
+
+        /// <summary>An open form of the given type, or null.</summary>
+        private Form IsFormAlreadyOpen(Type formType)
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form.GetType() == formType)
+                    return form;
+            }
+            return null;
+        }
+        #endregion
+
         private void refreshAlbumQuota(Object obj)
         {
             int compId;
@@ -615,7 +952,7 @@ namespace PridaVio
         #endregion
 
         #region Code for Downloading Ftp Records
-        private void DownloadAlbumFolder(ref Ftp client, FtpItem dateItem, FtpItem clientFolder, FtpItem orderFolder, DirectoryInfo localOrderFolder, List<FtpItem> albumFolderList)
+        internal void DownloadAlbumFolder(ref Ftp client, FtpItem dateItem, FtpItem clientFolder, FtpItem orderFolder, DirectoryInfo localOrderFolder, List<FtpItem> albumFolderList)
         {
             try
             {
@@ -826,7 +1163,7 @@ namespace PridaVio
                             // caller stops processing this order folder.
                             if (!string.IsNullOrEmpty(Common.RunningOrderID))
                             {
-                                isUploadCompleted = CheckUploadCompleted(ref _ftp, Common.RunningOrderID, dateItem.Name + "//" + clientFolder.Name + "//" + orderFolder.Name);
+                                isUploadCompleted = CheckUploadCompleted(ref client, Common.RunningOrderID, dateItem.Name + "//" + clientFolder.Name + "//" + orderFolder.Name);
                             }
 
                             // Adding 7 pushes noOfTry past the limit and ends the retry loop after
@@ -886,6 +1223,7 @@ namespace PridaVio
                         try
                         {
                             noOfTry = noOfTry + 1;
+                            noOfCurrentFilesForOrder = 0;
 
                             List<FtpItem> albumFolders = ftp.GetList(orderFolderPath);
                             if (albumFolders != null && albumFolders.Count > 0)
@@ -929,11 +1267,9 @@ namespace PridaVio
             try
             {
                 MyPlugin.PlaySound();
-                // A new Master form is created only to get its notify icon for the balloon.
-                frmParent = new Master();
-                notify = frmParent.mynotifyicon;
                 if (notify != null)
                 {
+                    notify.Visible = true;
                     notify.ShowBalloonTip(100000, "PridaVio", "New records received !" + Environment.NewLine + "Please refresh download page to view records !!!", ToolTipIcon.Info);
                     // Blocks the calling thread for 5 seconds, then hides the icon. The balloon's
                     // own 100-second timeout therefore never runs its course.
@@ -952,6 +1288,7 @@ namespace PridaVio
                 MyPlugin.PlaySound();
                 if (notify != null)
                 {
+                    notify.Visible = true;
                     notify.ShowBalloonTip(100000, "PridaVio", "New records received !" + Environment.NewLine + "Please refresh download page to view records !!!", ToolTipIcon.Info);
                     Thread.Sleep(5000);
                     notify.Visible = false;

@@ -30,6 +30,7 @@ namespace PridaVio
         {
             this.components = new System.ComponentModel.Container();
             this.menuStrip = new System.Windows.Forms.MenuStrip();
+            this.downloadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mergeImagesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mynotifyicon = new System.Windows.Forms.NotifyIcon(this.components);
             this.menuStrip.SuspendLayout();
@@ -38,11 +39,19 @@ namespace PridaVio
             // menuStrip
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.downloadToolStripMenuItem,
             this.mergeImagesToolStripMenuItem});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = "menuStrip";
             this.menuStrip.Size = new System.Drawing.Size(1024, 24);
             this.menuStrip.TabIndex = 0;
+            // 
+            // downloadToolStripMenuItem
+            // 
+            this.downloadToolStripMenuItem.Name = "downloadToolStripMenuItem";
+            this.downloadToolStripMenuItem.Size = new System.Drawing.Size(73, 20);
+            this.downloadToolStripMenuItem.Text = "Download";
+            this.downloadToolStripMenuItem.Click += new System.EventHandler(this.downloadToolStripMenuItem_Click);
             // 
             // mergeImagesToolStripMenuItem
             // 
@@ -78,6 +87,7 @@ namespace PridaVio
         #endregion
 
         private System.Windows.Forms.MenuStrip menuStrip;
+        private System.Windows.Forms.ToolStripMenuItem downloadToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mergeImagesToolStripMenuItem;
         public System.Windows.Forms.NotifyIcon mynotifyicon;
     }

@@ -12,6 +12,13 @@ namespace PridaVio
             mynotifyicon.Text = this.Text;
         }
 
+        private void downloadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Download frm = new Download();
+            frm.MdiParent = this;
+            frm.Show();
+        }
+
         private void mergeImagesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmMergeImages frm = new frmMergeImages();

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;//Core
 using System.IO;
-using Newtonsoft.Json.Linq;
-using Newtonsoft.Json;
 using System.Diagnostics;//System
 
 using iTextSharp;
@@ -132,7 +130,7 @@ namespace PridaVio
                         LblValStyle.Size = 12;
 
                         Font LblNOStyle = new Font();
-                        LblValStyle.Size = 15;
+                        LblNOStyle.Size = 15;
 
 
                         // The party name and city fill columns 1-4 over four rows. Order No, Order
@@ -533,7 +531,7 @@ namespace PridaVio
                         table.AddCell(cell);
 
                         Font fontframe = new Font();
-                        LblStyle.Size = 10;
+                        fontframe.Size = 10;
                         // The footer cells have no border and together span 4 + 3 columns under
                         // the table. They show the running application's version and the support
                         // phone number.

@@ -121,6 +121,12 @@ namespace WeldatoService
             Execute("UPDATE Orders SET Remarks = $remark, NoOfFilesUploaded = $uploaded WHERE Id = $id",
                 ("$remark", remark), ("$uploaded", uploadedFiles), ("$id", orderid));
 
+        // The lab has downloaded the order; returns the number of rows written.
+        [OperationContract]
+        public string updateOrderDownloadCompleteStatus(string orderid, string downloadYN, string NoOfFilesDownload, string DownloadByUserId, string osname, string compid) =>
+            Execute("UPDATE Orders SET DownloadYN = $yn, NoOfFilesDownload = $files, DownloadByUserId = $user, DownloadOSName = $os WHERE Id = $id AND CompId = $compid",
+                ("$yn", downloadYN), ("$files", NoOfFilesDownload), ("$user", DownloadByUserId), ("$os", osname), ("$id", orderid), ("$compid", compid)).ToString(CultureInfo.InvariantCulture);
+
         // Licence server: no key is ever given.
         [OperationContract]
         public string getLicenseKey(int compid) => "";
@@ -139,6 +145,10 @@ namespace WeldatoService
         // No SMS gateway: every message fails.
         [OperationContract]
         public string sendUploaderEbookSMS(string albumName, string compName, string sharingDomainName, string androidAppName, string albumId, string mobile, string compId) =>
+            "Failed: no SMS service";
+
+        [OperationContract]
+        public string sendUserIdAndPWDSMS(string UserName, string Password, string CompName, string Mobile, string compId) =>
             "Failed: no SMS service";
 
         static string Text(JsonElement row, string name) =>

@@ -96,7 +96,15 @@ CREATE TABLE Orders (
     ImageQuality TEXT,
     Binding TEXT,
     NoOfCopies INTEGER,
-    Amount NUMERIC
+    Amount NUMERIC,
+    JobNo TEXT,
+    Status TEXT,
+    SuspendYN TEXT,
+    SuspendReason TEXT,
+    DownloadYN TEXT,
+    NoOfFilesDownload INTEGER,
+    DownloadByUserId TEXT,
+    DownloadOSName TEXT
 );
 
 CREATE TABLE OrderImages (

@@ -29,7 +29,8 @@ CREATE TABLE Config (
     BillingModuleYN TEXT COLLATE NOCASE,
     displayDaysforDownloadGrid INTEGER,
     uploadDateTimeExpiredHour INTEGER,
-    LockHours INTEGER
+    LockHours INTEGER,
+    ImageKey TEXT
 );
 INSERT INTO Config (folderpath, CompressionValue, PrepaidMaxSheet, PrepaidMaxSizeInMB, SERVERTYPE, SoftwareType, BillingModuleYN, displayDaysforDownloadGrid, uploadDateTimeExpiredHour, LockHours)
 VALUES ('Orders', 80, 0, 0, 'FTP', 'POSTPAID', 'N', 7, 72, 24);
@@ -273,6 +274,8 @@ CREATE TABLE Orders (
     JobNo TEXT COLLATE NOCASE,
     NoOfFilesSelected INTEGER,
     NoOfFilesReceived INTEGER,
+    NoOfFilesUploaded INTEGER,
+    Status TEXT COLLATE NOCASE,
     CoverImageName TEXT COLLATE NOCASE,
     BagImagePath TEXT COLLATE NOCASE,
     BoxImagePath TEXT COLLATE NOCASE,
