@@ -323,11 +323,11 @@ namespace PridaVio
         }
         private void Decrypt(string inputFilePath, string outputfilePath)
         {
+            FileStream reader = null, writer = null;
             try
             {
                 var InputKey = _cmn.GenerateKey();
 
-                FileStream reader, writer;
 
                 CryptoStream cryptostream;
 
@@ -377,6 +377,11 @@ namespace PridaVio
             }
             catch (Exception)
             {
+                if (reader != null)
+                    reader.Close();
+                if (writer != null)
+                    writer.Close();
+                File.Delete(outputfilePath);
                 throw;
             }
         }
