@@ -307,6 +307,7 @@ namespace PridaVio
             if (arg.WorkType == DELETE_ORDER)
             {
                 DeleteOrder(arg.StringArg1);
+                RefreshMyGrid(null);
                 return;
             }
             // The download methods stop while bgDownloder is cancelled, as it is after each round,
