@@ -31,6 +31,7 @@ namespace PridaVio
             this.components = new System.ComponentModel.Container();
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.uploadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.downloadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mergeImagesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mynotifyicon = new System.Windows.Forms.NotifyIcon(this.components);
             this.menuStrip.SuspendLayout();
@@ -40,6 +41,7 @@ namespace PridaVio
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.uploadToolStripMenuItem,
+            this.downloadToolStripMenuItem,
             this.mergeImagesToolStripMenuItem});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = "menuStrip";
@@ -52,6 +54,13 @@ namespace PridaVio
             this.uploadToolStripMenuItem.Size = new System.Drawing.Size(57, 20);
             this.uploadToolStripMenuItem.Text = "Upload";
             this.uploadToolStripMenuItem.Click += new System.EventHandler(this.uploadToolStripMenuItem_Click);
+            // 
+            // downloadToolStripMenuItem
+            // 
+            this.downloadToolStripMenuItem.Name = "downloadToolStripMenuItem";
+            this.downloadToolStripMenuItem.Size = new System.Drawing.Size(73, 20);
+            this.downloadToolStripMenuItem.Text = "Download";
+            this.downloadToolStripMenuItem.Click += new System.EventHandler(this.downloadToolStripMenuItem_Click);
             // 
             // mergeImagesToolStripMenuItem
             // 
@@ -88,6 +97,7 @@ namespace PridaVio
 
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.ToolStripMenuItem uploadToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem downloadToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mergeImagesToolStripMenuItem;
         public System.Windows.Forms.NotifyIcon mynotifyicon;
     }
