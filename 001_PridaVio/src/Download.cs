@@ -723,12 +723,16 @@ namespace PridaVio
                             // Logining FTP serever
                             client.Login(Convert.ToString(_dtFtp.Rows[0]["UserName"]), Convert.ToString(_dtFtp.Rows[0]["Pwd"]));
                         }
-                        // After login the session is moved into the company web folder, and the
-                        // folder is created on the server if it does not exist yet.
-                        if (client.FolderExists(Common.CompWebFolder))
-                            client.ChangeFolder(Common.CompWebFolder);
-                        else
-                            client.CreateAllFolders(Common.CompWebFolder);
+                        // After login a cloud session is moved into the company web folder, where
+                        // the uploads put cloud orders, and the folder is created on the server if
+                        // it does not exist yet; the lab's own server holds its orders at the top.
+                        if (isForCloud)
+                        {
+                            if (client.FolderExists(Common.CompWebFolder))
+                                client.ChangeFolder(Common.CompWebFolder);
+                            else
+                                client.CreateAllFolders(Common.CompWebFolder);
+                        }
                         this.UpdateConnectionFailure("");
                         return true;
                     }

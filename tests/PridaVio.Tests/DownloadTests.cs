@@ -49,7 +49,8 @@ namespace PridaVio.Tests
             string folder = DateTime.Now.ToString("yyyy-MM-dd") + @"\studio\T" + Guid.NewGuid().ToString("N").Substring(0, 8) + DateTime.Now.ToString("_dd-MM-yy_hh.mm.ss");
             string[] order = ServiceProcess.insertOrderOnlineWithEbook(101, 1, folder, uploaded, files, 0, 0, "Album", "Matt", "Leather", "", "12x36", 1, "Wedding", "",
                 "Test Album", "Courier", "Cash", "", "", isCloudData, "[]", "", "", "", "", "", "", "", "", "", "", "[]");
-            string dir = Path.Combine(FtpRoot, Common.CompWebFolder, order[2].Replace('\\', '/'));
+            // Cloud orders go into the lab's web folder, the lab's own orders to the top of its server.
+            string dir = Path.Combine(FtpRoot, isCloudData == "Y" ? Common.CompWebFolder : "", order[2].Replace('\\', '/'));
             Directory.CreateDirectory(Path.Combine(dir, "12x36_Album"));
             for (int i = 0; i < uploaded; i++)
                 using (Bitmap image = new Bitmap(60, 40))
@@ -137,6 +138,19 @@ namespace PridaVio.Tests
             Assert.Equal("0", Local("DownloadStatus", incomplete));
             Assert.Equal("1", Local("NoOfFilesReceived", incomplete));
             Assert.Equal("", Online("DownloadYN", incomplete));
+        }
+
+        [Fact]
+        public void ARoundOfTheLabServerDownloadsTheLabsOwnOrders()
+        {
+            string lab = PutOrder(2, 2, true, "N");
+            LeaveWorkersRunning();
+            BackgroundWorker worker = new BackgroundWorker();
+            using (PridaVio.WeldatoProcessiTrans.DownloadProcessItrans dpi = new PridaVio.WeldatoProcessiTrans.DownloadProcessItrans(form, ref worker))
+                dpi.StartDownload();
+
+            Assert.Equal("1", Local("DownloadStatus", lab));
+            Assert.True(File.Exists(Path.Combine(LocalFolder(lab), "12x36_Album", "img1.jpg")));
         }
 
         [Fact]
