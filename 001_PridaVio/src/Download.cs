@@ -874,10 +874,10 @@ namespace PridaVio
                                 }
                             }
                         }
-                        excelApp.Visible = true;
-                        Microsoft.Office.Interop.Excel.Worksheet workSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelApp.ActiveSheet;
-                        workSheet.Activate();
                     }
+                    excelApp.Visible = true;
+                    Microsoft.Office.Interop.Excel.Worksheet workSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelApp.ActiveSheet;
+                    workSheet.Activate();
                 }
                 else
                 {
