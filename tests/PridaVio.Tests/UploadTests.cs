@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Limilabs.FTP.Client;
 using Xunit;
@@ -239,7 +240,8 @@ namespace PridaVio.Tests
             Assert.True(Ctl<CheckBox>("checkBoxCloseApp").Checked);
             form.updateOrderMessage();
             Pump(() => File.Exists(log) && File.ReadAllLines(log).Length == 3, 10);
-            Assert.Equal(new[] { "cmd /C shutdown -s -f -t 60", "cmd.exe /C shutdown -s -f -t 60", "Shutdown -s -f -t 60" }, File.ReadAllLines(log));
+            // The three processes run at once, so their lines come in any order.
+            Assert.Equal(new[] { "Shutdown -s -f -t 60", "cmd /C shutdown -s -f -t 60", "cmd.exe /C shutdown -s -f -t 60" }, File.ReadAllLines(log).OrderBy(l => l, StringComparer.Ordinal));
             Assert.Equal("Closed", form.Tag);
         }
 
