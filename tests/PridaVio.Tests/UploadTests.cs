@@ -239,7 +239,7 @@ namespace PridaVio.Tests
             Ctl<CheckBox>("checkBoxShutdownPC").Checked = true;
             Assert.True(Ctl<CheckBox>("checkBoxCloseApp").Checked);
             form.updateOrderMessage();
-            Pump(() => File.Exists(log) && File.ReadAllLines(log).Length == 3, 10);
+            Pump(() => File.Exists(log) && File.ReadAllLines(log).Length == 3);
             // The three processes run at once, so their lines come in any order.
             Assert.Equal(new[] { "Shutdown -s -f -t 60", "cmd /C shutdown -s -f -t 60", "cmd.exe /C shutdown -s -f -t 60" }, File.ReadAllLines(log).OrderBy(l => l, StringComparer.Ordinal));
             Assert.Equal("Closed", form.Tag);
