@@ -496,7 +496,6 @@ namespace PridaVio
 
                         _ftp0.Dispose();
                     }
-                    checkComplete();
                 }
             }
             catch (Exception ex)
@@ -636,7 +635,6 @@ namespace PridaVio
 
                         _ftp1.Dispose();
                     }
-                    checkComplete();
                 }
             }
             catch (Exception ex)
