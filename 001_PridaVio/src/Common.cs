@@ -279,9 +279,13 @@ namespace PridaVio
         /// </summary>
         public string FetchOrders()
         {
-            string select = "";
+            string select = "", columns = "", values = "";
             for (int i = 0; i < onlineOrderColumns.GetLength(0); i++)
+            {
                 select += (i == 0 ? "" : ", ") + onlineOrderColumns[i, 1];
+                columns += (i == 0 ? "" : ", ") + onlineOrderColumns[i, 0];
+                values += (i == 0 ? "@" : ", @") + onlineOrderColumns[i, 0];
+            }
             DataTable online = ServiceProcess.getDataTableOnline("select " + select + " from Orders where CompId = " + Convert.ToInt32(CompId)
                 + " and OrderDate >= '" + ServiceProcess.GetCurrentDateTime().AddDays(-displayDaysforDownloadGrid).ToString("yyyy-MM-dd") + "'");
             if (online == null || online.Rows.Count == 0)
@@ -294,14 +298,9 @@ namespace PridaVio
                     DataTable local = ToDataTableLocal("select NoOfFilesUploaded, NoOfFilesSelected, OrderDeletedYN from Orders where WebOrderId = @WebOrderId", new OleDbParameter("@WebOrderId", row["Id"]));
                     if (local.Rows.Count == 0)
                     {
-                        string columns = "", values = "";
                         OleDbParameter[] parameters = new OleDbParameter[onlineOrderColumns.GetLength(0)];
                         for (int i = 0; i < parameters.Length; i++)
-                        {
-                            columns += (i == 0 ? "" : ", ") + onlineOrderColumns[i, 0];
-                            values += (i == 0 ? "@" : ", @") + onlineOrderColumns[i, 0];
                             parameters[i] = new OleDbParameter("@" + onlineOrderColumns[i, 0], row[onlineOrderColumns[i, 1]]);
-                        }
                         changed += UpdInsRecLocal("insert into Orders (" + columns + ") values (" + values + ")", parameters);
                     }
                     else if (Convert.ToString(local.Rows[0]["NoOfFilesUploaded"]) != Convert.ToString(row["NoOfFilesUploaded"])
@@ -321,16 +320,18 @@ namespace PridaVio
         /// Brings the local Orders rows still being downloaded in line with their folders under
         /// LOCAL_FOLDER: the files received (in the album folders), the sample cover, bag and box
         /// pictures beside the token file, and DownloadStatus 1 once Token.txt is there and the
-        /// files received reach NoOfFilesSelected.
+        /// files received reach NoOfFilesSelected. With an id, only that order's row.
         /// </summary>
-        public void SyncLocalDb()
+        public void SyncLocalDb(string id = null)
         {
             lock (downloadLocker)
             {
-                DataTable orders = ToDataTableLocal("select Id, FolderName, NoOfFilesSelected from Orders where (DownloadStatus = 0 or DownloadStatus is null) and (OrderDeletedYN is null or OrderDeletedYN <> 'Y')");
+                string sql = "select Id, FolderName, NoOfFilesSelected from Orders where (DownloadStatus = 0 or DownloadStatus is null) and (OrderDeletedYN is null or OrderDeletedYN <> 'Y')";
+                DataTable orders = id == null ? ToDataTableLocal(sql) : ToDataTableLocal(sql + " and Id = @Id", new OleDbParameter("@Id", id));
+                string localFolder = LOCAL_FOLDER;
                 foreach (DataRow order in orders.Rows)
                 {
-                    DirectoryInfo folder = new DirectoryInfo(Path.Combine(LOCAL_FOLDER, Convert.ToString(order["FolderName"]).Replace('\\', Path.DirectorySeparatorChar)));
+                    DirectoryInfo folder = OrderFolder(localFolder, Convert.ToString(order["FolderName"]));
                     if (!folder.Exists)
                         continue;
                     int received = 0, selected;
@@ -355,6 +356,12 @@ namespace PridaVio
                         new OleDbParameter("@DownloadDate", complete ? (object)DateTime.Now : DBNull.Value), new OleDbParameter("@Id", order["Id"]));
                 }
             }
+        }
+
+        /// <summary>An order's local folder: its FolderName (date\client\order) under localFolder.</summary>
+        public static DirectoryInfo OrderFolder(string localFolder, string folderName)
+        {
+            return new DirectoryInfo(Path.Combine(localFolder, folderName.Replace('\\', Path.DirectorySeparatorChar)));
         }
 
         /// <summary>True when the local Orders table has this order number.</summary>

@@ -192,7 +192,7 @@ namespace PridaVio
             DataTable order = _cmn.ToDataTableLocal("select FolderName from Orders where OrderNo = @OrderNo", new System.Data.OleDb.OleDbParameter("@OrderNo", txtSearch.Text));
             if (order.Rows.Count > 0)
             {
-                DirectoryInfo folder = new DirectoryInfo(Path.Combine(_cmn.LOCAL_FOLDER, Convert.ToString(order.Rows[0][0]).Replace('\\', Path.DirectorySeparatorChar)));
+                DirectoryInfo folder = Common.OrderFolder(_cmn.LOCAL_FOLDER, Convert.ToString(order.Rows[0][0]));
                 if (folder.Exists)
                 {
                     foreach (FileInfo file in folder.GetFiles("*.*", SearchOption.AllDirectories))

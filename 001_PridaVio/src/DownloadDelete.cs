@@ -41,7 +41,7 @@ namespace PridaVio
             {
                 try
                 {
-                    DirectoryInfo folder = new DirectoryInfo(Path.Combine(_cmn.LOCAL_FOLDER, Convert.ToString(_orders[index]["FolderName"]).Replace('\\', Path.DirectorySeparatorChar)));
+                    DirectoryInfo folder = Common.OrderFolder(_cmn.LOCAL_FOLDER, Convert.ToString(_orders[index]["FolderName"]));
                     if (folder.Exists)
                         folder.Delete(true);
                     _download.DeleteOrder(Convert.ToString(_orders[index]["Id"]));

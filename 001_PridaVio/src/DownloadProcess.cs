@@ -126,7 +126,7 @@ namespace PridaVio.WeldatoProcess
             FtpItem orderFolder = clientFolder == null ? null : _ftp.GetList(folders[0] + "//" + folders[1]).Find(item => item.Name == folders[2]);
             if (orderFolder == null)
                 return Resources.UnableRedownloadOrderNotOnCloud;
-            DirectoryInfo localOrderFolder = LocalOrderFolder(Convert.ToString(order.Rows[0]["FolderName"]));
+            DirectoryInfo localOrderFolder = Common.OrderFolder(_cmn.LOCAL_FOLDER, Convert.ToString(order.Rows[0]["FolderName"]));
             if (overwrite && localOrderFolder.Exists)
             {
                 foreach (DirectoryInfo albumFolder in localOrderFolder.GetDirectories())
@@ -135,11 +135,6 @@ namespace PridaVio.WeldatoProcess
             _cmn.UpdInsRecLocal("update Orders set DownloadStatus = 0 where Id = @Id", new OleDbParameter("@Id", id));
             DownloadOrder(dateItem, clientFolder, orderFolder, id, Convert.ToString(order.Rows[0]["OrderNo"]));
             return Resources.ImageReDownloadCompleted;
-        }
-
-        private DirectoryInfo LocalOrderFolder(string folderName)
-        {
-            return new DirectoryInfo(Path.Combine(_cmn.LOCAL_FOLDER, folderName.Replace('\\', Path.DirectorySeparatorChar)));
         }
 
         /// <summary>
@@ -154,13 +149,13 @@ namespace PridaVio.WeldatoProcess
             Common.RunningOrderID = id;
             try
             {
-                _form.DownloadAlbumFolder(ref _ftp, dateItem, clientFolder, orderFolder, LocalOrderFolder(folderName), albumFolders);
+                _form.DownloadAlbumFolder(ref _ftp, dateItem, clientFolder, orderFolder, Common.OrderFolder(_cmn.LOCAL_FOLDER, folderName), albumFolders);
             }
             finally
             {
                 Common.RunningOrderID = "";
             }
-            _cmn.SyncLocalDb();
+            _cmn.SyncLocalDb(id);
             if (!CommonDownload.IsDownloadStatusComplete(orderNo))
                 return false;
             DataTable order = _cmn.ToDataTableLocal("select WebOrderId, NoOfFilesReceived from Orders where Id = @Id", new OleDbParameter("@Id", id));
