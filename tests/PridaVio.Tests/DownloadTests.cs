@@ -30,14 +30,8 @@ namespace PridaVio.Tests
 
         public void Dispose()
         {
-            foreach (string timer in new[] { "_myRefreshTimerForAlbumQuota", "_myRefreshTimerPendigOrderCloud" })
-                Priv.Field<System.Threading.Timer>(form, timer)?.Dispose();
+            Priv.Invoke(form, "Download_FormClosed", null, null);
             form.Dispose();
-        }
-
-        static string FtpRoot
-        {
-            get { return Environment.GetEnvironmentVariable("PRIDAVIO_FTP_ROOT") ?? "/tmp/pridavio-ftp"; }
         }
 
         /// <summary>
@@ -50,7 +44,7 @@ namespace PridaVio.Tests
             string[] order = ServiceProcess.insertOrderOnlineWithEbook(101, 1, folder, uploaded, files, 0, 0, "Album", "Matt", "Leather", "", "12x36", 1, "Wedding", "",
                 "Test Album", "Courier", "Cash", "", "", isCloudData, "[]", "", "", "", "", "", "", "", "", "", "", "[]");
             // Cloud orders go into the lab's web folder, the lab's own orders to the top of its server.
-            string dir = Path.Combine(FtpRoot, isCloudData == "Y" ? Common.CompWebFolder : "", order[2].Replace('\\', '/'));
+            string dir = Path.Combine(LocalDb.FtpRoot, isCloudData == "Y" ? Common.CompWebFolder : "", order[2].Replace('\\', '/'));
             Directory.CreateDirectory(Path.Combine(dir, "12x36_Album"));
             for (int i = 0; i < uploaded; i++)
                 using (Bitmap image = new Bitmap(60, 40))

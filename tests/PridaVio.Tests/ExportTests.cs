@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -58,8 +57,7 @@ namespace PridaVio.Tests
                 Assert.Equal(5, lines.Length);
                 foreach (string orderNo in orders)
                     Assert.Contains(lines.Skip(2), line => line.Contains(orderNo));
-                foreach (string timer in new[] { "_myRefreshTimerForAlbumQuota", "_myRefreshTimerPendigOrderCloud" })
-                    Priv.Field<System.Threading.Timer>(form, timer)?.Dispose();
+                Priv.Invoke(form, "Download_FormClosed", null, null);
             }
         }
 
@@ -80,8 +78,7 @@ namespace PridaVio.Tests
                 Assert.Contains("Order No. '" + web[1] + "' Images Detail", lines[0]);
                 Assert.Equal("Photo,PaperSize,Paper,ImageType", lines[1]);
                 Assert.Equal(new[] { "p1.jpg,12x36,Matt,Inner Images", "p2.jpg,12x36,Matt,Front Image" }, lines.Skip(2));
-                foreach (string timer in new[] { "_myRefreshTimerForAlbumQuota", "_myRefreshTimerPendigOrderCloud" })
-                    Priv.Field<System.Threading.Timer>(form, timer)?.Dispose();
+                Priv.Invoke(form, "Download_FormClosed", null, null);
             }
         }
 
@@ -99,9 +96,7 @@ namespace PridaVio.Tests
                 master.Show();
                 var form = new UploadImages { MdiParent = master };
                 form.Show();
-                var watch = Stopwatch.StartNew();
-                while (Priv.Field<TextBox>(form, "txtOrderNo").Text == "" && watch.Elapsed.TotalSeconds < 60)
-                    Application.DoEvents();
+                Priv.Pump(() => Priv.Field<TextBox>(form, "txtOrderNo").Text != "");
                 Priv.Invoke(form, "fillOrder");
                 DataGridView queue = Priv.Field<DataGridView>(form, "dgvOrderQueue");
                 Priv.SetField(form, "rowIndex", queue.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["OrderNo"].Value) == orderNo).Index);

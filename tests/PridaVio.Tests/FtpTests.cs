@@ -72,8 +72,7 @@ namespace PridaVio.Tests
             finally
             {
                 Directory.Delete(local, true);
-                string root = Environment.GetEnvironmentVariable("PRIDAVIO_FTP_ROOT");
-                string remote = Path.Combine(string.IsNullOrEmpty(root) ? "/tmp/pridavio-ftp" : root, folder);
+                string remote = Path.Combine(LocalDb.FtpRoot, folder);
                 if (Directory.Exists(remote))
                     Directory.Delete(remote, true);
             }

@@ -24,6 +24,12 @@ namespace PridaVio.Tests
             }
         }
 
+        /// <summary>The FTP server stand-in's root, as stubs/ftp/serve takes it.</summary>
+        public static string FtpRoot
+        {
+            get { string root = Environment.GetEnvironmentVariable("PRIDAVIO_FTP_ROOT"); return string.IsNullOrEmpty(root) ? "/tmp/pridavio-ftp" : root; }
+        }
+
         public static void Seed()
         {
             if (ready) return;

@@ -24,5 +24,17 @@ namespace PridaVio.Tests
 
         public static object Invoke(object target, string name, params object[] args) =>
             target.GetType().GetMethod(name, All).Invoke(target, args);
+
+        /// <summary>Runs the UI thread's messages until done holds; fails after the given seconds.</summary>
+        public static void Pump(Func<bool> done, int seconds = 60)
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (!done())
+            {
+                Xunit.Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out");
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
     }
 }

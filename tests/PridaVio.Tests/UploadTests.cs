@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -37,7 +36,7 @@ namespace PridaVio.Tests
             master.Show();
             form = new UploadImages { MdiParent = master };
             form.Show();
-            Pump(() => Priv.Field<TextBox>(form, "txtOrderNo").Text != "");
+            Priv.Pump(() => Priv.Field<TextBox>(form, "txtOrderNo").Text != "");
             // The queue's header painting collects garbage for every cell; unseen, it costs nothing.
             Priv.Field<DataGridView>(form, "dgvOrderQueue").Visible = false;
         }
@@ -54,7 +53,7 @@ namespace PridaVio.Tests
         void Proceed()
         {
             Ctl<Button>("btnProceed").PerformClick();
-            Pump(() => !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker2").IsBusy, 120);
+            Priv.Pump(() => !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker2").IsBusy, 120);
         }
 
         static Ftp Lab()
@@ -63,17 +62,6 @@ namespace PridaVio.Tests
             ftp.Connect("127.0.0.1:2121");
             ftp.Login("lab", "lab123");
             return ftp;
-        }
-
-        static void Pump(Func<bool> done, int seconds = 60)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out");
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
         }
 
         T Ctl<T>(string name) => Priv.Field<T>(form, name);
@@ -94,7 +82,7 @@ namespace PridaVio.Tests
             Ctl<CheckBox>("chkUploadWithEbook").Checked = ebook;
             string orderNo = Ctl<TextBox>("txtOrderNo").Text;
             Ctl<Button>("btnUpload").PerformClick();
-            Pump(() => Ctl<Button>("btnProceed").Visible);
+            Priv.Pump(() => Ctl<Button>("btnProceed").Visible);
             return orderNo;
         }
 
@@ -111,7 +99,7 @@ namespace PridaVio.Tests
             Assert.Equal("Wedding", up.Rows[0]["AlbumName"]);
             Assert.Equal("Leather ", up.Rows[0]["Cover"]);
             Assert.Equal("Album", up.Rows[0]["Products"]);
-            Assert.Equal("12", cmn.getOneRecordLocal("select count(*) from ImageUploaded where Status=0 and OrderNo='" + orderNo + "'"));
+            Assert.Equal("12", Status(orderNo, 0));
             string staged = Common.GetUploadingPath() + "/Uploads/" + up.Rows[0]["FolderName"].ToString().Replace('\\', '/');
             Assert.Equal(6, Directory.GetFiles(staged + "/12X36_Album1").Length);
             Assert.Equal(6, Directory.GetFiles(staged + "/12X18_Album2").Length);
@@ -157,8 +145,8 @@ namespace PridaVio.Tests
                 cmn.UpdInsRecLocal("update FtpDetail set FtpServer='127.0.0.1:2121' where ServerType='LAB'");
             }
             Ctl<Button>("btnResend").PerformClick();
-            Pump(() => !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker1").IsBusy);
-            Pump(() => Status(orderNo, 1) == "12" && !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker2").IsBusy, 120);
+            Priv.Pump(() => !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker1").IsBusy);
+            Priv.Pump(() => Status(orderNo, 1) == "12" && !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker2").IsBusy, 120);
         }
 
         [Fact]
@@ -168,7 +156,7 @@ namespace PridaVio.Tests
             string albumId = cmn.getOneRecordLocal("select albumid from Uploads where OrderNo='" + orderNo + "'");
             Assert.Equal("12", cmn.getOneRecordLocal("select count(*) from ImageUploadedEbook where albumid='" + albumId + "'"));
             Proceed();
-            Pump(() => !UploadProcessEbook.IsBusy);
+            Priv.Pump(() => !UploadProcessEbook.IsBusy);
             Assert.Equal("12", Status(orderNo, 1));
             Assert.Equal("0", cmn.getOneRecordLocal("select count(*) from ImageUploadedEbook where OrderNo='" + orderNo + "'"));
             string album = "Albums/000001-0DEMOLAB/" + DateTime.Now.ToString("yyyy/MM/dd") + "/" + albumId;
@@ -186,13 +174,13 @@ namespace PridaVio.Tests
             Priv.Invoke(form, "fillOrder");
             var queue = Ctl<DataGridView>("dgvOrderQueue");
             Priv.Invoke(form, "dgvOrderQueue_CellContentClick", queue, new DataGridViewCellEventArgs(8, 0));
-            Pump(() => !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker2").IsBusy);
+            Priv.Pump(() => !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker2").IsBusy);
             Assert.Equal("YES", cmn.getOneRecordLocal("select orderpaused from Uploads where OrderNo='" + orderNo + "'"));
             Assert.Equal("Paused", queue.Rows[0].Cells["OrderStatus"].Value);
             Assert.Equal("0", Status(orderNo, 1));
 
             Priv.Invoke(form, "dgvOrderQueue_CellContentClick", queue, new DataGridViewCellEventArgs(8, 0));
-            Pump(() => Status(orderNo, 1) == "12" && !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker2").IsBusy, 120);
+            Priv.Pump(() => Status(orderNo, 1) == "12" && !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker2").IsBusy, 120);
         }
 
         [Fact]
@@ -239,7 +227,7 @@ namespace PridaVio.Tests
             Ctl<CheckBox>("checkBoxShutdownPC").Checked = true;
             Assert.True(Ctl<CheckBox>("checkBoxCloseApp").Checked);
             form.updateOrderMessage();
-            Pump(() => File.Exists(log) && File.ReadAllLines(log).Length == 3);
+            Priv.Pump(() => File.Exists(log) && File.ReadAllLines(log).Length == 3);
             // The three processes run at once, so their lines come in any order.
             Assert.Equal(new[] { "Shutdown -s -f -t 60", "cmd /C shutdown -s -f -t 60", "cmd.exe /C shutdown -s -f -t 60" }, File.ReadAllLines(log).OrderBy(l => l, StringComparer.Ordinal));
             Assert.Equal("Closed", form.Tag);
