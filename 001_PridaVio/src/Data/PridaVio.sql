@@ -286,7 +286,7 @@ CREATE TABLE Orders (
     Qty INTEGER,
     JobNo TEXT COLLATE NOCASE,
     NoOfFilesSelected INTEGER,
-    NoOfFilesReceived INTEGER,
+    NoOfFilesReceived INTEGER DEFAULT 0,
     NoOfFilesUploaded INTEGER,
     Status TEXT COLLATE NOCASE,
     CoverImageName TEXT COLLATE NOCASE,
