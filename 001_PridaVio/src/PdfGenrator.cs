@@ -133,9 +133,8 @@ namespace PridaVio
                         LblNOStyle.Size = 15;
 
 
-                        // The party name and city fill columns 1-4 over four rows. Order No, Order
-                        // Date and Job No (label 1 plus value 2, each two rows tall) fill columns
-                        // 5-7 beside it.
+                        // The party name and city fill columns 1-4 over two rows. Order No and Order
+                        // Date (label 1 plus value 2, one row each) fill columns 5-7 beside it.
                         PdfPCell cell = new PdfPCell(new Phrase(PartyName + Environment.NewLine + City, LblValStyle));
                         cell.PaddingTop = 5;
                         cell.PaddingBottom = 5;
@@ -144,7 +143,7 @@ namespace PridaVio
                         // Removing the bottom border joins this block with the blank 4-column cell
                         // added below, which has no top border.
                         cell.DisableBorderSide(Rectangle.BOTTOM_BORDER);
-                        cell.Rowspan = 4;
+                        cell.Rowspan = 2;
                         cell.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
 
                         table.AddCell(cell);
@@ -154,7 +153,7 @@ namespace PridaVio
                         cell.PaddingTop = 5;
                         cell.PaddingBottom = 5;
                         cell.Colspan = 1;
-                        cell.Rowspan = 2;
+                        cell.Rowspan = 1;
                         cell.VerticalAlignment=Element.ALIGN_MIDDLE;
                         cell.PaddingLeft = 10;
                         table.AddCell(cell);
@@ -163,7 +162,7 @@ namespace PridaVio
                         cell.PaddingTop = 5;
                         cell.PaddingBottom = 5;
                         cell.Colspan = 2;
-                        cell.Rowspan = 2;
+                        cell.Rowspan = 1;
                         cell.VerticalAlignment = Element.ALIGN_MIDDLE;
                         table.AddCell(cell);
 
@@ -171,7 +170,7 @@ namespace PridaVio
                         cell.PaddingTop = 5;
                         cell.PaddingBottom = 5;
                         cell.Colspan = 1;
-                        cell.Rowspan = 2;
+                        cell.Rowspan = 1;
                         cell.VerticalAlignment = Element.ALIGN_MIDDLE;
                         cell.PaddingLeft = 10;
                         table.AddCell(cell);
@@ -180,12 +179,12 @@ namespace PridaVio
                         cell.PaddingTop = 5;
                         cell.PaddingBottom = 5;
                         cell.Colspan = 2;
-                        cell.Rowspan = 2;
+                        cell.Rowspan = 1;
                         cell.VerticalAlignment = Element.ALIGN_MIDDLE;
                         table.AddCell(cell);
 
-                        // This blank cell fills columns 1-4 of the fifth row, beside the Job No
-                        // pair, after the party cell's four rows end.
+                        // This blank cell fills columns 1-4 of the third row, beside the Job No
+                        // pair, after the party cell's two rows end.
                         cell = new PdfPCell(new Phrase(" "));
                         cell.Colspan = 4;
                         cell.DisableBorderSide(Rectangle.TOP_BORDER);
