@@ -425,6 +425,30 @@ namespace PridaVio
         }
 
         /// <summary>
+        /// Fills AdminPwdOnline and AdminHardDiskSrlno from the lab's admin installation row; they
+        /// stay empty when the web service can't answer.
+        /// </summary>
+        public static void LoadAdminInstallation()
+        {
+            try
+            {
+                using (RennoTo.Service service = new RennoTo.Service())
+                {
+                    DataTable dt = service.getAdminInstallationDetailByCompId(Convert.ToInt32(CompId));
+                    if (dt != null && dt.Rows.Count > 0)
+                    {
+                        AdminPwdOnline = Convert.ToString(dt.Rows[0]["AdminPwd"]);
+                        AdminHardDiskSrlno = Convert.ToString(dt.Rows[0]["HardDiskSrlno"]);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                new Common().AddLog("getAdminInstallationDetailByCompId", ex, "");
+            }
+        }
+
+        /// <summary>
         /// Brings the lab's offers from the web service into the local Offer tables and keeps in
         /// dtOffer those running today for the signed-in studio (by party, or by its state).
         /// </summary>

@@ -22,6 +22,7 @@ namespace PridaVio
                     return;
             }
             Common.LoadAmcState();
+            Common.LoadAdminInstallation();
             try
             {
                 Common.LoadOffers();

@@ -142,6 +142,12 @@ namespace WeldatoService
             return table;
         }
 
+        // The lab's admin installation: the admin's password and the hard-disk serial it is bound to.
+        [OperationContract]
+        public DataTable getAdminInstallationDetailByCompId(int compid) => Query(
+            "SELECT Id, CompId, AdminPwd, HardDiskSrlno FROM Installations WHERE CompId = $compid ORDER BY Id LIMIT 1",
+            ("$compid", compid));
+
         // No SMS gateway: every message fails.
         [OperationContract]
         public string sendUploaderEbookSMS(string albumName, string compName, string sharingDomainName, string androidAppName, string albumId, string mobile, string compId) =>

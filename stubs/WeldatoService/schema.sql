@@ -17,7 +17,9 @@ CREATE TABLE Installations (
     Id INTEGER PRIMARY KEY,
     CompId INTEGER,
     PrepaidQuota INTEGER,
-    InhouseFtpMode TEXT
+    InhouseFtpMode TEXT,
+    AdminPwd TEXT,
+    HardDiskSrlno TEXT
 );
 
 CREATE TABLE Party (

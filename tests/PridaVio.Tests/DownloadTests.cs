@@ -172,14 +172,14 @@ namespace PridaVio.Tests
         [Fact]
         public void APausedOrderIsSkippedUntilItIsResumed()
         {
+            // Paused before any file of it is received.
             string orderNo = PutOrder(2, 1, false);
-            DownloadRound();
+            cmn.FetchOrders();
             Click("OrderPause", orderNo);
             Assert.Equal("YES", Local("OrderPaused", orderNo));
             while (Priv.Field<BackgroundWorker>(form, "bw_UpdateOrderPaused").IsBusy) Thread.Sleep(100);
             Assert.Equal("YES", Online("OrderPaused", orderNo));
 
-            File.Delete(Path.Combine(LocalFolder(orderNo), "12x36_Album", "img0.jpg"));
             DownloadRound();
             Assert.False(File.Exists(Path.Combine(LocalFolder(orderNo), "12x36_Album", "img0.jpg")));
 
@@ -201,6 +201,8 @@ namespace PridaVio.Tests
             string page = Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(Path.Combine(LocalFolder(orderNo), "OrderDetail.pdf")).GetPageContent(1));
             Assert.Matches(@"12 Tf\s+\(Demo Studio\)", page);
             Assert.Matches(@"10 Tf\s+\(PridaVio Ver-", page);
+            Assert.Contains("(" + orderNo + ")", page);
+            Assert.Contains("(Order Date)", page);
         }
 
         static byte[] Encrypt(byte[] plain, string key)
@@ -364,16 +366,15 @@ namespace PridaVio.Tests
             ServiceProcess.insertUpdateRecordOnline("INSERT INTO Party (Id, CompId, PartyType, PartyName, City, Phone, Usr_Id, Usr_EntDt, CreatedBy_UsrId, CreatedOn_Dt) VALUES ("
                 + id + ", 1, 'Studio', 'New Studio " + id + "', 'Pune', '5550100111', 1, '2026-01-01 10:00:00', 1, '2026-01-01 10:00:00')");
             ServiceProcess.insertUpdateRecordOnline("INSERT INTO UserMast (Id, User_Name, PassWd, ActiveYN, PartyId, CompId, InternalUserYN) VALUES (" + id + ", 'new" + id + "', 'pw', 'New', " + id + ", 1, 'N')");
-            Common.AdminPwdOnline = Common.loginUserPwd;
-            Common.AdminHardDiskSrlno = "";
-            try
-            {
-                Priv.Invoke(form, "bgSynchronizeDB_DoWork", null, new DoWorkEventArgs(null));
-            }
-            finally
-            {
-                Common.AdminPwdOnline = "";
-            }
+            // Signed in as the studio, the sync does not run; as the lab's admin it finds the party.
+            Common.LoadAdminInstallation();
+            Priv.Invoke(form, "bgSynchronizeDB_DoWork", null, new DoWorkEventArgs(null));
+            Assert.Equal(0, Priv.Field<int>(form, "newrecord"));
+            Assert.Equal("", cmn.getOneRecordLocal("select Id from Party where Id=" + id));
+
+            Assert.True(Login.SignIn("admin", "admin123"));
+            Common.LoadAdminInstallation();
+            Priv.Invoke(form, "bgSynchronizeDB_DoWork", null, new DoWorkEventArgs(null));
             Assert.True(Priv.Field<int>(form, "newrecord") > 0);
 
             PartyActivate activate = new PartyActivate();

@@ -321,6 +321,14 @@ namespace PridaVio.RennoTo {
         }
         
         /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/getAdminInstallationDetailByCompId", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable getAdminInstallationDetailByCompId(int compid) {
+            object[] results = this.Invoke("getAdminInstallationDetailByCompId", new object[] {
+                        compid});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/updateCloudUploadBy", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string updateCloudUploadBy(int orderid, string cloudUploadBy) {
             object[] results = this.Invoke("updateCloudUploadBy", new object[] {
