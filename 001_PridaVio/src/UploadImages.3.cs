@@ -477,6 +477,8 @@ namespace PridaVio
         {
             if (_up != null)
                 _up.Dispose();
+            if (_myRefreshFTPMODE != null)
+                _myRefreshFTPMODE.Dispose();
             // IsFormNotClosed checks this tag, which lets other threads find out the form has
             // closed without touching the disposed form.
             this.Tag = "Closed";
