@@ -740,7 +740,7 @@ namespace PridaVio
 				cmb_Paper.SelectedIndex = indSave;
 				combo.DataSource = dt;
 				combo.DisplayMember = "Description";
-				combo.ValueMember = "Id";
+				combo.ValueMember = "Description";
 				combo.HeaderText = "Paper";
 				combo.AutoComplete = true;
 				combo.Width = 110;

@@ -153,7 +153,7 @@ namespace PridaVio
             using (FolderBrowserDialog dlg = new FolderBrowserDialog())
             {
                 dlg.SelectedPath = txt_SelectFolder.Text;
-                if (dlg.ShowDialog(this) != DialogResult.OK)
+                if (dlg.ShowDialog(this) != DialogResult.OK || dlg.SelectedPath == "")
                     return;
                 txt_SelectFolder.Text = dlg.SelectedPath;
             }
@@ -228,6 +228,10 @@ namespace PridaVio
                         row.Cells[ColChekbox].Value = true;
                         foreach (DataColumn column in dtGridImages.Columns)
                             row.Cells[column.ColumnName].Value = dtGridImages.Rows[dtGridImages.Rows.Count - 1][column];
+                        // The Paper combo (read when the order is prepared) starts at the order's paper:
+                        // Mono formats an empty combo cell as "", not as the column's NullValue.
+                        if (cmb_Paper.SelectedIndex > 0)
+                            row.Cells[ColPaperInUploadGridIndex].Value = cmb_Paper.Text;
                     }
                 }
             }

@@ -101,7 +101,7 @@ namespace WeldatoService
                 ("$pix", ImagePropHeightWidthPix), ("$showLab", showLab), ("$showParty", showParty), ("$musicId", musicId)).ExecuteScalar());
             string orderNo = id.ToString("D6");
             Command(con, "UPDATE Orders SET OrderNo = $orderNo WHERE Id = $id", ("$orderNo", orderNo), ("$id", id)).ExecuteNonQuery();
-            // imagesList is the program's JSON array of { Photo, PaperSize, paper, imageType } rows.
+            // imagesList is the program's JSON array of { Photo, PaperSize, Paper, ImageType } rows.
             foreach (var image in JsonDocument.Parse(string.IsNullOrEmpty(imagesList) ? "[]" : imagesList).RootElement.EnumerateArray())
             {
                 Command(con, "INSERT INTO OrderImages (CompId, OrderNo, ImageName, PaperSize, Paper, ImageType) VALUES ($compid, $orderNo, $name, $size, $paper, $type)",
@@ -157,8 +157,14 @@ namespace WeldatoService
         public string sendUserIdAndPWDSMS(string UserName, string Password, string CompName, string Mobile, string compId) =>
             "Failed: no SMS service";
 
-        static string Text(JsonElement row, string name) =>
-            row.TryGetProperty(name, out var value) && value.ValueKind != JsonValueKind.Null ? value.ToString() : null;
+        // Keys are matched without regard to case, as a .NET JSON reader of the real service would.
+        static string Text(JsonElement row, string name)
+        {
+            foreach (var property in row.EnumerateObject())
+                if (string.Equals(property.Name, name, StringComparison.OrdinalIgnoreCase))
+                    return property.Value.ValueKind == JsonValueKind.Null ? null : property.Value.ToString();
+            return null;
+        }
 
         static SqliteConnection Open()
         {

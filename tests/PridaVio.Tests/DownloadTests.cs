@@ -99,26 +99,6 @@ namespace PridaVio.Tests
             Priv.Invoke(form, "dgv_Downloads_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, Row(orderNo)));
         }
 
-        /// <summary>Answers the next dialogs or message boxes with the given results, as a user would.</summary>
-        static void Answer(params DialogResult[] results)
-        {
-            int answered = 0;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 200 };
-            timer.Tick += delegate
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open.Modal && open.DialogResult == DialogResult.None)
-                    {
-                        open.DialogResult = results[answered++];
-                        if (answered == results.Length) timer.Stop();
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-        }
-
         [Fact]
         public void ARoundDownloadsTheCompleteOrderAndLeavesTheOneWithoutItsToken()
         {
@@ -254,7 +234,7 @@ namespace PridaVio.Tests
             Assert.Equal(jobNo, Online("JobNo", first));
 
             add = new AddJobNo(second, Local("WebOrderId", second), jobNo);
-            Answer(DialogResult.OK);
+            Priv.Answer(DialogResult.OK);
             Priv.Invoke(add, "btnOk_Click", null, EventArgs.Empty);
             Assert.Equal("", add.jobNo);
             Assert.Equal("", Local("JobNo", second));
@@ -275,7 +255,7 @@ namespace PridaVio.Tests
             CheckedListBox orders = Priv.Field<CheckedListBox>(delete, "chkOrders");
             for (int i = 0; i < orders.Items.Count; i++)
                 if (orders.Items[i].ToString().StartsWith(bulk)) orders.SetItemChecked(i, true);
-            Answer(DialogResult.Yes, DialogResult.OK);
+            Priv.Answer(DialogResult.Yes, DialogResult.OK);
             Priv.Invoke(delete, "btnDelete_Click", null, EventArgs.Empty);
             Assert.Equal("Y", Local("OrderDeletedYN", bulk));
             Assert.False(Directory.Exists(LocalFolder(bulk)));
@@ -343,7 +323,7 @@ namespace PridaVio.Tests
             string orderNo = PutOrder(1, 1, true);
             SuspendOrder suspend = new SuspendOrder(orderNo);
             Priv.Field<TextBox>(suspend, "txtReason").Text = "Files damaged";
-            Answer(DialogResult.OK);
+            Priv.Answer(DialogResult.OK);
             Priv.Invoke(suspend, "btnSuspend_Click", null, EventArgs.Empty);
             Assert.Equal("Y", Online("SuspendYN", orderNo));
             Assert.Equal("Files damaged", Online("SuspendReason", orderNo));
@@ -354,7 +334,7 @@ namespace PridaVio.Tests
         {
             LicenseKey licence = new LicenseKey();
             Priv.Field<TextBox>(licence, "txtLicenseKey").Text = "ANY-KEY";
-            Answer(DialogResult.OK);
+            Priv.Answer(DialogResult.OK);
             Priv.Invoke(licence, "btnSubmit_Click", null, EventArgs.Empty);
             Assert.Equal("", cmn.getOneRecordLocal("select licensekey from Company"));
         }
@@ -382,7 +362,7 @@ namespace PridaVio.Tests
             CheckedListBox parties = Priv.Field<CheckedListBox>(activate, "chkParties");
             for (int i = 0; i < parties.Items.Count; i++)
                 parties.SetItemChecked(i, parties.Items[i].ToString().StartsWith("New Studio " + id));
-            Answer(DialogResult.OK);
+            Priv.Answer(DialogResult.OK);
             Priv.Invoke(activate, "btnActivate_Click", null, EventArgs.Empty);
             Assert.Equal("Y", cmn.getOneRecordLocal("select ActiveYN from UserMast where PartyId=" + id));
             Assert.Equal("Y", ServiceProcess.getOneRecordOnline("select ActiveYN from UserMast where PartyId=" + id));

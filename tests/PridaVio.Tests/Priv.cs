@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Windows.Forms;
 
 namespace PridaVio.Tests
 {
@@ -32,9 +33,29 @@ namespace PridaVio.Tests
             while (!done())
             {
                 Xunit.Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out");
-                System.Windows.Forms.Application.DoEvents();
+                Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
+        }
+
+        /// <summary>Answers the next dialogs or message boxes with the given results, as a user would.</summary>
+        public static void Answer(params DialogResult[] results)
+        {
+            int answered = 0;
+            Timer timer = new Timer() { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.Modal && open.DialogResult == DialogResult.None)
+                    {
+                        open.DialogResult = results[answered++];
+                        if (answered == results.Length) timer.Stop();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
         }
     }
 }

@@ -66,9 +66,10 @@ namespace PridaVio.Tests
 
         T Ctl<T>(string name) => Priv.Field<T>(form, name);
 
-        // Select Folder and the paper sizes of its two albums, then Upload (prepare).
+        // The paper, Select Folder and the paper sizes of its two albums, then Upload (prepare).
         string Prepare(bool ebook = false)
         {
+            Ctl<ComboBox>("cmb_Paper").SelectedIndex = 2;
             Ctl<TextBox>("txt_SelectFolder").Text = pictures;
             Priv.Invoke(form, "fillFolders", pictures);
             var folders = Ctl<DataGridView>("dgvFolders");
@@ -117,6 +118,8 @@ namespace PridaVio.Tests
             string webId = up.Rows[0]["WebOrderId"].ToString();
             Assert.Equal("12", ServiceProcess.getOneRecordOnline("select NoOfFilesUploaded from orders where id=" + webId));
             Assert.Equal("12", ServiceProcess.getOneRecordOnline("select count(*) from OrderImages where OrderNo='" + up.Rows[0]["WebOrderNo"] + "'"));
+            Assert.Equal("Matte", cmn.getOneRecordLocal("select Paper from ImageUploaded where OrderNo='" + orderNo + "'"));
+            Assert.Equal("Matte", ServiceProcess.getOneRecordOnline("select Paper from OrderImages where OrderNo='" + up.Rows[0]["WebOrderNo"] + "'"));
             using (var ftp = Lab())
             {
                 string folder = up.Rows[0]["WebFolder"].ToString().Replace('\\', '/');
@@ -253,6 +256,20 @@ namespace PridaVio.Tests
             Properties.Settings.Default.FTPMode = "Active Mode";
             form.RefreshFTPModeCDeatil(null);
             Assert.Equal("Passive Mode", Properties.Settings.Default.FTPMode);
+
+            // Closing the screen drops the refresh timer, which would otherwise call the closed form.
+            form.Close();
+            var timer = Priv.Field<System.Threading.Timer>(form, "_myRefreshFTPMODE");
+            Assert.Throws<ObjectDisposedException>(() => timer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite));
+        }
+
+        [Fact]
+        public void SelectFolderWithNoFolderChosenListsNothing()
+        {
+            Ctl<TextBox>("txt_SelectFolder").Text = "";
+            Priv.Answer(DialogResult.OK);
+            Priv.Invoke(form, "btnSelectFolder_Click", null, EventArgs.Empty);
+            Assert.Equal(0, Ctl<DataGridView>("dgvFolders").Rows.Count);
         }
 
         [Fact]
