@@ -504,7 +504,7 @@ namespace PridaVio
         /// <summary>
         /// Between Connect and Login: sets the FTP mode of the FTPMode setting and asks the server
         /// for TLS. A server that refuses AUTH TLS keeps the plain session; a failed TLS handshake
-        /// throws, and the callers connect again without TLS.
+        /// throws, and the callers connect again and ask for TLS again.
         /// </summary>
         public static void HandleSsl(ref Ftp ftp, object certificateCheck, string host)
         {

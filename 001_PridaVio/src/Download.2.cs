@@ -253,8 +253,9 @@ namespace PridaVio
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _cmn.AddLog("dgv_Downloads_CellClick", ex, "");
             }
         }
 
@@ -309,7 +310,7 @@ namespace PridaVio
                 var Curr_Date = DateTime.Now;
                 _cmn.UpdInsRecLocal("update orders set " +
                                             " ImageExtenChangedYN='Y'," +
-                                            "ImageExtenChangedDt='" + Curr_Date + "'" +
+                                            "ImageExtenChangedDt='" + Curr_Date.ToString("yyyy-MM-dd HH:mm:ss") + "'" +
                                             " where OrderNo='" + EscapeSql(orderno) + "'");
                 Common.orderNoCurreProcess = "";
                 RefreshMyGrid(new object());
@@ -421,7 +422,7 @@ namespace PridaVio
 
 
 
-                string _FolderPath = downloadFolder + "//" + FolderName;
+                string _FolderPath = downloadFolder + "\\" + FolderName;
 
                 DirectoryInfo _Folder = new System.IO.DirectoryInfo(_FolderPath);
 
@@ -434,7 +435,8 @@ namespace PridaVio
                     _cmn.createOrderDetails(_Folder, id);
                     _cmn.UpdInsRecLocal(" update orders set FolderOpenDt = '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss").Replace(".", ":") + "' where orderno='" + EscapeSql(orderno) + "' ");
                     var podateobj = new MyArgument { orderNoArg = orderid.ToString() };
-                    backgroundWorkerFolderOpen.RunWorkerAsync(podateobj);
+                    if (!backgroundWorkerFolderOpen.IsBusy)
+                        backgroundWorkerFolderOpen.RunWorkerAsync(podateobj);
 
                     if (objFile.Exists)
                     {
@@ -491,7 +493,8 @@ namespace PridaVio
                             _cmn.createOrderDetails(_Folder, id);
                             _cmn.UpdInsRecLocal(" update orders set FolderOpenDt = '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss").Replace(".", ":") + "' where orderno='" + EscapeSql(orderno) + "' ");
                             var podateobj = new MyArgument { orderNoArg = orderid.ToString() };
-                            backgroundWorkerFolderOpen.RunWorkerAsync(podateobj);
+                            if (!backgroundWorkerFolderOpen.IsBusy)
+                                backgroundWorkerFolderOpen.RunWorkerAsync(podateobj);
 
                             if (objFile.Exists)
                             {
@@ -624,7 +627,7 @@ namespace PridaVio
                 }
 
             }
-            catch (Exception) { }
+            catch (Exception ex) { _cmn.AddLog("DownloadCellClicked", ex, ""); }
         }
 
         private static string EscapeSql(string value)

@@ -270,7 +270,7 @@ namespace PridaVio
                     lk.ShowDialog();
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { _cmn.AddLog("SendUserIdAndPassword", ex, ""); }
         }
 
         private void contextMenuStrip1_Opening(object sender, CancelEventArgs e) { }

@@ -448,13 +448,16 @@ namespace PridaVio
                     
                 }
 
-                //Refresh the pending cloud orders after every one minute.
-
-                _myRefreshTimerPendigOrderCloud = new System.Threading.Timer(new TimerCallback(getPendingOrderCloud), null, 60000, -1L);
-
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                //Refresh the pending cloud orders after every one minute, also after a failed one,
+                //until the screen is closed.
+                if (!this.IsDisposed)
+                    _myRefreshTimerPendigOrderCloud = new System.Threading.Timer(new TimerCallback(getPendingOrderCloud), null, 60000, -1L);
             }
         }
         
@@ -523,12 +526,16 @@ namespace PridaVio
                     UpdateGrid(DtPhotos);
                 }
                 FillGrid();
-                // The handler detaches itself, so each subscription runs this work once.
-                _bgThreadRefresh.DoWork -= new System.ComponentModel.DoWorkEventHandler(this.bgThreadRefresh_DoWork);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 Common.masterSyncInProgress = false;
+                _cmn.AddLog("bgThreadRefresh", ex, "");
+            }
+            finally
+            {
+                // The handler detaches itself, so each subscription runs this work once.
+                _bgThreadRefresh.DoWork -= new System.ComponentModel.DoWorkEventHandler(this.bgThreadRefresh_DoWork);
             }
         }
 
@@ -569,8 +576,8 @@ namespace PridaVio
                             client = new Ftp();
                             // Connecting FTP server
                             client.Connect(Convert.ToString(_dtFtp.Rows[0]["FtpServer"]));
-                            // If the SSL setup step throws, the connection is rebuilt and login
-                            // proceeds on a fresh connection without that setup.
+                            // If the SSL setup step throws, the connection is rebuilt and the
+                            // setup is tried once more on the fresh connection before login.
                             try
                             {
                                 // Adding FTP Settings
@@ -592,6 +599,7 @@ namespace PridaVio
                                     // Connecting FTP server
                                     client.Connect(Convert.ToString(_dtFtp.Rows[0]["FtpServer"]));
                                 }
+                                Common.HandleSsl(ref client, null, Convert.ToString(_dtFtp.Rows[0]["FtpServer"]).Trim());
                             }
                             // Logining FTP serever
                             client.Login(Convert.ToString(_dtFtp.Rows[0]["UserName"]), Convert.ToString(_dtFtp.Rows[0]["Pwd"]));
@@ -613,6 +621,7 @@ namespace PridaVio
                                 // Connecting FTP server
                                 client.Connect(Convert.ToString(_dtFtp.Rows[0]["FtpServer"]));
                             }
+                            Common.HandleSsl(ref client, null, Convert.ToString(_dtFtp.Rows[0]["FtpServer"]).Trim());
                             // Logining FTP serever
                             client.Login(Convert.ToString(_dtFtp.Rows[0]["UserName"]), Convert.ToString(_dtFtp.Rows[0]["Pwd"]));
                         }
@@ -700,6 +709,7 @@ namespace PridaVio
                                 {
                                     client.Connect(Convert.ToString(_dtFtp.Rows[0]["FtpServer"]));
                                 }
+                                Common.HandleSsl(ref client, null, Convert.ToString(_dtFtp.Rows[0]["FtpServer"]).Trim());
                             }
                             // Logining FTP serever
                             client.Login(Convert.ToString(_dtFtp.Rows[0]["UserName"]), Convert.ToString(_dtFtp.Rows[0]["Pwd"]));
@@ -720,6 +730,7 @@ namespace PridaVio
                                 // Connecting FTP server
                                 client.Connect(Convert.ToString(_dtFtp.Rows[0]["FtpServer"]));
                             }
+                            Common.HandleSsl(ref client, null, Convert.ToString(_dtFtp.Rows[0]["FtpServer"]).Trim());
                             // Logining FTP serever
                             client.Login(Convert.ToString(_dtFtp.Rows[0]["UserName"]), Convert.ToString(_dtFtp.Rows[0]["Pwd"]));
                         }
@@ -798,7 +809,8 @@ namespace PridaVio
                     excelApp.Application.Workbooks.Add(true);
 
                     // Downloads Status
-                    var cellAddress = string.Concat(Convert.ToChar(dgv_Downloads.Columns.Count - 4 + 65 - 1).ToString(), "1");
+                    // The title spans the exported columns: all but the first four and the last two.
+                    var cellAddress = string.Concat(Convert.ToChar(dgv_Downloads.Columns.Count - 6 + 65 - 1).ToString(), "1");
 
                     excelApp.get_Range("A1", cellAddress).Merge(5);
                     excelApp.get_Range("A1", cellAddress).Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(23, 55, 74));
@@ -1104,9 +1116,10 @@ namespace PridaVio
                         }
                         if (bgDownloder.CancellationPending) return;
                     }
-                    catch (IOException)
+                    catch (IOException ex)
                     {
                         if (bgDownloder.CancellationPending) { return; }
+                        _cmn.AddLog("DownloadFile " + fullCloudFilePath, ex, "");
                         noOfTry += 7;
                     }
                     catch (Exception)

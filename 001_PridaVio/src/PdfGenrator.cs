@@ -430,8 +430,8 @@ namespace PridaVio
                             }
 
                             // False keeps the scaled size instead of stretching the image to the
-                            // cell width.
-                            cell = new PdfPCell(img_logo, false);
+                            // cell width. A file that is not in the folder leaves the cell empty.
+                            cell = img_logo != null ? new PdfPCell(img_logo, false) : new PdfPCell(new Phrase(""));
                             cell.Colspan = 2;
                             cell.PaddingLeft = 15;
                             cell.PaddingTop = 5;
@@ -457,7 +457,7 @@ namespace PridaVio
                                 img_logo.ScaleToFit(130f, 100f);
                             }
 
-                            cell = new PdfPCell(img_logo, false);
+                            cell = img_logo != null ? new PdfPCell(img_logo, false) : new PdfPCell(new Phrase(""));
                             cell.Colspan = 2;
                             cell.PaddingLeft = 15;
                             cell.PaddingTop = 5;
@@ -481,7 +481,7 @@ namespace PridaVio
                                 img_logo.ScaleToFit(130f, 100f);
                             }
 
-                            cell = new PdfPCell(img_logo, false);
+                            cell = img_logo != null ? new PdfPCell(img_logo, false) : new PdfPCell(new Phrase(""));
                             cell.Colspan = 3;
                             cell.PaddingLeft =60;
                             cell.PaddingTop = 5;

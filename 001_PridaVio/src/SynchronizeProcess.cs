@@ -268,6 +268,8 @@ namespace PridaVio
             , string InternalUserYN, int CompId, string usr_EntDt, string usr_AE, int createdBy_UsrId, string CreatedOn_Dt, string stateId, string pinCode)
         {
             OleDbTransaction trans = null;
+            OleDbConnection conn = null;
+            OleDbCommand cmdCatalogNo = null;
             try
             {
 
@@ -281,9 +283,9 @@ namespace PridaVio
                 {
                     pinCode = "NULL";
                 }
-                OleDbConnection conn = new OleDbConnection(_cmn.conStringLocal);
+                conn = new OleDbConnection(_cmn.conStringLocal);
                 conn.Open();
-                OleDbCommand cmdCatalogNo = new OleDbCommand();
+                cmdCatalogNo = new OleDbCommand();
                 cmdCatalogNo.Connection = conn;
                 // The Party and UserMast updates run in one transaction. If either fails, both are
                 // rolled back, so a customer's details and login status change together.
@@ -328,15 +330,15 @@ namespace PridaVio
             }
             finally
             {
-                if (con != null)
+                if (conn != null)
                 {
-                    if (con.State == ConnectionState.Open)
-                        con.Close();
-                    con.Dispose();
+                    if (conn.State == ConnectionState.Open)
+                        conn.Close();
+                    conn.Dispose();
                 }
-                if (cmd != null)
+                if (cmdCatalogNo != null)
                 {
-                    cmd.Dispose();
+                    cmdCatalogNo.Dispose();
                 }
             }
         }
@@ -409,6 +411,7 @@ namespace PridaVio
             }
             catch (Exception ex)
             {
+                _cmn.AddLog("SynchronizeOffer", ex, "");
             }
         }
         #endregion

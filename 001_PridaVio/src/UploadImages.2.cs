@@ -285,7 +285,10 @@ namespace PridaVio
 				currDate = ServiceProcess.GetCurrentDateTime();
 			}
 			this._folderName = currDate.ToString("yyyy-MM-dd") + @"\" + Common.loginUserName + @"\" + GetFolderName(strProductCategoryInRow, currDate);
-			txtFolderName.Text = _folderName;
+			if(txtFolderName.InvokeRequired)
+				txtFolderName.Invoke((MethodInvoker)(() => txtFolderName.Text = _folderName));
+			else
+				txtFolderName.Text = _folderName;
 
 			string mainFolderUpdated = _cmn.replaceSingalQoute(txt_SelectFolder.Text);
 			if(mainFolderUpdated.Length > Common.FolderMaxLength)

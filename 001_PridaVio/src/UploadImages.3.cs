@@ -87,8 +87,8 @@ namespace PridaVio
                             {
                                 if (!ftp.Connected && bgWorker1.CancellationPending == false)
                                     ftp.Connect(Convert.ToString(_dtFtp.Rows[0]["FtpServer"]));
-                                // If the SSL step throws, the session is discarded and a plain
-                                // passive connection is opened instead.
+                                // If the SSL step throws, the session is discarded and the SSL
+                                // step is tried once more on a new connection.
                                 try
                                 {
                                     Common.HandleSsl(ref ftp, null, Convert.ToString(_dtFtp.Rows[0]["FtpServer"]).Trim());
@@ -109,6 +109,7 @@ namespace PridaVio
                                     ftp = new Limilabs.FTP.Client.Ftp();
                                     if (!ftp.Connected && bgWorker1.CancellationPending == false)
                                         ftp.Connect(Convert.ToString(_dtFtp.Rows[0]["FtpServer"]));
+                                    Common.HandleSsl(ref ftp, null, Convert.ToString(_dtFtp.Rows[0]["FtpServer"]).Trim());
                                 }
 
                                 ftp.Login(Convert.ToString(_dtFtp.Rows[0]["UserName"]), Convert.ToString(_dtFtp.Rows[0]["Pwd"]));
@@ -116,7 +117,7 @@ namespace PridaVio
                             catch(Exception e) 
                             {
                                 // A failed connect or login is retried once more on a new client
-                                // here; if that also throws, the outer FtpException or Exception
+                                // here, with the SSL step again; if that also throws, the outer FtpException or Exception
                                 // handler logs it and the loop retries.
                                 if (ftp != null)
                                 {
@@ -129,6 +130,7 @@ namespace PridaVio
                                 ftp = new Limilabs.FTP.Client.Ftp();
                                 if (!ftp.Connected && bgWorker1.CancellationPending == false)
                                     ftp.Connect(Convert.ToString(_dtFtp.Rows[0]["FtpServer"]));
+                                Common.HandleSsl(ref ftp, null, Convert.ToString(_dtFtp.Rows[0]["FtpServer"]).Trim());
                                 ftp.Login(Convert.ToString(_dtFtp.Rows[0]["UserName"]), Convert.ToString(_dtFtp.Rows[0]["Pwd"]));
                                 _cmn.AddLog("connect ftp" + e.ToString(), e, "");
                             }
@@ -939,12 +941,17 @@ namespace PridaVio
                 r1.Y += 3;
                 r1.Width = r1.Width + w221 - 2;
                 r1.Height = r1.Height / 2 - 5;
-                e.Graphics.FillRectangle(new SolidBrush(dgvOrderQueue.ColumnHeadersDefaultCellStyle.BackColor), r1);
-                e.Graphics.DrawLine(new Pen(new SolidBrush(Color.White)), new Point(r1.X, r1.Y + r1.Height), new Point(r1.X + w2, r1.Y + r1.Height));
-                StringFormat format = new StringFormat();
-                format.Alignment = StringAlignment.Center;
-                format.LineAlignment = StringAlignment.Center;
-                e.Graphics.DrawString("Files", dgvOrderQueue.ColumnHeadersDefaultCellStyle.Font, new SolidBrush(dgvOrderQueue.ColumnHeadersDefaultCellStyle.ForeColor), r1, format);
+                using (SolidBrush back = new SolidBrush(dgvOrderQueue.ColumnHeadersDefaultCellStyle.BackColor))
+                    e.Graphics.FillRectangle(back, r1);
+                using (Pen line = new Pen(Color.White))
+                    e.Graphics.DrawLine(line, new Point(r1.X, r1.Y + r1.Height), new Point(r1.X + w2, r1.Y + r1.Height));
+                using (StringFormat format = new StringFormat())
+                using (SolidBrush fore = new SolidBrush(dgvOrderQueue.ColumnHeadersDefaultCellStyle.ForeColor))
+                {
+                    format.Alignment = StringAlignment.Center;
+                    format.LineAlignment = StringAlignment.Center;
+                    e.Graphics.DrawString("Files", dgvOrderQueue.ColumnHeadersDefaultCellStyle.Font, fore, r1, format);
+                }
                 
             }
             catch (Exception ex)

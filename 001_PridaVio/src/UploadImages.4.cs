@@ -195,8 +195,9 @@ namespace PridaVio
                     string OrderedImagesEbook = getOrdersImagesEbook(orderno);
 
                     // The insert is repeated until the service returns a positive id; a zero or
-                    // negative id triggers another call with the same data.
-                    while (true)
+                    // negative id triggers another call with the same data, up to three calls in
+                    // all, after which the order stays unregistered for the queue's next round.
+                    for (int attempt = 1; ; attempt++)
                     {
                         string sCloud = "N";
 
@@ -226,6 +227,8 @@ namespace PridaVio
                         webFolder = obj[2];
                         if (_orderWebId > 0)
                             break;
+                        if (attempt == 3)
+                            throw new Exception("The web service gave no order id for order " + orderno);
                     }
                     _cmn.UpdInsRecLocal("update uploads set WebOrderId = " + _orderWebId + " where orderno = '" + SqlQuote(orderno) + "'");
                     _webFolderName = webFolder;
@@ -564,7 +567,16 @@ namespace PridaVio
             try
             {
                 pnlImages.Refresh();
+                // The thumbnails of the last opening are disposed with their pictures.
+                Control[] shown = new Control[pnlImages.Controls.Count];
+                pnlImages.Controls.CopyTo(shown, 0);
                 pnlImages.Controls.Clear();
+                foreach (Control old in shown)
+                {
+                    if (old is PictureBox && ((PictureBox)old).Image != null)
+                        ((PictureBox)old).Image.Dispose();
+                    old.Dispose();
+                }
                 lblCoverBagBox.Text = "Select " + type + " Image";
 
                 string appLocation1, appLocation2;
@@ -636,9 +648,9 @@ namespace PridaVio
                         }
                     }
                     pnlImages.Refresh();
-                    // This counts every file, not only images, so a folder holding only non-image
-                    // files shows no thumbnails and no "Image Not Found" label.
-                    int cntImage = directory.GetFiles().Length;
+                    // Only the images shown count, so a folder holding only non-image files also
+                    // shows the "Image Not Found" label.
+                    int cntImage = count;
 
                     if (!(cntImage > 0))
                     {
@@ -828,14 +840,14 @@ namespace PridaVio
             GC.SuppressFinalize(this);
         }
 
-        private void txtRemarks_KeyUp(object sender, KeyEventArgs e)
+        private void txtRemarks_KeyDown(object sender, KeyEventArgs e)
         {
 
 
             try
             {
-                // Ctrl+V is suppressed as the key is released; pasting goes through the context
-                // menu instead.
+                // Ctrl+V is suppressed as the key is pressed, before the box pastes; pasting goes
+                // through the context menu instead.
                 if (e.Control)
                     if (e.KeyValue == (char)Keys.V)
                     {
@@ -871,7 +883,10 @@ namespace PridaVio
 
             if (e.Button == MouseButtons.Right)
             {
-                // A new menu is built on every right click and replaces the previous one.
+                // A new menu is built on every right click and replaces the previous one, which
+                // is disposed.
+                if (txtRemarks.ContextMenu != null)
+                    txtRemarks.ContextMenu.Dispose();
                 ContextMenu contxtmnu = new ContextMenu();
 
                 MenuItem mnuCut = new MenuItem("Cut");
@@ -923,10 +938,10 @@ namespace PridaVio
                         chkBackCover.Enabled = false;
                     }
                     if (imgPreview.Image != null)
-                    { imgPreview.Image.Dispose(); }
+                    { imgPreview.Image.Dispose(); imgPreview.Image = null; }
 
                     // Loading through FromFile locks the previewed file until the next click
-                    // disposes it; a failed load is silently ignored.
+                    // disposes it; a failed load is silently ignored and leaves no preview.
                     imgPreview.Image = System.Drawing.Image.FromFile(((dgv_ImagesUpload.Rows[e.RowIndex].Cells[ColFromFolderPath].Value) + @"\" + dgv_ImagesUpload.Rows[e.RowIndex].Cells[ColImageName].Value).Replace('\\', '/'));
 
                     imgPreview.Refresh();

@@ -498,7 +498,7 @@ namespace PridaVio
         /// <summary>
         /// Builds the preview with company and party details. The company and party lookups must
         /// each return at least one row, because Rows[0] is read directly. Any failure is
-        /// swallowed, so the preview simply does not open.
+        /// logged, and the preview does not open.
         /// </summary>
         private void btnPreview_Click(object sender, EventArgs e)
         {
@@ -517,9 +517,9 @@ namespace PridaVio
                     Common.ImagePropHeightWidthPix, true, true, BGSoundPath);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                _cmn.AddLog("Preview", ex, "");
             }
         }
 
@@ -632,7 +632,7 @@ namespace PridaVio
                     }
                     // The back image page comes from files[Length - 3]. It is added only when that
                     // file is BackImage.jpg or there are at least 4 files.
-                    if (files[files.Length - 3].Name == "BackImage.jpg")
+                    if (files.Length >= 3 && files[files.Length - 3].Name == "BackImage.jpg")
                         replaceText = replaceText + "<div id='div2'><img src='file:///" + imgPath + "\\BackImage.jpg' width='100%' height='100%'></div>";
                     else
                     {
@@ -779,7 +779,7 @@ namespace PridaVio
         /// <summary>
         /// findText is used as a regular-expression pattern, so '.', '(' or '+' in it act as regex
         /// syntax. A '$' in replaceText acts as a substitution. Every match in the file is
-        /// replaced. Errors are swallowed, and the file is left unchanged if the read fails.
+        /// replaced. Errors are logged, and the file is left unchanged if the read fails.
         /// </summary>
         public void RplaceInFile(string filePath, string replaceText, string findText)
         {
@@ -795,9 +795,9 @@ namespace PridaVio
                 writer.Write(newText);
                 writer.Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                _cmn.AddLog("RplaceInFile", ex, "");
             }
         }
 

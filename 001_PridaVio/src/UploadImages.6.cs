@@ -106,9 +106,10 @@ namespace PridaVio
                         fileName = "Order No. '" + orderno + "' Images Detail";
                         dt.AcceptChanges();
                     }
+                    Excel.Application application = null;
                     try
                     {
-                        Excel.Application application = new Excel.ApplicationClass();
+                        application = new Excel.ApplicationClass();
                         application.DisplayAlerts = false;
                         Excel.Workbook workbook = application.Workbooks.Add(System.Reflection.Missing.Value);
                         Excel.Worksheet worksheet = (Excel.Worksheet)workbook.ActiveSheet;
@@ -178,13 +179,17 @@ namespace PridaVio
                     }
                     catch (Exception ex)
                     {
-
+                        // Excel is closed again rather than left running unseen with a partial sheet.
+                        _cmn.AddLog("Export order images", ex, "");
+                        if (application != null)
+                            application.Quit();
+                        MessageBox.Show(this, ex.Message, Properties.Resources.Export, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
             catch (Exception ex)
             {
-
+                _cmn.AddLog("Export order images", ex, "");
             }
         }
     }

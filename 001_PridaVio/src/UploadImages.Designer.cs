@@ -599,7 +599,7 @@ namespace PridaVio
             this.txtRemarks.Size = new System.Drawing.Size(370, 80);
             this.txtRemarks.TabIndex = 0;
             this.txtRemarks.Text = "";
-            this.txtRemarks.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtRemarks_KeyUp);
+            this.txtRemarks.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtRemarks_KeyDown);
             this.txtRemarks.MouseUp += new System.Windows.Forms.MouseEventHandler(this.txtRemarks_MouseUp);
             // 
             // checkBoxCloseApp

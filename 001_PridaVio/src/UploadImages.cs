@@ -332,6 +332,8 @@ namespace PridaVio
                             // to emphasise that the background image must be assigned to this location in the customer pc to show image
                             if (File.Exists(_SourceLogoImagePath))
                             {
+                                if (picLogo.BackgroundImage != null)
+                                    picLogo.BackgroundImage.Dispose();
                                 picLogo.BackgroundImage = Image.FromFile(_SourceLogoImagePath);
                             }
                         }
@@ -410,8 +412,9 @@ namespace PridaVio
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _cmn.AddLog("UploadImages_Shown", ex, "");
             }
 
             GC.Collect();
@@ -464,11 +467,16 @@ namespace PridaVio
                         PridaVio.Properties.Settings.Default.Save();
                     }
                 }
-                _myRefreshFTPMODE = new System.Threading.Timer(RefreshFTPModeCDeatil, null, 5 * 60 * 1000, Timeout.Infinite);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                throw;
+                // The timer's thread has no one to take an error: the mode is read again next time.
+                _cmn.AddLog("RefreshFTPModeCDeatil", ex, "");
+            }
+            finally
+            {
+                if (!this.IsDisposed)
+                    _myRefreshFTPMODE = new System.Threading.Timer(RefreshFTPModeCDeatil, null, 5 * 60 * 1000, Timeout.Infinite);
             }
         }
         #region Fill Start Grid

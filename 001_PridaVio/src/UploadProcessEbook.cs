@@ -59,9 +59,9 @@ namespace PridaVio
         private Ftp _ftp1 = new Ftp();
         private Common _cmn = new Common();
         /// <summary>
-        /// The workers are static, so every instance shares them. Each InitializeThreads call adds
-        /// another DoWork handler to the same worker, and a later run then calls every handler
-        /// added so far.
+        /// The workers are static, so every instance shares them. InitializeThreads adds this
+        /// instance's DoWork handler once, however often StartUpload runs, and Dispose takes it
+        /// off again.
         /// </summary>
         private static BackgroundWorker _bgWorker0 = new BackgroundWorker();
         private static BackgroundWorker _bgWorker1 = new BackgroundWorker();
@@ -138,6 +138,7 @@ namespace PridaVio
                 {
                     _bgWorker0.WorkerSupportsCancellation = true;
                     _bgWorker0.WorkerReportsProgress = true;
+                    _bgWorker0.DoWork -= bgWorker0_DoWork;
                     _bgWorker0.DoWork += bgWorker0_DoWork; 
                 }
                 #endregion Thread 1
@@ -147,6 +148,7 @@ namespace PridaVio
                 {
                     _bgWorker1.WorkerSupportsCancellation = true;
                     _bgWorker1.WorkerReportsProgress = true;
+                    _bgWorker1.DoWork -= bgWorker1_DoWork;
                     _bgWorker1.DoWork += bgWorker1_DoWork; 
                 }
                 #endregion Thread 2
@@ -288,8 +290,9 @@ namespace PridaVio
 
                             // This call passes _bgWorker0 whichever worker is running, so a cancel
                             // of worker 0 also stops this connect on worker 1. The Ftp it creates
-                            // is only a local variable.
+                            // is only a local variable, closed right after.
                             ConnectFtp(ref ftp, Convert.ToString(drFrom["isclouddata"]), ref _bgWorker0, codeRec);
+                            ftp.Dispose();
                         }
                         }
                         else
@@ -310,11 +313,16 @@ namespace PridaVio
         }
 
         /// <summary>
-        /// Aborts and disposes both connections. A worker that is still running meets the disposed
-        /// connection as an exception, which starts its reconnect path.
+        /// Asks both workers to stop, then aborts and disposes both connections. A worker that is
+        /// still running meets the disposed connection as an exception and stops on its cancel
+        /// flag instead of reconnecting; StartUpload runs the workers again.
         /// </summary>
         public void CancelUpload()
         {
+            if (_bgWorker0.IsBusy)
+                _bgWorker0.CancelAsync();
+            if (_bgWorker1.IsBusy)
+                _bgWorker1.CancelAsync();
             if (_ftp0 != null)
             {
                 if (_ftp0.Connected)
@@ -389,9 +397,9 @@ namespace PridaVio
                                     }
 
                                     // progCount serves as the retry counter. Each attempt adds 1
-                                    // and a confirmed upload adds 50, so the loop ends only after
-                                    // the remote size reaches the local size. A file that never
-                                    // reaches that size is retried without limit.
+                                    // and a confirmed upload adds 50, so the loop ends once the
+                                    // remote size reaches the local size. A file that never
+                                    // reaches that size is given up after 51 attempts.
                                     progCount = 0;
                                     do
                                     {
@@ -400,9 +408,9 @@ namespace PridaVio
                                             if (_bgWorker0.CancellationPending) return;
                                             progCount++;
                                             ci0 = drFrom;
-                                            // A new Progress handler is added on every attempt and
-                                            // never removed. Reconnecting replaces the Ftp object,
-                                            // which drops the handlers added so far.
+                                            // The Progress handler is added once per connection;
+                                            // reconnecting replaces the Ftp object and its handlers.
+                                            _ftp0.Progress -= new EventHandler<ProgressEventArgs>(Ftp0_Progress);
                                             _ftp0.Progress += new EventHandler<ProgressEventArgs>(Ftp0_Progress);
 
                                             if (_bgWorker0.CancellationPending) return;
@@ -561,6 +569,7 @@ namespace PridaVio
                                             if (_bgWorker1.CancellationPending) return;
                                             progCount++;
                                             ci1 = dr;
+                                            _ftp1.Progress -= new EventHandler<ProgressEventArgs>(Ftp1_Progress);
                                             _ftp1.Progress += new EventHandler<ProgressEventArgs>(Ftp1_Progress);
 
                                             if (_bgWorker1.CancellationPending) return;
@@ -761,10 +770,10 @@ namespace PridaVio
             
             catch (Exception ex)
             {
-
+                _cmn.AddLog("", ex,"");
             }
 
-            // Reached when every attempt failed, or through the swallowed outer catch (for example a
+            // Reached when every attempt failed, or through the logged outer catch (for example a
             // settings table with no rows): no connection was made.
             return false;
            
@@ -1041,9 +1050,9 @@ namespace PridaVio
         }
 
         /// <summary>
-        /// Asks the workers to cancel, gives each 200 ms, then disposes the workers and both
-        /// connections. The workers are static, so this also stops uploads started by any other
-        /// instance.
+        /// Asks the workers to cancel, gives each 200 ms, takes this instance's handlers off and
+        /// disposes the workers and both connections. The workers are static, so this also stops
+        /// uploads started by any other instance.
         /// </summary>
         public void Dispose()
         {
@@ -1055,6 +1064,7 @@ namespace PridaVio
                     _bgWorker0.CancelAsync();
                     Thread.Sleep(200);
                 }
+                _bgWorker0.DoWork -= bgWorker0_DoWork;
                 _bgWorker0.Dispose();
             }
 
@@ -1065,6 +1075,7 @@ namespace PridaVio
                     _bgWorker1.CancelAsync();
                     Thread.Sleep(200);
                 }
+                _bgWorker1.DoWork -= bgWorker1_DoWork;
                 _bgWorker1.Dispose();
             }
 

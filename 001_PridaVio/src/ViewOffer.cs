@@ -105,6 +105,11 @@ namespace PridaVio
 			{
 				components.Dispose();
 			}
+			// The offer's picture keeps its file open until it is disposed.
+			if (disposing && picOfferImage.BackgroundImage != null)
+			{
+				picOfferImage.BackgroundImage.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

@@ -29,7 +29,7 @@ namespace PridaVio
             _files.AddRange(openFileDialog.FileNames);
             _files.Sort();
 
-            // Any other page size keeps the current start and extends the end by one page.
+            // A new set of files always starts at its first page.
             if (_numberPreviewImages == 1)
             {
                 _currentStartImageIndex = 0;
@@ -37,6 +37,7 @@ namespace PridaVio
             }
             else
             {
+                _currentStartImageIndex = 0;
                 _currentEndImageIndex = _currentStartImageIndex + _numberPreviewImages;
             }
 
@@ -56,12 +57,17 @@ namespace PridaVio
                     return;
 
 
+                // The thumbnails of the page shown so far are released with their rows.
+                foreach (DataGridViewRow row in this.dataViewImages.Rows)
+                    foreach (DataGridViewCell cell in row.Cells)
+                        if (cell.Value is Image)
+                            ((Image)cell.Value).Dispose();
                 this.dataViewImages.Rows.Clear();
                 this.dataViewImages.Columns.Clear();
 
                 // Column count is what fits in the grid width at image size plus 20 pixels of
-                // padding, e.g. (478 - 10) / (50 + 20) = 6.
-                int numOfColumns = (this.dataViewImages.Width - 10) / (this._imageSize + 20);
+                // padding, e.g. (478 - 10) / (50 + 20) = 6, and at least one.
+                int numOfColumns = Math.Max(1, (this.dataViewImages.Width - 10) / (this._imageSize + 20));
 
                 int rows = 0;
                 int numFiles = 0;
@@ -174,7 +180,7 @@ namespace PridaVio
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex);
+                MessageBox.Show(this, ex.Message);
             } 
 
         }

@@ -58,6 +58,11 @@ namespace Microsoft.Office.Interop.Excel
             return Sheet.get_Range(cell1, cell2);
         }
 
+        /// <summary>Closes Excel; the stand-in has nothing to close.</summary>
+        public void Quit()
+        {
+        }
+
         /// <summary>Showing Excel writes the active sheet to a .csv file and logs its path.</summary>
         public bool Visible
         {

@@ -183,6 +183,13 @@ namespace PridaVio.Tests
             Assert.Matches(@"10 Tf\s+\(PridaVio Ver-", page);
             Assert.Contains("(" + orderNo + ")", page);
             Assert.Contains("(Order Date)", page);
+
+            // A sample picture that the order names but its folder no longer holds leaves its cell empty.
+            cmn.UpdInsRecLocal("update Orders set BoxImagePath='SampleBox_gone.jpg' where OrderNo='" + orderNo + "'");
+            Click("Open", orderNo);
+            page = Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(Path.Combine(LocalFolder(orderNo), "OrderDetail.pdf")).GetPageContent(1));
+            Assert.Contains("(SampleBox_gone.jpg)", page);
+            Assert.Contains("(" + orderNo + ")", page);
         }
 
         static byte[] Encrypt(byte[] plain, string key)
@@ -315,6 +322,22 @@ namespace PridaVio.Tests
                 Common.SERVERTYPE = "FTP";
             }
             Assert.NotEqual("0", Priv.Field<Label>(form, "lblPendingOrderCloud").Text);
+
+            // With the service out of reach the count is still asked for again a minute later.
+            string url = Properties.Settings.Default.PridaVio_RennoTo_Service;
+            Priv.SetField(form, "_myRefreshTimerPendigOrderCloud", null);
+            Properties.Settings.Default["PridaVio_RennoTo_Service"] = "http://127.0.0.1:8799/Service.asmx";
+            Common.SERVERTYPE = "CLOUD";
+            try
+            {
+                form.getPendingOrderCloud(null);
+            }
+            finally
+            {
+                Common.SERVERTYPE = "FTP";
+                Properties.Settings.Default["PridaVio_RennoTo_Service"] = url;
+            }
+            Assert.NotNull(Priv.Field<System.Threading.Timer>(form, "_myRefreshTimerPendigOrderCloud"));
         }
 
         [Fact]

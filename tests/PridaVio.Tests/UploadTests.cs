@@ -171,6 +171,28 @@ namespace PridaVio.Tests
         }
 
         [Fact]
+        public void AFailedTlsHandshakeIsNotFollowedByALoginInPlainText()
+        {
+            using (var server = new HandshakeFailingFtpServer())
+            {
+                cmn.UpdInsRecLocal("update FtpDetail set FtpServer='" + server.Address + "' where ServerType='LAB'");
+                try
+                {
+                    Ftp ftp = null;
+                    string isCloudData;
+                    var worker = new System.ComponentModel.BackgroundWorker();
+                    Assert.False(form.ConnectFtp(ref ftp, "N", out isCloudData, ref worker, ""));
+                }
+                finally
+                {
+                    cmn.UpdInsRecLocal("update FtpDetail set FtpServer='127.0.0.1:2121' where ServerType='LAB'");
+                }
+                Assert.Contains("AUTH TLS", server.Commands);
+                Assert.DoesNotContain(server.Commands, command => command.StartsWith("USER"));
+            }
+        }
+
+        [Fact]
         public void PausedOrdersWaitInTheQueueUntilResumed()
         {
             string orderNo = Prepare();
@@ -255,6 +277,20 @@ namespace PridaVio.Tests
         {
             Properties.Settings.Default.FTPMode = "Active Mode";
             form.RefreshFTPModeCDeatil(null);
+            Assert.Equal("Passive Mode", Properties.Settings.Default.FTPMode);
+
+            // The refresh timer's thread has no one to take an error: with the service out of reach
+            // the mode stays as it was.
+            string url = Properties.Settings.Default.PridaVio_RennoTo_Service;
+            Properties.Settings.Default["PridaVio_RennoTo_Service"] = "http://127.0.0.1:8799/Service.asmx";
+            try
+            {
+                form.RefreshFTPModeCDeatil(null);
+            }
+            finally
+            {
+                Properties.Settings.Default["PridaVio_RennoTo_Service"] = url;
+            }
             Assert.Equal("Passive Mode", Properties.Settings.Default.FTPMode);
 
             // Closing the screen drops the refresh timer, which would otherwise call the closed form.
