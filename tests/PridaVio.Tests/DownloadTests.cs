@@ -324,18 +324,15 @@ namespace PridaVio.Tests
             Assert.NotEqual("0", Priv.Field<Label>(form, "lblPendingOrderCloud").Text);
 
             // With the service out of reach the count is still asked for again a minute later.
-            string url = Properties.Settings.Default.PridaVio_RennoTo_Service;
             Priv.SetField(form, "_myRefreshTimerPendigOrderCloud", null);
-            Properties.Settings.Default["PridaVio_RennoTo_Service"] = "http://127.0.0.1:8799/Service.asmx";
             Common.SERVERTYPE = "CLOUD";
             try
             {
-                form.getPendingOrderCloud(null);
+                Priv.WithoutService(() => form.getPendingOrderCloud(null));
             }
             finally
             {
                 Common.SERVERTYPE = "FTP";
-                Properties.Settings.Default["PridaVio_RennoTo_Service"] = url;
             }
             Assert.NotNull(Priv.Field<System.Threading.Timer>(form, "_myRefreshTimerPendigOrderCloud"));
         }

@@ -38,6 +38,21 @@ namespace PridaVio.Tests
             }
         }
 
+        /// <summary>Runs call with the web service's address pointing where nothing answers.</summary>
+        public static void WithoutService(Action call)
+        {
+            string url = Properties.Settings.Default.PridaVio_RennoTo_Service;
+            Properties.Settings.Default["PridaVio_RennoTo_Service"] = "http://127.0.0.1:8799/Service.asmx";
+            try
+            {
+                call();
+            }
+            finally
+            {
+                Properties.Settings.Default["PridaVio_RennoTo_Service"] = url;
+            }
+        }
+
         /// <summary>Answers the next dialogs or message boxes with the given results, as a user would.</summary>
         public static void Answer(params DialogResult[] results)
         {

@@ -281,16 +281,7 @@ namespace PridaVio.Tests
 
             // The refresh timer's thread has no one to take an error: with the service out of reach
             // the mode stays as it was.
-            string url = Properties.Settings.Default.PridaVio_RennoTo_Service;
-            Properties.Settings.Default["PridaVio_RennoTo_Service"] = "http://127.0.0.1:8799/Service.asmx";
-            try
-            {
-                form.RefreshFTPModeCDeatil(null);
-            }
-            finally
-            {
-                Properties.Settings.Default["PridaVio_RennoTo_Service"] = url;
-            }
+            Priv.WithoutService(() => form.RefreshFTPModeCDeatil(null));
             Assert.Equal("Passive Mode", Properties.Settings.Default.FTPMode);
 
             // Closing the screen drops the refresh timer, which would otherwise call the closed form.
