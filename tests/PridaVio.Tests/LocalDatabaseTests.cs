@@ -37,14 +37,14 @@ namespace PridaVio.Tests
             int id = 0;
             foreach (var order in new[] { new { No = "OLD-001", Date = now.AddDays(-10) }, new { No = "NEW-001", Date = now }, new { No = "NEW-002", Date = now } })
             {
-                // The upload screen writes OrderDate as 'yyyy-MM-dd hh:mm:ss tt' (UploadImages.2.cs).
+                // The upload screen writes OrderDate as 'yyyy-MM-dd hh:mm:ss tt' (UploadImages.Prepare.cs).
                 id = cmn.UpdInsRecLocalWithIdentity("INSERT INTO Uploads (CompId, OrderDate, PartyId, NoOfFilesUploaded, NoOfFilesSelected, OrderNo, OrderPriority) Values (1, '"
                     + order.Date.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "', 101, 1, 4, '" + order.No + "', 1)");
                 cmn.UpdInsRecLocal("Insert into ImageUploaded(Photo, OrderNo, Status) Values('a.jpg', '" + order.No + "', 0)");
             }
             Assert.Equal(id.ToString(), cmn.getOneRecordLocal("select max(ID) from Uploads"));
 
-            // The order queue of UploadImages.3.cs: the DateValue window, FORMAT and a float division.
+            // The order queue of UploadImages.Transfer.cs: the DateValue window, FORMAT and a float division.
             DataTable dt = cmn.ToDataTableLocal(@"Select  0 as SNo, OrderNo, FORMAT(OrderDate,'dd-mmm-yy HH:mm') as OrderDate,NoOfFilesSelected,NoOfFilesUploaded,(NoOfFilesSelected-NoOfFilesUploaded) as RemainingFiles,(NoOfFilesUploaded/NoOfFilesSelected)*100 as OrderProgress, '' as OrderStatus, WebOrderNo from Uploads where  Uploads.NoOfFilesSelected >0 and Uploads.OrderDate > DateValue(CStr(Now())) - " + Common.displayDaysforDownloadGrid + " AND OrderNo in (select distinct orderno from imageuploaded where status = 0 or status = -1)  and PartyId=101 order by orderpriority,OrderDate asc");
             Assert.Equal(2, dt.Rows.Count);
             Assert.Equal("NEW-001", dt.Rows[0]["OrderNo"]);

@@ -49,7 +49,7 @@ namespace PridaVio.Tests
         {
             var obj = NewOrder("f", "N");
 
-            // As Download.2.cs and UploadImages.cs send them: a quoted id, a datetime literal, an IN list ending in ''.
+            // As Download.GridActions.cs and UploadImages.cs send them: a quoted id, a datetime literal, an IN list ending in ''.
             Assert.Equal("1", ServiceProcess.insertUpdateRecordOnline("update orders set FolderOpenDt='2024-05-06 07:08:09' where id='" + obj[0] + "' and compid=1"));
             ServiceProcess.insertUpdateRecordOnline("update orders set remarks='Aborted due to DateTime Period Expired' where orderno in ('" + obj[1] + "','') and compid=1");
 
