@@ -9,56 +9,6 @@ namespace PridaVio.RennoTo {
         
         private System.Threading.SendOrPostCallback sendAMCDueSMSOperationCompleted;
         
-        private updateLabUploaderVersionCompletedEventHandler po;
-        
-        private getSmsDetailsByCompIdCompletedEventHandler pp;
-        
-        private getCompanyDetailByCompIdCompletedEventHandler pq;
-        
-        private getAdminInstallationDetailByCompIdCompletedEventHandler pr;
-        
-        private getAMCDetailsByCompIdCompletedEventHandler ps;
-        
-        private getCloudDataDetailsCompletedEventHandler pt;
-        
-        private updateCloudUploadByCompletedEventHandler pu;
-        
-        private getPendingOrderCloudCompletedEventHandler pv;
-        
-        private getOrderDetailsFromOnlineCompletedEventHandler pw;
-        
-        private getOrderDetailsFromOnlineForItanseCompletedEventHandler px;
-        
-        private getAllOrderDetailsFromOnlineCompletedEventHandler py;
-        
-        private insertUpdateRecordOnlineCompletedEventHandler pz;
-        
-        private getCompanyLogoImageCompletedEventHandler qa;
-        
-        private saveMasterListTableDataCompletedEventHandler qb;
-        
-        private saveMasterTableDataCompletedEventHandler qc;
-        
-        private deleteMastersDataCompletedEventHandler qd;
-        
-        private saveProductPriceListCompletedEventHandler qe;
-        
-        private deleteProductPriceListCompletedEventHandler qf;
-        
-        private saveCoverImageMasterCompletedEventHandler qg;
-        
-        private deleteCoverImageMasterCompletedEventHandler qh;
-        
-        private updateMasterDisplaySequenceCompletedEventHandler qi;
-        
-        private sendOTPSMSCompletedEventHandler qj;
-        
-        private sendUserIdAndPWDSMSCompletedEventHandler qk;
-        
-        private sendGracePeriodUseDSMSCompletedEventHandler ql;
-        
-        private sendAMCDueSMSCompletedEventHandler mb;
-        
         private System.Threading.SendOrPostCallback sendOrderStatusUpdateSMSOperationCompleted;
         
         /// <summary>
@@ -66,130 +16,55 @@ namespace PridaVio.RennoTo {
         /// twice makes it run twice per completion, and removing a handler that was never attached
         /// does nothing.
         /// </summary>
-        public event updateLabUploaderVersionCompletedEventHandler updateLabUploaderVersionCompleted {
-            add { this.po += value; }
-            remove { this.po -= value; }
-        }
+        public event updateLabUploaderVersionCompletedEventHandler updateLabUploaderVersionCompleted;
         
-        public event getSmsDetailsByCompIdCompletedEventHandler getSmsDetailsByCompIdCompleted {
-            add { this.pp += value; }
-            remove { this.pp -= value; }
-        }
+        public event getSmsDetailsByCompIdCompletedEventHandler getSmsDetailsByCompIdCompleted;
         
-        public event getCompanyDetailByCompIdCompletedEventHandler getCompanyDetailByCompIdCompleted {
-            add { this.pq += value; }
-            remove { this.pq -= value; }
-        }
+        public event getCompanyDetailByCompIdCompletedEventHandler getCompanyDetailByCompIdCompleted;
         
-        public event getAdminInstallationDetailByCompIdCompletedEventHandler getAdminInstallationDetailByCompIdCompleted {
-            add { this.pr += value; }
-            remove { this.pr -= value; }
-        }
+        public event getAdminInstallationDetailByCompIdCompletedEventHandler getAdminInstallationDetailByCompIdCompleted;
         
-        public event getAMCDetailsByCompIdCompletedEventHandler getAMCDetailsByCompIdCompleted {
-            add { this.ps += value; }
-            remove { this.ps -= value; }
-        }
+        public event getAMCDetailsByCompIdCompletedEventHandler getAMCDetailsByCompIdCompleted;
         
-        public event getCloudDataDetailsCompletedEventHandler getCloudDataDetailsCompleted {
-            add { this.pt += value; }
-            remove { this.pt -= value; }
-        }
+        public event getCloudDataDetailsCompletedEventHandler getCloudDataDetailsCompleted;
         
-        public event updateCloudUploadByCompletedEventHandler updateCloudUploadByCompleted {
-            add { this.pu += value; }
-            remove { this.pu -= value; }
-        }
+        public event updateCloudUploadByCompletedEventHandler updateCloudUploadByCompleted;
         
-        public event getPendingOrderCloudCompletedEventHandler getPendingOrderCloudCompleted {
-            add { this.pv += value; }
-            remove { this.pv -= value; }
-        }
+        public event getPendingOrderCloudCompletedEventHandler getPendingOrderCloudCompleted;
         
-        public event getOrderDetailsFromOnlineCompletedEventHandler getOrderDetailsFromOnlineCompleted {
-            add { this.pw += value; }
-            remove { this.pw -= value; }
-        }
+        public event getOrderDetailsFromOnlineCompletedEventHandler getOrderDetailsFromOnlineCompleted;
         
-        public event getOrderDetailsFromOnlineForItanseCompletedEventHandler getOrderDetailsFromOnlineForItanseCompleted {
-            add { this.px += value; }
-            remove { this.px -= value; }
-        }
+        public event getOrderDetailsFromOnlineForItanseCompletedEventHandler getOrderDetailsFromOnlineForItanseCompleted;
         
-        public event getAllOrderDetailsFromOnlineCompletedEventHandler getAllOrderDetailsFromOnlineCompleted {
-            add { this.py += value; }
-            remove { this.py -= value; }
-        }
+        public event getAllOrderDetailsFromOnlineCompletedEventHandler getAllOrderDetailsFromOnlineCompleted;
         
-        public event insertUpdateRecordOnlineCompletedEventHandler insertUpdateRecordOnlineCompleted {
-            add { this.pz += value; }
-            remove { this.pz -= value; }
-        }
+        public event insertUpdateRecordOnlineCompletedEventHandler insertUpdateRecordOnlineCompleted;
         
-        public event getCompanyLogoImageCompletedEventHandler getCompanyLogoImageCompleted {
-            add { this.qa += value; }
-            remove { this.qa -= value; }
-        }
+        public event getCompanyLogoImageCompletedEventHandler getCompanyLogoImageCompleted;
         
-        public event saveMasterListTableDataCompletedEventHandler saveMasterListTableDataCompleted {
-            add { this.qb += value; }
-            remove { this.qb -= value; }
-        }
+        public event saveMasterListTableDataCompletedEventHandler saveMasterListTableDataCompleted;
         
-        public event saveMasterTableDataCompletedEventHandler saveMasterTableDataCompleted {
-            add { this.qc += value; }
-            remove { this.qc -= value; }
-        }
+        public event saveMasterTableDataCompletedEventHandler saveMasterTableDataCompleted;
         
-        public event deleteMastersDataCompletedEventHandler deleteMastersDataCompleted {
-            add { this.qd += value; }
-            remove { this.qd -= value; }
-        }
+        public event deleteMastersDataCompletedEventHandler deleteMastersDataCompleted;
         
-        public event saveProductPriceListCompletedEventHandler saveProductPriceListCompleted {
-            add { this.qe += value; }
-            remove { this.qe -= value; }
-        }
+        public event saveProductPriceListCompletedEventHandler saveProductPriceListCompleted;
         
-        public event deleteProductPriceListCompletedEventHandler deleteProductPriceListCompleted {
-            add { this.qf += value; }
-            remove { this.qf -= value; }
-        }
+        public event deleteProductPriceListCompletedEventHandler deleteProductPriceListCompleted;
         
-        public event saveCoverImageMasterCompletedEventHandler saveCoverImageMasterCompleted {
-            add { this.qg += value; }
-            remove { this.qg -= value; }
-        }
+        public event saveCoverImageMasterCompletedEventHandler saveCoverImageMasterCompleted;
         
-        public event deleteCoverImageMasterCompletedEventHandler deleteCoverImageMasterCompleted {
-            add { this.qh += value; }
-            remove { this.qh -= value; }
-        }
+        public event deleteCoverImageMasterCompletedEventHandler deleteCoverImageMasterCompleted;
         
-        public event updateMasterDisplaySequenceCompletedEventHandler updateMasterDisplaySequenceCompleted {
-            add { this.qi += value; }
-            remove { this.qi -= value; }
-        }
+        public event updateMasterDisplaySequenceCompletedEventHandler updateMasterDisplaySequenceCompleted;
         
-        public event sendOTPSMSCompletedEventHandler sendOTPSMSCompleted {
-            add { this.qj += value; }
-            remove { this.qj -= value; }
-        }
+        public event sendOTPSMSCompletedEventHandler sendOTPSMSCompleted;
         
-        public event sendUserIdAndPWDSMSCompletedEventHandler sendUserIdAndPWDSMSCompleted {
-            add { this.qk += value; }
-            remove { this.qk -= value; }
-        }
+        public event sendUserIdAndPWDSMSCompletedEventHandler sendUserIdAndPWDSMSCompleted;
         
-        public event sendGracePeriodUseDSMSCompletedEventHandler sendGracePeriodUseDSMSCompleted {
-            add { this.ql += value; }
-            remove { this.ql -= value; }
-        }
+        public event sendGracePeriodUseDSMSCompletedEventHandler sendGracePeriodUseDSMSCompleted;
         
-        public event sendAMCDueSMSCompletedEventHandler sendAMCDueSMSCompleted {
-            add { this.mb += value; }
-            remove { this.mb -= value; }
-        }
+        public event sendAMCDueSMSCompletedEventHandler sendAMCDueSMSCompleted;
         
         /// <remarks/>
         public event sendOrderStatusUpdateSMSCompletedEventHandler sendOrderStatusUpdateSMSCompleted;
@@ -236,18 +111,18 @@ namespace PridaVio.RennoTo {
         
         /// <summary>
         /// Runs when an asynchronous sendAMCDueSMS call ends, whether it succeeded, failed or was
-        /// cancelled. If no handler is attached to mb, the outcome, including any error, is dropped
-        /// without notice.
+        /// cancelled. If no handler is attached to sendAMCDueSMSCompleted, the outcome, including
+        /// any error, is dropped without notice.
         /// </summary>
         private void OnsendAMCDueSMSOperationCompleted(object arg) {
-            if ((this.mb != null)) {
+            if ((this.sendAMCDueSMSCompleted != null)) {
                 // The argument is always the InvokeCompletedEventArgs that InvokeAsync passes
                 // back, so this cast does not fail for callbacks set up above.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed through unchanged. Handlers
                 // should check Error and Cancelled before reading the result, because Results is
                 // not filled in when the call failed.
-                this.mb(this, new sendAMCDueSMSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sendAMCDueSMSCompleted(this, new sendAMCDueSMSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

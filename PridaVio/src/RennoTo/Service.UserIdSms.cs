@@ -5,10 +5,7 @@ namespace PridaVio.RennoTo {
     
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        /// <remarks>
-        /// The synchronous call of sendUserIdAndPWDSMS, whose event the proxy has. Its parameters
-        /// follow the other SMS operations (user, company, mobile, company id).
-        /// </remarks>
+        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://weldato.in/sendUserIdAndPWDSMS", RequestNamespace="http://weldato.in/", ResponseNamespace="http://weldato.in/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string sendUserIdAndPWDSMS(string UserName, string Password, string CompName, string Mobile, string compId) {
             object[] results = this.Invoke("sendUserIdAndPWDSMS", new object[] {

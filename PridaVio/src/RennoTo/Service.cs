@@ -41,10 +41,6 @@ namespace PridaVio.RennoTo {
         
         public event updateDeletedOrderStatusCompletedEventHandler updateDeletedOrderStatusCompleted;
         
-        /// <summary>
-        /// The misspelled name has to stay as it is, since the generated async method raises this
-        /// exact event.
-        /// </summary>
         public event UpadetFolderNameInOrderCompletedEventHandler UpadetFolderNameInOrderCompleted;
         
         public event getLatestVersionCompletedEventHandler getLatestVersionCompleted;
