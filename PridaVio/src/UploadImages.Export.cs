@@ -64,10 +64,10 @@ namespace PridaVio
                     string orderno = Convert.ToString(dgvOrderQueue.Rows[rowIndex].Cells[2].Value);
                     DataTable dt = new DataTable();
                     string fileName = string.Empty;
-                    // A remainingStatus of 0 reads the online OrderImages table, where every row
+                    // A remainingFiles of 0 reads the online OrderImages table, where every row
                     // is reported as Uploaded; any other value reads the local ImageUploaded
                     // table, where the status code is translated.
-                    if (this.remainingStatus == 0)
+                    if (this.remainingFiles == 0)
                     {
                         // Single quotes in the order number are doubled so the value stays inside
                         // the SQL string literal.

@@ -14,15 +14,14 @@ namespace PridaVio
 		// methods
 		private bool Upload()
 		{
-			bool ret = true;
 			if(backgroundWorker1.CancellationPending)
 				return false;
 
 			string mainFolder = "";
-			var cloudOnLocalOn = Common.isCloudData;
+			var isCloudData = Common.isCloudData;
 			if(chkCloudYN.Checked)
 			{
-				cloudOnLocalOn = "Y";
+				isCloudData = "Y";
 			}
 			RefreshMsg(true);
 			Stopwatch st = new Stopwatch();
@@ -101,53 +100,53 @@ namespace PridaVio
 						try
 						{
 							// adding image details into the database (uploads grid fields -> DB)
-							String spath = _cmn.replaceSingalQoute(row.Cells[ColImageName].Value.ToString());
-							string spath_ImageType = (row.Cells[ColImageType].Value.ToString()); ;
+							String photo = _cmn.replaceSingalQoute(row.Cells[ColImageName].Value.ToString());
+							string imageType = row.Cells[ColImageType].Value.ToString();
 
-							string spaperType = "";
+							string paper = "";
 
-							string spath_PhysicalPath = _cmn.replaceSingalQoute(row.Cells[ColFromFolderPath].Value.ToString());
-							string spath_VirtualPath = _cmn.replaceSingalQoute(row.Cells[ColToFolderPath].Value.ToString());
+							string fromFolderPath = _cmn.replaceSingalQoute(row.Cells[ColFromFolderPath].Value.ToString());
+							string toFolderPath = _cmn.replaceSingalQoute(row.Cells[ColToFolderPath].Value.ToString());
 
 							#region replacing folderpath languages
 
-							if(spath_VirtualPath.Length > Common.FolderMaxLength)
+							if(toFolderPath.Length > Common.FolderMaxLength)
 							{
-								spath_VirtualPath = spath_VirtualPath.Substring(0, Common.FolderMaxLength);
+								toFolderPath = toFolderPath.Substring(0, Common.FolderMaxLength);
 							}
 
 							#endregion replacing folderpath languages
 
 							if(chkOldView.Checked)
 							{
-								spaperType = row.Cells[ColPaperInUploadGrid].FormattedValue.ToString();
+								paper = row.Cells[ColPaperInUploadGrid].FormattedValue.ToString();
 							}
 							else
 							{
-								spaperType = row.Cells[5].FormattedValue.ToString();
+								paper = row.Cells[ColPaperInUploadGridIndex].FormattedValue.ToString();
 							}
 
 							if(string.IsNullOrEmpty(row.Cells[ColImageType].Value.ToString()))
 							{
-								spath_ImageType = "Inner Images";
+								imageType = "Inner Images";
 							}
-							if(spath_ImageType == "Front Cover")
+							if(imageType == "Front Cover")
 							{
-								spath = "FrontCover.jpg";
+								photo = "FrontCover.jpg";
 							}
-							if(spath_ImageType == "Front Image")
+							if(imageType == "Front Image")
 							{
-								spath = "FrontImage.jpg";
+								photo = "FrontImage.jpg";
 							}
-							if(spath_ImageType == "Back Cover")
+							if(imageType == "Back Cover")
 							{
-								spath = "BackCover.jpg";
+								photo = "BackCover.jpg";
 							}
-							if(spath_ImageType == "Back Image")
+							if(imageType == "Back Image")
 							{
-								spath = "BackImage.jpg";
+								photo = "BackImage.jpg";
 							}
-							_cmn.UpdInsRecLocal("Insert into ImageUploaded(Photo, FromFolderPath, PaperSizeId, PaperSize, ImageWidthPix, ImageHeightPix, ToFolderPath, OrderNo, Status,Paper,ImageType)  Values('" + spath + "','" + spath_PhysicalPath + "',  " + (Convert.ToInt32(row.Cells[ColPaperSizeId].Value)) + ",'" + SqlText(row.Cells[ColPaperSize].Value.ToString()) + "',  " + (Convert.ToInt32(row.Cells[ColImageWidth].Value)) + "," + (Convert.ToInt32(row.Cells[ColImageHeight].Value)) + ",  '" + spath_VirtualPath + "', '" + SqlText(txtOrderNo.Text.Trim()) + "', " + (Convert.ToInt32(0)) + ",'" + SqlText(spaperType) + "','" + SqlText(spath_ImageType) + "')");
+							_cmn.UpdInsRecLocal("Insert into ImageUploaded(Photo, FromFolderPath, PaperSizeId, PaperSize, ImageWidthPix, ImageHeightPix, ToFolderPath, OrderNo, Status,Paper,ImageType)  Values('" + photo + "','" + fromFolderPath + "',  " + (Convert.ToInt32(row.Cells[ColPaperSizeId].Value)) + ",'" + SqlText(row.Cells[ColPaperSize].Value.ToString()) + "',  " + (Convert.ToInt32(row.Cells[ColImageWidth].Value)) + "," + (Convert.ToInt32(row.Cells[ColImageHeight].Value)) + ",  '" + toFolderPath + "', '" + SqlText(txtOrderNo.Text.Trim()) + "', 0,'" + SqlText(paper) + "','" + SqlText(imageType) + "')");
 							paperSizeDesc = row.Cells[ColPaperSize].Value.ToString();
 						}
 						catch(Exception e)
@@ -160,7 +159,7 @@ namespace PridaVio
 				#endregion
 			}
 
-			int totNoOfFilesUploaded = Convert.ToInt16(lblSelectedImages.Text.Trim());
+			int noOfFilesSelected = Convert.ToInt16(lblSelectedImages.Text.Trim());
 			var noOfFilesUploaded = 0;
 			var partyNameNew = "";
 			var stateList = "";
@@ -176,21 +175,21 @@ namespace PridaVio
 			finally
 			{
 				if(dtpartydetail != null)
-					((IDisposable)dtpartydetail).Dispose();
+					dtpartydetail.Dispose();
 			}
 			string strProducts = selectedOptions[0];
-			string strPaper = selectedOptions[1];
-			string strCover = selectedOptions[2];
+			string strProductCategory = selectedOptions[1];
+			string strPaper = selectedOptions[2];
 			string strCoating = selectedOptions[3];
 			string strPhotoSize = selectedOptions[4];
-			string strMix = "";
+			string strCover = "";
 			if(selectedOptions[5].Contains("Rs."))
 			{
-				strMix = selectedOptions[5].Substring(0, selectedOptions[5].LastIndexOf("-"));
+				strCover = selectedOptions[5].Substring(0, selectedOptions[5].LastIndexOf("-"));
 			}
 			else
 			{
-				strMix = selectedOptions[5];
+				strCover = selectedOptions[5];
 			}
 			int imgCount;
 			int.TryParse(selectedOptions[6], out imgCount);
@@ -210,18 +209,18 @@ namespace PridaVio
 				return false;
 			}
 
-			string strProductCategoryInRow = selectedOptions[10];
-			string strDeliveryMode = selectedOptions[11];
-			string strPaymentMode = selectedOptions[12];
-			string strAlbumBox = selectedOptions[13];
-			string strPriceMix = "";
+			string strOrderNo = selectedOptions[10];
+			string strAlbumName = selectedOptions[11];
+			string strDeliveryMode = selectedOptions[12];
+			string strPaymentMode = selectedOptions[13];
+			string strAlbumBox = "";
 			if(selectedOptions[14].Contains("Rs."))
 			{
-				strPriceMix = selectedOptions[14].Substring(0, selectedOptions[14].LastIndexOf("-"));
+				strAlbumBox = selectedOptions[14].Substring(0, selectedOptions[14].LastIndexOf("-"));
 			}
 			else
 			{
-				strPriceMix = selectedOptions[14];
+				strAlbumBox = selectedOptions[14];
 			}
 			string strAlbumBag = "";
 			if(selectedOptions[15].Contains("Rs."))
@@ -233,32 +232,32 @@ namespace PridaVio
 				strAlbumBag = selectedOptions[15];
 			}
 			mainFolder = selectedOptions[16];
-			string strAlbumPrice2 = "";
+			string strBinding = "";
 			if(selectedOptions[17].Contains("Rs."))
 			{
-				strAlbumPrice2 = selectedOptions[17].Substring(0, selectedOptions[17].LastIndexOf("-"));
+				strBinding = selectedOptions[17].Substring(0, selectedOptions[17].LastIndexOf("-"));
 			}
 			else
 			{
-				strAlbumPrice2 = selectedOptions[17];
+				strBinding = selectedOptions[17];
 			}
-			var coverId = selectedOptions[18];
-			var bagId = selectedOptions[19];
-			var boxId = selectedOptions[20];
-			var bindingId = selectedOptions[21];
-			var binding = selectedOptions[22];
-			var productId = selectedOptions[23];
-			var productCategoryId = selectedOptions[24];
-			var isEmboss = selectedOptions[25];
+			var bindingId = selectedOptions[18];
+			var coverId = selectedOptions[19];
+			var bagId = selectedOptions[20];
+			var boxId = selectedOptions[21];
+			var productId = selectedOptions[22];
+			var productCategoryId = selectedOptions[23];
+			var emboss = selectedOptions[24];
+			var albumMusicId = selectedOptions[25];
 			var imageQuality = selectedOptions[26];
 			var imageResize = selectedOptions[27];
 
 			var qtyUploading = selectedOptions[28];
 			try
 			{
-				if(!(totNoOfFilesUploaded > 0))
+				if(!(noOfFilesSelected > 0))
 				{
-					totNoOfFilesUploaded = Convert.ToInt32(qtyUploading);
+					noOfFilesSelected = Convert.ToInt32(qtyUploading);
 				}
 			}
 			catch(Exception ex)
@@ -273,8 +272,7 @@ namespace PridaVio
 				orderPriority = "0";
 			}
 			orderPriority = (Convert.ToInt32(orderPriority) + 1).ToString();
-			DateTime currDate = DateTime.Now;
-			currDate = ServiceProcess.GetCurrentDateTime();
+			DateTime currDate = ServiceProcess.GetCurrentDateTime();
 			string orderDateAndTime = "";
 			try
 			{
@@ -284,7 +282,7 @@ namespace PridaVio
 			{
 				currDate = ServiceProcess.GetCurrentDateTime();
 			}
-			this._folderName = currDate.ToString("yyyy-MM-dd") + @"\" + Common.loginUserName + @"\" + GetFolderName(strProductCategoryInRow, currDate);
+			this._folderName = currDate.ToString("yyyy-MM-dd") + @"\" + Common.loginUserName + @"\" + GetFolderName(strOrderNo, currDate);
 			if(txtFolderName.InvokeRequired)
 				txtFolderName.Invoke((MethodInvoker)(() => txtFolderName.Text = _folderName));
 			else
@@ -309,9 +307,9 @@ namespace PridaVio
 						 + @"\" + GetFolderNameEbook(strAlbumId, currDate.ToString());
 			}
 			string InsertString = " (CompId, OrderDate, PartyId, FolderName, NoOfFilesUploaded,  NoOfFilesSelected, Products,ProductCategory, Paper, Cover, Coating, PhotoSize, Qty, AlbumType, Remarks, localImagePath, OrderNo, AlbumName,  DeliveryMode,PaymentMode,AlbumBox,AlbumBag, isCloudData,CoverId ,BagId ,BoxId ,BindingId,Binding,ProductId, ProductCategoryId ,PaperSizeId,OrderPriority,orderpaused,emboss,UploadWithEbook,FolderNameEbook,albumid,albumMusicId,ImageQuality,imageResize)  Values ( "
-				  + Common.CompId + ", '" + SqlText(orderDateAndTime) + "'," + Common.PartyId + ",'" + SqlText(_folderName) + "'," + noOfFilesUploaded + "," + totNoOfFilesUploaded + ",'" + SqlText(strProducts) + "','" + SqlText(strPaper) + "','" + SqlText(strCover) + "','" +
-				SqlText(strMix) + "','" + SqlText(strCoating) + "','" + SqlText(strPhotoSize) + "', " + imgCount + ",'" + SqlText(strAlbumType) + "','" + _cmn.replaceSingalQoute(strRemarks) + "','" + _cmn.replaceSingalQoute(mainFolderUpdated) + "','" + SqlText(strProductCategoryInRow) + "','" + _cmn.replaceSingalQoute(strDeliveryMode) + "','" +
-				SqlText(strPaymentMode) + "','" + SqlText(strAlbumBox) + "','" + SqlText(strPriceMix) + "','" + SqlText(strAlbumBag) + "','" + SqlText(cloudOnLocalOn) + "',  '" + SqlText(bagId) + "','" + SqlText(boxId) + "','" + SqlText(bindingId) + "','" + SqlText(coverId) + "','" + SqlText(strAlbumPrice2) + "','" + SqlText(binding) + "','" + SqlText(productId) + "','" + SqlText(paperSizeId) + "'," + orderPriority + ",'NO','" + SqlText(productCategoryId) + "','" + SqlText(ebookUpload) + "','" + SqlText(OrderFolderNameEbook) + "','" + SqlText(strAlbumId) + "','" + SqlText(isEmboss) + "','" + SqlText(imageQuality) + "','" + SqlText(imageResize) + "') ";
+				  + Common.CompId + ", '" + SqlText(orderDateAndTime) + "'," + Common.PartyId + ",'" + SqlText(_folderName) + "'," + noOfFilesUploaded + "," + noOfFilesSelected + ",'" + SqlText(strProducts) + "','" + SqlText(strProductCategory) + "','" + SqlText(strPaper) + "','" +
+				SqlText(strCover) + "','" + SqlText(strCoating) + "','" + SqlText(strPhotoSize) + "', " + imgCount + ",'" + SqlText(strAlbumType) + "','" + _cmn.replaceSingalQoute(strRemarks) + "','" + _cmn.replaceSingalQoute(mainFolderUpdated) + "','" + SqlText(strOrderNo) + "','" + _cmn.replaceSingalQoute(strAlbumName) + "','" +
+				SqlText(strDeliveryMode) + "','" + SqlText(strPaymentMode) + "','" + SqlText(strAlbumBox) + "','" + SqlText(strAlbumBag) + "','" + SqlText(isCloudData) + "',  '" + SqlText(coverId) + "','" + SqlText(bagId) + "','" + SqlText(boxId) + "','" + SqlText(bindingId) + "','" + SqlText(strBinding) + "','" + SqlText(productId) + "','" + SqlText(productCategoryId) + "','" + SqlText(paperSizeId) + "'," + orderPriority + ",'NO','" + SqlText(emboss) + "','" + SqlText(ebookUpload) + "','" + SqlText(OrderFolderNameEbook) + "','" + SqlText(strAlbumId) + "','" + SqlText(albumMusicId) + "','" + SqlText(imageQuality) + "','" + SqlText(imageResize) + "') ";
 			var query = "";
 
 			#region insertingDb
@@ -334,19 +332,19 @@ namespace PridaVio
 			{
 				query = "INSERT INTO Uploads " + InsertString;
 
-				int idval = _cmn.UpdInsRecLocalWithIdentity(query);
+				_cmn.UpdInsRecLocalWithIdentity(query);
 
 				if(!string.IsNullOrEmpty(Common.CoverImagePath))
 				{
-					_cmn.UpdInsRecLocal("update Uploads set CoverImagePath='" + SqlText(Common.CoverImagePath.ToString()) + "' where OrderNo='" + SqlText(strProductCategoryInRow) + "'");
+					_cmn.UpdInsRecLocal("update Uploads set CoverImagePath='" + SqlText(Common.CoverImagePath.ToString()) + "' where OrderNo='" + SqlText(strOrderNo) + "'");
 				}
 				if(!string.IsNullOrEmpty(Common.BagImagePath))
 				{
-					_cmn.UpdInsRecLocal("update Uploads set BagImagePath='" + SqlText(Common.BagImagePath.ToString()) + "' where OrderNo='" + SqlText(strProductCategoryInRow) + "'");
+					_cmn.UpdInsRecLocal("update Uploads set BagImagePath='" + SqlText(Common.BagImagePath.ToString()) + "' where OrderNo='" + SqlText(strOrderNo) + "'");
 				}
 				if(!string.IsNullOrEmpty(Common.BoxImagePath))
 				{
-					_cmn.UpdInsRecLocal("update Uploads set BoxImagePath='" + SqlText(Common.BoxImagePath.ToString()) + "' where OrderNo='" + SqlText(strProductCategoryInRow) + "'");
+					_cmn.UpdInsRecLocal("update Uploads set BoxImagePath='" + SqlText(Common.BoxImagePath.ToString()) + "' where OrderNo='" + SqlText(strOrderNo) + "'");
 				}
 
 			}
@@ -383,26 +381,26 @@ namespace PridaVio
 
 			if(Common.SoftwareType.ToUpper() == "PREPAID")
 			{
-				var dirName = _cmn.getOneRecordLocal("select FolderName from uploads where orderno='" + SqlText(strProductCategoryInRow) + "'");
+				var dirName = _cmn.getOneRecordLocal("select FolderName from uploads where orderno='" + SqlText(strOrderNo) + "'");
 				var PrepaidMaxSizeInMB = _cmn.getOneRecordLocal("select PrepaidMaxSizeInMB from config");
 				var mainFolderNew = Common.GetUploadingPath() + @"\Uploads\" + dirName;
 				var folderNew = new DirectoryInfo(mainFolderNew);
 
-				Double totNoOfFiles = 0;
-				Double totalNoOfFiles = 0;
+				Double uncompressedBytes = 0;
+				Double compressedBytes = 0;
 
-				GetSelectedFileSize(strProductCategoryInRow, out totNoOfFiles, out totalNoOfFiles);
+				GetSelectedFileSize(strOrderNo, out uncompressedBytes, out compressedBytes);
 
-				decimal finalValMb = Convert.ToDecimal(totalNoOfFiles / 1000000);
+				decimal finalValMb = Convert.ToDecimal(compressedBytes / 1000000);
 				if(Convert.ToDouble(finalValMb) > Convert.ToDouble(PrepaidMaxSizeInMB))
 				{
 					ShowNotification objfrm = new ShowNotification("Files Size Too Large", string.Format(Properties.Resources.PrepaidMaxSize, PrepaidMaxSizeInMB));
 					objfrm.BringToFront();
 					objfrm.ShowDialog();
 
-					_cmn.UpdInsRecLocal("delete from Uploads where OrderNo='" + SqlText(strProductCategoryInRow) + "'");
-					_cmn.UpdInsRecLocal("delete from UploadInProcess where OrderNo='" + SqlText(strProductCategoryInRow) + "'");
-					_cmn.UpdInsRecLocal("delete from ImageUploaded where OrderNo='" + SqlText(strProductCategoryInRow) + "'");
+					_cmn.UpdInsRecLocal("delete from Uploads where OrderNo='" + SqlText(strOrderNo) + "'");
+					_cmn.UpdInsRecLocal("delete from UploadInProcess where OrderNo='" + SqlText(strOrderNo) + "'");
+					_cmn.UpdInsRecLocal("delete from ImageUploaded where OrderNo='" + SqlText(strOrderNo) + "'");
 					_freshRec = true;
 					if(this.InvokeRequired)
 					{
@@ -456,7 +454,7 @@ namespace PridaVio
 			GC.WaitForPendingFinalizers();
 			GC.SuppressFinalize(this);
 
-			return ret;
+			return true;
 		}
 
 
@@ -478,7 +476,7 @@ namespace PridaVio
 		}
 		private string RandomStringwithNumbers(int length)
 		{
-			string AlbumID = "";
+			string randomText = "";
 			try
 			{
 				string allowedChars = Properties.Resources.RandomStringVal;
@@ -488,13 +486,13 @@ namespace PridaVio
 				{
 					chars[i] = allowedChars[rd.Next(allowedChars.Length)];
 				}
-				AlbumID = new string(chars);
+				randomText = new string(chars);
 			}
 			catch (Exception ex)
 			{
 
 			}
-			return AlbumID;
+			return randomText;
 		}
 		private string SqlText(object value)
 		{

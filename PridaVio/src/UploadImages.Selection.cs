@@ -54,7 +54,7 @@ namespace PridaVio
         private void ResetAll()
         {
             _freshRec = true;
-            fn = "";
+            selectedFolder = "";
             txt_SelectFolder.Text = "";
             txtAlbumName.Text = "";
             txtRemarks.Text = "";
@@ -190,7 +190,7 @@ namespace PridaVio
             dgvFolders.EndEdit();
             ArrayList folders;
             int folderCount;
-            CountSelectedRows1(out folders, out folderCount);
+            CountSelectedFolders(out folders, out folderCount);
             dgv_ImagesUpload.Rows.Clear();
             dtGridImages = new DataTable();
             foreach (string column in new[] { ColFromFolderPath, ColPaperSize, ColImageName, ColImageType, ColPaperInUploadGrid, ColStatus, ColImageWidth, ColImageHeight, ColToFolderPath, ColPaperSizeId })
@@ -240,7 +240,7 @@ namespace PridaVio
                 dgv_ImagesUpload.AutoGenerateColumns = false;
                 dgv_ImagesUpload.DataSource = dtGridImages;
             }
-            fn = txt_SelectFolder.Text;
+            selectedFolder = txt_SelectFolder.Text;
             if (dgv_ImagesUpload.Controls.Find("checkboxHeader", true).Length == 0)
             {
                 CheckBox header = new CheckBox();
@@ -379,7 +379,7 @@ namespace PridaVio
             if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
             {
                 rowIndex = e.RowIndex;
-                int.TryParse(Convert.ToString(dgvOrderQueue.Rows[e.RowIndex].Cells["RemainingFiles"].Value), out remainingStatus);
+                int.TryParse(Convert.ToString(dgvOrderQueue.Rows[e.RowIndex].Cells["RemainingFiles"].Value), out remainingFiles);
                 dgvOrderQueue.CurrentCell = dgvOrderQueue.Rows[e.RowIndex].Cells[e.ColumnIndex < 0 ? 1 : e.ColumnIndex];
             }
         }

@@ -24,7 +24,7 @@ namespace PridaVio
         string _localImagePath = "";
         string _compressedImagePath = "";
         public int _orderWebId = 0;
-        string fn = "";
+        string selectedFolder = "";
         string CurreOrder = "";
         int tbl_w = 0;
         int tbl_h = 0;
@@ -49,9 +49,9 @@ namespace PridaVio
         int ColPaper = 1;
         int ColSubFolPath = 2;
 
-        // row index to uniquely identify the file name (this changes when same file is repeated multiple time in selected folder)
+        // the order queue's row that was right-clicked, and its remaining files (Export Order Images Details)
         int rowIndex = 0;
-        int remainingStatus = 0;
+        int remainingFiles = 0;
         private System.Threading.Timer _myRefreshFTPMODE = null;
         string FCRowIndex = "-1";
         string FIRowIndex = "-1";
@@ -103,16 +103,16 @@ namespace PridaVio
                 #region Bind FormControls
                 System.Threading.Thread.Sleep(1);
 
-                string CompanyDir = _cmn.getOneRecordLocal(@"select licensekey from company");
-                if (!string.IsNullOrEmpty(CompanyDir))
+                string licenseKeyText = _cmn.getOneRecordLocal(@"select licensekey from company");
+                if (!string.IsNullOrEmpty(licenseKeyText))
                 {
-                    CompanyDir = "License Key : " + CompanyDir;
+                    licenseKeyText = "License Key : " + licenseKeyText;
                 }
 
                 pnlLoading.Visible = false;
                 Application.DoEvents();
                 lblCompName.Text = Common.compName;
-                lblCompAdd.Text = Common.compLocation + Environment.NewLine + CompanyDir;
+                lblCompAdd.Text = Common.compLocation + Environment.NewLine + licenseKeyText;
                 if (Common.labNo1 == Common.labNo2)
                 {
                     lblCompNo.Text = Common.labNo1;
@@ -490,7 +490,7 @@ namespace PridaVio
             try
             {
                 dgvOrderQueue.AutoGenerateColumns = false;
-                string ro = "";
+                string expiredOrderNos = "";
                 dtOrder = _cmn.ToDataTableLocal(@"Select  0 as SNo,
                                                      OrderNo, 
                                                      FORMAT(OrderDate,'dd-mmm-yyyy') as OrderDate,
@@ -507,29 +507,29 @@ namespace PridaVio
                 if (status)
                 {
                     #region aborted orders due to expiry later
-                    List<String> secLst = new List<string>();
+                    List<String> expiredOrders = new List<string>();
                     for (int i = 0; i < dtOrder.Rows.Count; i++)
                     {
 
-                        DateTime myDate = Convert.ToDateTime(dtOrder.Rows[i]["OrderDt"].ToString()).AddHours(Convert.ToUInt32(Common.uploadDateTimeExpiredHour));
+                        DateTime expiresAt = Convert.ToDateTime(dtOrder.Rows[i]["OrderDt"].ToString()).AddHours(Convert.ToUInt32(Common.uploadDateTimeExpiredHour));
                         DateTime current = Convert.ToDateTime(ServiceProcess.GetCurrentDateTime().ToString());
-                        if (current > myDate)
+                        if (current > expiresAt)
                         {
                             // add in list and remove later
 
-                            secLst.Add(dtOrder.Rows[i]["OrderNo"].ToString());
-                            ro += dtOrder.Rows[i]["OrderNo"].ToString() + ",";
+                            expiredOrders.Add(dtOrder.Rows[i]["OrderNo"].ToString());
+                            expiredOrderNos += dtOrder.Rows[i]["OrderNo"].ToString() + ",";
                         }
                     }
-                    if (ro.Length > 0)
-                        ro = ro.Remove(ro.Length - 1, 1);
-                    if (secLst.Count > 0)
+                    if (expiredOrderNos.Length > 0)
+                        expiredOrderNos = expiredOrderNos.Remove(expiredOrderNos.Length - 1, 1);
+                    if (expiredOrders.Count > 0)
                     {
-                        foreach (string tec in secLst)
+                        foreach (string expiredOrderNo in expiredOrders)
                         {
                             foreach (DataRow dr in dtOrder.Rows)
                             {
-                                if (dr["OrderNo"].ToString() == tec)
+                                if (dr["OrderNo"].ToString() == expiredOrderNo)
                                 {
                                     dtOrder.Rows.Remove(dr);
                                     dtOrder.AcceptChanges();
@@ -553,15 +553,15 @@ namespace PridaVio
                     foreach (DataGridViewRow dr in dgvOrderQueue.Rows)
                     {
                         // check in journal if there are some items which are still uploading
-                        string flag = _cmn.getOneRecordLocal("select count(*) from imageuploaded where status=-1 and orderno='" + dr.Cells["OrderNo"].Value.ToString() + "'");
-                        if (Convert.ToInt32(flag) > 0)
+                        string imageCount = _cmn.getOneRecordLocal("select count(*) from imageuploaded where status=-1 and orderno='" + dr.Cells["OrderNo"].Value.ToString() + "'");
+                        if (Convert.ToInt32(imageCount) > 0)
                         {
                             dr.Cells["OrderStatus"].Value = "Uploading";
                         }
                         else
                         {
-                            flag = _cmn.getOneRecordLocal("select count(*) from imageuploaded where status=0 and orderno='" + dr.Cells["OrderNo"].Value.ToString() + "'");
-                            if (Convert.ToInt32(flag) > 0)
+                            imageCount = _cmn.getOneRecordLocal("select count(*) from imageuploaded where status=0 and orderno='" + dr.Cells["OrderNo"].Value.ToString() + "'");
+                            if (Convert.ToInt32(imageCount) > 0)
                             {
                                 dr.Cells["OrderStatus"].Value = "Pending";
                             }
@@ -617,13 +617,13 @@ namespace PridaVio
                     }
                 }
 
-                if (!string.IsNullOrEmpty(ro) && ro.Length > 0)
+                if (!string.IsNullOrEmpty(expiredOrderNos) && expiredOrderNos.Length > 0)
                 {
-                    MessageBox.Show(this, ro + " " + PridaVio.Properties.Resources.AbortUpload, "Cancelled Orders ", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(this, expiredOrderNos + " " + PridaVio.Properties.Resources.AbortUpload, "Cancelled Orders ", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     if (!bgWorkerUpdateRemarks.IsBusy)
                     {
                         // To Update Remarks in Local Orders when Aborted due to Expired
-                        bgWorkerUpdateRemarks.RunWorkerAsync(ro);
+                        bgWorkerUpdateRemarks.RunWorkerAsync(expiredOrderNos);
                     }
                 }
             }
@@ -654,12 +654,12 @@ namespace PridaVio
 
         protected string addSingleQuoteToString(string value)
         {
-            string[] ore = value.Split(',');
+            string[] orderNos = value.Split(',');
             string OrderStr = "'";
 
-            foreach (string ab in ore)
+            foreach (string orderNo in orderNos)
             {
-                OrderStr += ab + "','";
+                OrderStr += orderNo + "','";
             }
             OrderStr += "'";
 
@@ -794,12 +794,12 @@ namespace PridaVio
             GC.SuppressFinalize(this);
         }
 
-        private void CountSelectedRows1(out ArrayList lstImages, out int count)
+        private void CountSelectedFolders(out ArrayList folderPaths, out int count)
         {
             try
             {
                 dgvFolders.RefreshEdit();
-                lstImages = new ArrayList();
+                folderPaths = new ArrayList();
                 count = 0;
 
                 foreach (DataGridViewRow dr in dgvFolders.Rows)
@@ -807,7 +807,7 @@ namespace PridaVio
                     DataGridViewComboBoxCell cc = (DataGridViewComboBoxCell)dr.Cells[ColPaper];
                     if (!cc.FormattedValue.Equals("Please Select"))
                     {
-                        lstImages.Add(dr.Cells[ColFolderPath].Value);
+                        folderPaths.Add(dr.Cells[ColFolderPath].Value);
                         count += 1;
                     }
                 }
@@ -908,29 +908,25 @@ namespace PridaVio
             GC.WaitForPendingFinalizers();
             GC.SuppressFinalize(this);
         }
-        private void RefreshMsg(bool flag)
+        private void RefreshMsg(bool visible)
         {
-            MethodInvoker SetMsg = null;
-
             try
             {
                 if (!backgroundWorker1.CancellationPending)
                 {
                     if (this.InvokeRequired)
                     {
-                        if (SetMsg == null)
-                            SetMsg = delegate
-                            {
-                                lblMsg.Visible = flag;
-                                lblMsg.Location = new Point(this.ClientSize.Width / 2 - this.lblMsg.Size.Width / 2,
-                                   this.ClientSize.Height / 2 - this.lblMsg.Size.Height / 2);
-                                lblMsg.BringToFront();
-                            };
-                        this.Invoke(SetMsg);
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            lblMsg.Visible = visible;
+                            lblMsg.Location = new Point(this.ClientSize.Width / 2 - this.lblMsg.Size.Width / 2,
+                               this.ClientSize.Height / 2 - this.lblMsg.Size.Height / 2);
+                            lblMsg.BringToFront();
+                        });
                     }
                     else
                     {
-                        lblMsg.Visible = flag;
+                        lblMsg.Visible = visible;
                         lblMsg.Location = new Point(this.ClientSize.Width / 2 - this.lblMsg.Size.Width / 2,
                            this.ClientSize.Height / 2 - this.lblMsg.Size.Height / 2);
                         lblMsg.BringToFront();
@@ -947,7 +943,6 @@ namespace PridaVio
         }
         private void UpdateStatus(int selectedImages, int cntSuccessUploads, DataGridViewRow dr, string imgPath)
         {
-            MethodInvoker lUpd = null;
             try
             {
                 dr.Cells[ColStatus].Value = "Uploaded";
@@ -957,13 +952,11 @@ namespace PridaVio
                 // update lbl
                 if (this.InvokeRequired)
                 {
-                    if (lUpd == null)
-                        lUpd = delegate
-                        {
-                            lblUploadedFiles.Text = cntSuccessUploads.ToString();
-                            lblFilesRemaining.Text = (selectedImages - cntSuccessUploads).ToString();
-                        };
-                    this.Invoke(lUpd);
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        lblUploadedFiles.Text = cntSuccessUploads.ToString();
+                        lblFilesRemaining.Text = (selectedImages - cntSuccessUploads).ToString();
+                    });
                 }
                 else
                 {

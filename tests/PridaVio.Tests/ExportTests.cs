@@ -100,7 +100,7 @@ namespace PridaVio.Tests
                 Priv.Invoke(form, "fillOrder");
                 DataGridView queue = Priv.Field<DataGridView>(form, "dgvOrderQueue");
                 Priv.SetField(form, "rowIndex", queue.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["OrderNo"].Value) == orderNo).Index);
-                Priv.SetField(form, "remainingStatus", 1);
+                Priv.SetField(form, "remainingFiles", 1);
                 string[] lines = Sheet(() => Priv.Invoke(form, "exportOrderImagesDetailsToolStripMenuItem_Click", null, EventArgs.Empty));
 
                 Assert.Contains("Order No. '" + orderNo + "' Images Detail", lines[0]);
