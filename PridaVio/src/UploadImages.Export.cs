@@ -63,7 +63,7 @@ namespace PridaVio
                 {
                     string orderno = Convert.ToString(dgvOrderQueue.Rows[rowIndex].Cells[2].Value);
                     DataTable dt = new DataTable();
-                    string fileName = string.Empty;
+                    string sheetTitle = string.Empty;
                     // A remainingFiles of 0 reads the online OrderImages table, where every row
                     // is reported as Uploaded; any other value reads the local ImageUploaded
                     // table, where the status code is translated.
@@ -72,7 +72,7 @@ namespace PridaVio
                         // Single quotes in the order number are doubled so the value stays inside
                         // the SQL string literal.
                         dt = PridaVio.ServiceProcess.getDataTableOnline(@"SELECT ImageName as Photo,PaperSize, Paper,  ImageType,'Uploaded' AS Status FROM OrderImages WHERE CompId=" + Common.CompId + " AND  OrderNo='" + Convert.ToString(dgvOrderQueue.Rows[rowIndex].Cells["WebOrderNo"].Value).Replace("'", "''") + "'");
-                        fileName = "Order No. '" + orderno + "' Images Detail";
+                        sheetTitle = "Order No. '" + orderno + "' Images Detail";
                     }
                     else
                     {
@@ -103,7 +103,7 @@ namespace PridaVio
                         }
                         dt.Columns.Remove("Status");
                         dt.Columns["status"].ColumnName = "Status";
-                        fileName = "Order No. '" + orderno + "' Images Detail";
+                        sheetTitle = "Order No. '" + orderno + "' Images Detail";
                         dt.AcceptChanges();
                     }
                     Excel.Application application = null;
@@ -116,24 +116,24 @@ namespace PridaVio
                         worksheet.Name = "Export";
                         // Row 1 holds the headers, so data starts at sheet row 2; with an empty
                         // table no headers are written.
-                        int rowSpan = 1;
+                        int sheetRow = 1;
                         foreach (DataRow dr in dt.Rows)
                         {
-                            rowSpan++;
+                            sheetRow++;
                             for (int i = 1; i < dt.Columns.Count + 1; i++)
                             {
                                 // The headers are written only while handling the first data row,
                                 // so they need no separate pass.
-                                if (rowSpan == 2)
+                                if (sheetRow == 2)
                                 {
                                     worksheet.Cells[1, i] = dt.Columns[i - 1].ColumnName;
                                 }
-                                worksheet.Cells[rowSpan, i] = dr[i - 1].ToString();
+                                worksheet.Cells[sheetRow, i] = dr[i - 1].ToString();
                             }
                         }
                         // For example, with 3 images the range spans A1:E4, covering the header
                         // and data rows.
-                        Excel.Range range = worksheet.Range[worksheet.Cells[1, 1], worksheet.Cells[rowSpan, dt.Columns.Count]];
+                        Excel.Range range = worksheet.Range[worksheet.Cells[1, 1], worksheet.Cells[sheetRow, dt.Columns.Count]];
                         worksheet.Range["A1", "E1"].RowHeight = 23;
                         worksheet.Range["A1", "E1"].ColumnWidth = 13;
                         range.ColumnWidth = 25;
@@ -145,13 +145,13 @@ namespace PridaVio
                         worksheet.Range["A1", "E1"].Font.Bold = true;
                         // The header occupies row 1, so the last data row is Rows.Count + 1; with
                         // 3 rows the shading covers A2:E4.
-                        string lastCol = "E" + (dt.Rows.Count + 1).ToString();
-                        worksheet.Range["A2", lastCol].Interior.Color = ColorTranslator.ToOle(Color.FromArgb(238, 238, 238));
+                        string lastCell = "E" + (dt.Rows.Count + 1).ToString();
+                        worksheet.Range["A2", lastCell].Interior.Color = ColorTranslator.ToOle(Color.FromArgb(238, 238, 238));
                         Excel.Range row1 = (Excel.Range)worksheet.Rows[1, Type.Missing];
                         // Inserting a row pushes the headers to row 2 and the data to row 3
                         // onward, leaving row 1 for the title.
                         row1.Insert(Type.Missing, Type.Missing);
-                        worksheet.Range["B1"].Value = "                      " + fileName;
+                        worksheet.Range["B1"].Value = "                      " + sheetTitle;
 
                         // The inserted row takes its formatting from the header, so it is styled
                         // again here as a larger title band.
@@ -161,16 +161,16 @@ namespace PridaVio
                         worksheet.Range["A1", "E1"].Font.Bold = true;
                         // This starts at 2 because data now begins at sheet row 3 after the
                         // insert, so the first data row becomes 3.
-                        int rowCount = 2;
+                        int dataSheetRow = 2;
                         foreach (DataRow dr in dt.Rows)
                         {
-                            rowCount++;
+                            dataSheetRow++;
                             // This compares the text exactly, so it matches only the Pending label
                             // from the local path; rows from the online query are never coloured
                             // red.
                             if (dr["Status"].ToString() == "Pending")
                             {
-                                worksheet.Range["A" + rowCount, "E" + rowCount].Font.Color = Color.Red;
+                                worksheet.Range["A" + dataSheetRow, "E" + dataSheetRow].Font.Color = Color.Red;
                             }
                         }
                         // The application is shown only after filling is complete, so the user

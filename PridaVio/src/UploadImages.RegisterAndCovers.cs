@@ -206,25 +206,25 @@ namespace PridaVio
 
                         // The eBook image count is looked up by albumid, not by order number, and
                         // is sent as text.
-                        string imageEboook = _cmn.getOneRecordLocal("select count(*) from imageuploadedEbook where albumid='" + SqlQuote(Convert.ToString(row["albumid"])) + "'");
+                        string ebookImageCount = _cmn.getOneRecordLocal("select count(*) from imageuploadedEbook where albumid='" + SqlQuote(Convert.ToString(row["albumid"])) + "'");
                         // Product and category travel in one field joined by "$", e.g.
                         // "Album$12x36".
                         string CategoryPlusSize = row["Products"].ToString() + "$" + row["ProductCategory"].ToString();
 
 
 
-                        var obj = ServiceProcess.insertOrderOnlineWithEbook(Convert.ToInt32(row["PartyId"]), Convert.ToInt32(row["CompId"]),
+                        var webOrder = ServiceProcess.insertOrderOnlineWithEbook(Convert.ToInt32(row["PartyId"]), Convert.ToInt32(row["CompId"]),
                    row["FolderName"].ToString(), Convert.ToInt32(row["NoOfFilesUploaded"]), Convert.ToInt32(row["NoOfFilesSelected"]),
                    totalImageSizeCommpressed, totalImageSizeUncommpressed, CategoryPlusSize, row["Paper"].ToString(), row["Cover"].ToString(),
                    row["Coating"].ToString(), row["PhotoSize"].ToString(), Convert.ToInt32(row["Qty"]), row["AlbumType"].ToString(),
                    row["Remarks"].ToString(), row["AlbumName"].ToString(), row["DeliveryMode"].ToString(), row["PaymentMode"].ToString(),
-                   row["AlbumBox"].ToString(), row["AlbumBag"].ToString(), sCloud, OrderedImages, row["emboss"].ToString(), Convert.ToString(row["albumid"]), Common.compIdEbook, "", imageEboook,
+                   row["AlbumBox"].ToString(), row["AlbumBag"].ToString(), sCloud, OrderedImages, row["emboss"].ToString(), Convert.ToString(row["albumid"]), Common.compIdEbook, "", ebookImageCount,
                    Convert.ToString(row["ImagePropHeightWidthInch"]), Convert.ToString(row["ImagePropHeightWidthPix"]), "Y", "Y", Convert.ToString(row["albumMusicId"]), OrderedImagesEbook);
 
-                        // obj holds id, order number and folder in that order.
-                        _orderWebId = Convert.ToInt32(obj[0]);
-                        webOrderNo = obj[1];
-                        webFolder = obj[2];
+                        // webOrder holds id, order number and folder in that order.
+                        _orderWebId = Convert.ToInt32(webOrder[0]);
+                        webOrderNo = webOrder[1];
+                        webFolder = webOrder[2];
                         if (_orderWebId > 0)
                             break;
                         if (attempt == 3)
@@ -297,17 +297,13 @@ namespace PridaVio
             // A DataTable serializes to a JSON array with one object per row, e.g.
             // [{"Photo":"a.jpg","PaperSize":"12x36",...}]; an order with no images gives [].
             var dt = _cmn.ToDataTableLocal("select Photo,PaperSize,paper,imageType from ImageUploaded where orderNo='" + SqlQuote(orderNo) + "'");
-            string json = string.Empty;
-            json = JsonConvert.SerializeObject(dt);
-            return json;
+            return JsonConvert.SerializeObject(dt);
         }
 
         private string getOrdersImagesEbook(string orderNo)
         {
             DataTable dt = _cmn.ToDataTableLocal("select Photo,PaperSize,paper,imageType,ImageIndex from ImageUploadedEbook where orderNo='" + SqlQuote(orderNo) + "'");
-            string json = string.Empty;
-            json = JsonConvert.SerializeObject(dt);
-            return json;
+            return JsonConvert.SerializeObject(dt);
         }
         /// <summary>
         /// Sums file sizes for an order in bytes: the uncompressed total from the original source
@@ -468,7 +464,7 @@ namespace PridaVio
             GC.SuppressFinalize(this);
         }
 
-        private void panelImage_Click(object sender, EventArgs e)
+        private void panelCoverImage_Click(object sender, EventArgs e)
         {
             try
             {
@@ -579,27 +575,27 @@ namespace PridaVio
                 }
                 lblCoverBagBox.Text = "Select " + type + " Image";
 
-                string appLocation1, appLocation2;
-                appLocation1 = Common.DatabaseFile;
+                string databaseFile, imagesFolder;
+                databaseFile = Common.DatabaseFile;
                 // The database file name is replaced with a space and trimmed, leaving its folder,
                 // e.g. "C:\Data\lab.sdf" with "Cover Images" becomes "C:\Data\Cover Images".
-                appLocation2 = appLocation1.Replace(Common.DatabaseName, " ").Trim() + folderName;
-                DirectoryInfo directory = new DirectoryInfo(appLocation2.Trim());
-                if (Directory.Exists(appLocation2.Trim()))
+                imagesFolder = databaseFile.Replace(Common.DatabaseName, " ").Trim() + folderName;
+                DirectoryInfo directory = new DirectoryInfo(imagesFolder.Trim());
+                if (Directory.Exists(imagesFolder.Trim()))
                 {
-                    directory = new DirectoryInfo(appLocation2.Trim());
+                    directory = new DirectoryInfo(imagesFolder.Trim());
                 }
                 // When the untrimmed path also exists, it takes precedence over the trimmed one.
-                if (Directory.Exists(appLocation1.Replace(Common.DatabaseName, " ") + folderName))
+                if (Directory.Exists(databaseFile.Replace(Common.DatabaseName, " ") + folderName))
                 {
-                    directory = new DirectoryInfo(appLocation1.Replace(Common.DatabaseName, " ") + folderName);
+                    directory = new DirectoryInfo(databaseFile.Replace(Common.DatabaseName, " ") + folderName);
                 }
 
-                if (Directory.Exists(appLocation2.Trim()) || Directory.Exists(appLocation1.Replace(Common.DatabaseName, " ") + folderName))
+                if (Directory.Exists(imagesFolder.Trim()) || Directory.Exists(databaseFile.Replace(Common.DatabaseName, " ") + folderName))
                 {
                     int count = 0;
-                    FileInfo[] dbfilesBefore = directory.GetFiles("*.*", SearchOption.TopDirectoryOnly);
-                    foreach (FileInfo fileInfo in dbfilesBefore)
+                    FileInfo[] files = directory.GetFiles("*.*", SearchOption.TopDirectoryOnly);
+                    foreach (FileInfo fileInfo in files)
                     {
                         // Only extensions in ImageExtensionsOnlyImageType get a thumbnail; other
                         // files are skipped.
@@ -626,7 +622,7 @@ namespace PridaVio
                             // Cover, Bag or Box gives thumbnails that do nothing on click.
                             if (type == "Cover")
                             {
-                                pic.MouseClick += new MouseEventHandler(panelImage_Click);
+                                pic.MouseClick += new MouseEventHandler(panelCoverImage_Click);
                             }
                             if (type == "Bag")
                             {
@@ -912,8 +908,8 @@ namespace PridaVio
 
                 if (e.RowIndex >= 0)
                 {
-                    // Clicks in column 5 are ignored, so the selection and preview stay unchanged.
-                    if (e.ColumnIndex == 5)
+                    // Clicks in the Paper column are ignored, so the selection and preview stay unchanged.
+                    if (e.ColumnIndex == ColPaperInUploadGridIndex)
                     {
                         return;
                     }

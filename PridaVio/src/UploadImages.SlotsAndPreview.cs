@@ -72,8 +72,8 @@ namespace PridaVio
                             {
                                 if (chkOldView.Checked)
                                 {
-                                    String CompressedFolderPath = (String)e.Data.GetData(DataFormats.StringFormat);
-                                    string strPath = CompressedFolderPath;
+                                    String draggedPath = (String)e.Data.GetData(DataFormats.StringFormat);
+                                    string strPath = draggedPath;
                                     if (Common.FIBmp != null)
                                     {
                                         Common.FIBmp.Dispose();
@@ -90,11 +90,11 @@ namespace PridaVio
                                 }
                                 else
                                 {
-                                    String CompressedFolderPath = (String)e.Data.GetData(DataFormats.StringFormat);
+                                    String draggedPath = (String)e.Data.GetData(DataFormats.StringFormat);
                                     // Example: a folder path ending in "Album1" with a row image
                                     // name "a.jpg" gives "Album1\a.jpg". new Bitmap then throws if
                                     // the file is missing, and the catch rethrows it.
-                                    string strPath = CompressedFolderPath + @"\" + dgv_ImagesUpload.Rows[selectedrow].Cells[ColImageName].Value;
+                                    string strPath = draggedPath + @"\" + dgv_ImagesUpload.Rows[selectedrow].Cells[ColImageName].Value;
                                     if (Common.FIBmp != null)
                                     {
                                         Common.FIBmp.Dispose();
@@ -129,8 +129,8 @@ namespace PridaVio
                             }
                             else
                             {
-                                // Image cannot be null here, because frontimage only survives line
-                                // 22 while an image is shown.
+                                // Image cannot be null here, because frontimage only stays true
+                                // while an image is shown.
                                 imgFrontImage.Image.Dispose();
                                 imgFrontImage.Image = null;
                                 imgFrontImage.Refresh();
@@ -247,8 +247,8 @@ namespace PridaVio
                                 // comes from the selected row.
                                 if (chkOldView.Checked)
                                 {
-                                    String CompressedFolderPath = (String)e.Data.GetData(DataFormats.StringFormat);
-                                    string strPath = CompressedFolderPath;
+                                    String draggedPath = (String)e.Data.GetData(DataFormats.StringFormat);
+                                    string strPath = draggedPath;
                                     if (Common.BIBmp != null)
                                     {
                                         Common.BIBmp.Dispose();
@@ -265,8 +265,8 @@ namespace PridaVio
                                 }
                                 else
                                 {
-                                    String CompressedFolderPath = (String)e.Data.GetData(DataFormats.StringFormat);
-                                    string strPath = CompressedFolderPath + @"\" + dgv_ImagesUpload.Rows[selectedrow].Cells[ColImageName].Value;
+                                    String draggedPath = (String)e.Data.GetData(DataFormats.StringFormat);
+                                    string strPath = draggedPath + @"\" + dgv_ImagesUpload.Rows[selectedrow].Cells[ColImageName].Value;
                                     if (Common.BIBmp != null)
                                     {
                                         Common.BIBmp.Dispose();
@@ -304,7 +304,7 @@ namespace PridaVio
                             else
                             {
                                 // Image is non-null here, since backimage can only stay true when
-                                // line 170 found an image. The box is reset to the stored bitmap,
+                                // the check above found an image. The box is reset to the stored bitmap,
                                 // so the drop leaves the current back image unchanged.
                                 imgBackImage.Image.Dispose();
                                 imgBackImage.Image = null;
@@ -409,8 +409,8 @@ namespace PridaVio
                             {
                                 if (chkOldView.Checked)
                                 {
-                                    String CompressedFolderPath = (String)e.Data.GetData(DataFormats.StringFormat);
-                                    string strPath = CompressedFolderPath;
+                                    String draggedPath = (String)e.Data.GetData(DataFormats.StringFormat);
+                                    string strPath = draggedPath;
                                     if (Common.BCBmp != null)
                                     {
                                         Common.BCBmp.Dispose();
@@ -427,8 +427,8 @@ namespace PridaVio
                                 }
                                 else
                                 {
-                                    String CompressedFolderPath = (String)e.Data.GetData(DataFormats.StringFormat);
-                                    string strPath = CompressedFolderPath + @"\" + dgv_ImagesUpload.Rows[selectedrow].Cells[ColImageName].Value;
+                                    String draggedPath = (String)e.Data.GetData(DataFormats.StringFormat);
+                                    string strPath = draggedPath + @"\" + dgv_ImagesUpload.Rows[selectedrow].Cells[ColImageName].Value;
                                     if (Common.BCBmp != null)
                                     {
                                         Common.BCBmp.Dispose();
@@ -544,7 +544,7 @@ namespace PridaVio
                         System.IO.File.Copy(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\AlbumPreview\index1.html", outputPath, true);
                     }
                     catch { }
-                    int condDeb = 0;
+                    int pairStart = 0;
                     // folName is the last path segment. The text after its first '_' is cleaned of
                     // special characters when it holds an apostrophe or the folder does not exist.
                     // Example: "12_Ram's" becomes "12_" plus the cleaned text.
@@ -585,10 +585,10 @@ namespace PridaVio
                     else
                     {
                         replaceText = replaceText + "<div id='div2'><img src='file:///" + imgPath + "\\" + files[0].Name + "' width='100%' height='100%'></div>";
-                        condDeb = 1;
+                        pairStart = 1;
                     }
 
-                    if (condDeb == 0)
+                    if (pairStart == 0)
                     {
                         // Each pass uses two files: the ii++ inside the body plus the loop step.
                         // This gives a left page (div1) and a right page (div2). The last four
@@ -612,7 +612,7 @@ namespace PridaVio
                             }
                         }
                     }
-                    else if (condDeb == 1)
+                    else if (pairStart == 1)
                     {
                         for (int ii = 1; ii < files.Length - 4; ii++)
                         {
@@ -707,7 +707,7 @@ namespace PridaVio
                         if (dt.Rows[0]["ShowPartyNameinPreview"].ToString().Trim().Equals("Y"))
                         {
                             // This replacement is done by the shared call after the branches,
-                            // which uses the findText set at line 606.
+                            // which uses the findText set before them.
                             replaceText = Common.PreviewPartyName.ToString();
                         }
                         else
@@ -746,7 +746,7 @@ namespace PridaVio
                     }
                     RplaceInFile(inputPath, replaceText, findText);
                     // When no sound is chosen, findText and replaceText still hold the phone
-                    // values from line 648, so the call at line 663 repeats that replacement.
+                    // values, so the call below repeats that replacement.
                     if (!string.IsNullOrEmpty(AlbumBGSound) && AlbumBGSound != "0")
                     {
                         findText = "http://album.example/AlbumSoundFile/DefaultSound/1.mp3";
@@ -824,14 +824,14 @@ namespace PridaVio
         }
 
         /// <summary>
-        /// Columns 0 and 5 neither select nor drag. Other columns first run the click handler, so
+        /// The checkbox and Paper columns neither select nor drag. Other columns first run the click handler, so
         /// the selected row is set before the drag starts, because the drop handlers read it.
         /// </summary>
         private void dgv_ImagesUpload_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
             try
             {
-                if (e.ColumnIndex > 0 && e.ColumnIndex != 5)
+                if (e.ColumnIndex > ColChekboxIndex && e.ColumnIndex != ColPaperInUploadGridIndex)
                 {
                     DataGridViewCellEventArgs ee = new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex);
                     dgv_ImagesUpload_CellClick(sender, ee);
@@ -842,9 +842,9 @@ namespace PridaVio
                         {
                             // The drag carries the row's folder path as a string. In the new view,
                             // the drop handlers append the row's image name to it.
-                            string CompressedFolderPath = (string)dgv_ImagesUpload.Rows[e.RowIndex].Cells[ColFromFolderPath].Value;
-                            if (CompressedFolderPath != null)
-                                dgv_ImagesUpload.DoDragDrop(CompressedFolderPath, DragDropEffects.Copy);
+                            string draggedPath = (string)dgv_ImagesUpload.Rows[e.RowIndex].Cells[ColFromFolderPath].Value;
+                            if (draggedPath != null)
+                                dgv_ImagesUpload.DoDragDrop(draggedPath, DragDropEffects.Copy);
                         }
                     }
                 }
@@ -869,7 +869,7 @@ namespace PridaVio
         /// </summary>
         private void btnProceed_Click(object sender, EventArgs e)
         {
-            GetNewFtpRecords();
+            StartUploadQueue();
         }
 
         private void cmbBGSound_SelectedIndexChanged(object sender, EventArgs e)

@@ -21,7 +21,7 @@ namespace PridaVio
         {
             try
             {
-                bool bCloudConnectionStart = false;
+                bool reloadFtpDetail = false;
                 bool bIsCloudData;
                 if (ftp == null)
                 { this._cmn.AddLog("Ftp is null", null, ""); }
@@ -51,12 +51,12 @@ namespace PridaVio
                     // thread blocks for as long as no server details are available.
                     while (true)
                     {
-                        using (DataTable tbl = _cmn.getFtpDetail(isThisCloud, bCloudConnectionStart))
+                        using (DataTable tbl = _cmn.getFtpDetail(isThisCloud, reloadFtpDetail))
                         {
                             _dtFtp = tbl;
                             // The restart flag is sent on the first lookup after a failure and
                             // then cleared, so later lookups pass false.
-                            bCloudConnectionStart = false;
+                            reloadFtpDetail = false;
                         }
                         if (_dtFtp != null && _dtFtp.Rows.Count > 0) { break; };
                     }
@@ -170,7 +170,7 @@ namespace PridaVio
                                
                                 // Asks getFtpDetail on the next attempt to start over with the
                                 // server details.
-                                bCloudConnectionStart = true;
+                                reloadFtpDetail = true;
                                 txt = "Connection to " + ((isCloudData == "Y") ? "Cloud Server" : "Lab Server ") + " Failed," + Environment.NewLine + " Retrying " + ctr + ".....";
                                 _cmn.AddLog("Ftp Error : " + ex.Message + " " + ex.ToString(), ex, "");
                                 if (ftp == null)
@@ -227,10 +227,10 @@ namespace PridaVio
                         // switch to cloud isThisCloud1 selects a different row.
                         while (true)
                         {
-                            using (DataTable tbl = _cmn.getFtpDetail(isThisCloud1, bCloudConnectionStart))
+                            using (DataTable tbl = _cmn.getFtpDetail(isThisCloud1, reloadFtpDetail))
                             {
                                 _dtFtp = tbl;
-                                bCloudConnectionStart = false;
+                                reloadFtpDetail = false;
                             }
                             if (_dtFtp != null && _dtFtp.Rows.Count > 0) { break; };
                         }
@@ -279,7 +279,7 @@ namespace PridaVio
                                 return false;
                             }
                             txt1 = "Connection to " + ((isCloudData == "Y") ? "Cloud Server" : "Lab Server ") + " Failed," + Environment.NewLine + " Retrying " + ctr + ".....";
-                            bCloudConnectionStart = true;
+                            reloadFtpDetail = true;
 
                             // Attempts 1 and 2 wait ctr × 500 ms (0.5 s, 1 s) and stay on the lab.
                             // From attempt 3 the wait is ctr × 2000 ms (6 s on attempt 3, 8 s on
@@ -612,7 +612,7 @@ namespace PridaVio
         /// billing ticked, it opens the payment dialog modally; the calling thread waits for the
         /// dialog because of Invoke.
         /// </summary>
-        private void GetNewFtpRecords()
+        private void StartUploadQueue()
         {
             try
             {
@@ -779,18 +779,18 @@ namespace PridaVio
                 }
                 if (dtOrder != null && dtOrder.Rows.Count > 0)
                 {
-                    string imageuploadedstatus;
+                    string imageCount;
                     foreach (DataGridViewRow dr in dgvOrderQueue.Rows)
                     {
-                        imageuploadedstatus = _cmn.getOneRecordLocal("select count(*) from imageuploaded where status=-1 and orderno='" + SqlLiteral(dr.Cells["OrderNo"].Value.ToString()) + "'");
-                        if (Convert.ToInt32(imageuploadedstatus) > 0)
+                        imageCount = _cmn.getOneRecordLocal("select count(*) from imageuploaded where status=-1 and orderno='" + SqlLiteral(dr.Cells["OrderNo"].Value.ToString()) + "'");
+                        if (Convert.ToInt32(imageCount) > 0)
                         {
                             dr.Cells["OrderStatus"].Value = "Uploading";
                         }
                         else
                         {
-                            imageuploadedstatus = _cmn.getOneRecordLocal("select count(*) from imageuploaded where status=0 and orderno='" + SqlLiteral(dr.Cells["OrderNo"].Value.ToString()) + "'");
-                            if (Convert.ToInt32(imageuploadedstatus) > 0)
+                            imageCount = _cmn.getOneRecordLocal("select count(*) from imageuploaded where status=0 and orderno='" + SqlLiteral(dr.Cells["OrderNo"].Value.ToString()) + "'");
+                            if (Convert.ToInt32(imageCount) > 0)
                             {
                                 dr.Cells["OrderStatus"].Value = "Pending";
                             }
@@ -825,7 +825,7 @@ namespace PridaVio
         {
             try
             {
-                bool showCancelBtn = true;
+                bool showProgress = true;
                 panelProgress.SuspendLayout();
                 try
                 {
@@ -837,9 +837,9 @@ namespace PridaVio
                             // Assumes Percentage stays in 0–100; a value outside the bar's range
                             // throws, and the inner catch swallows it.
                             progressBarCurrentFile.Value = (int)e.Percentage;
-                            progressBarCurrentFile.Visible = showCancelBtn;
-                            lblUploadedPer.Visible = showCancelBtn;
-                            lblUploadFile.Visible = showCancelBtn;
+                            progressBarCurrentFile.Visible = showProgress;
+                            lblUploadedPer.Visible = showProgress;
+                            lblUploadFile.Visible = showProgress;
                             if (UploadProcess.ci0 != null)
                             {
                                 // The file name is cut to 15 characters plus "..." so the label
@@ -852,9 +852,9 @@ namespace PridaVio
                         case 1:
                             lblUploadedPer1.Text = string.Format("{0:f2} %", e.Percentage);
                             progressBarCurrentFile1.Value = (int)e.Percentage;
-                            progressBarCurrentFile1.Visible = showCancelBtn;
-                            lblUploadedPer1.Visible = showCancelBtn;
-                            lblUploadFile1.Visible = showCancelBtn;
+                            progressBarCurrentFile1.Visible = showProgress;
+                            lblUploadedPer1.Visible = showProgress;
+                            lblUploadFile1.Visible = showProgress;
                             if (UploadProcess.ci1 != null)
                             {
                                 lblUploadFile1.Text = string.Format("{0}, {1}", UploadProcess.ci1["WebOrderNo"].ToString(), UploadProcess.ci1["Photo"].ToString().Length > 15 ? UploadProcess.ci1["Photo"].ToString().Substring(0, 15) + "..." : UploadProcess.ci1["Photo"].ToString());
@@ -865,10 +865,8 @@ namespace PridaVio
                     panelProgress.Refresh();
                     lblUploadFile1.Refresh();
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string exm;
-                    exm = ex.Message;
                 }
                 panelProgress.ResumeLayout();
             }
@@ -935,16 +933,16 @@ namespace PridaVio
             try
             {
                 Rectangle r1 = dgvOrderQueue.GetCellDisplayRectangle(5, -1, true);
-                int w2 = dgvOrderQueue.Columns["NoOfFilesSelected"].Width + dgvOrderQueue.Columns["NoOfFilesUploaded"].Width + dgvOrderQueue.Columns["RemainingFiles"].Width - 1;
-                int w221 = 122;
+                int underlineWidth = dgvOrderQueue.Columns["NoOfFilesSelected"].Width + dgvOrderQueue.Columns["NoOfFilesUploaded"].Width + dgvOrderQueue.Columns["RemainingFiles"].Width - 1;
+                int filesHeaderExtraWidth = 122;
                 r1.X += 1;
                 r1.Y += 3;
-                r1.Width = r1.Width + w221 - 2;
+                r1.Width = r1.Width + filesHeaderExtraWidth - 2;
                 r1.Height = r1.Height / 2 - 5;
                 using (SolidBrush back = new SolidBrush(dgvOrderQueue.ColumnHeadersDefaultCellStyle.BackColor))
                     e.Graphics.FillRectangle(back, r1);
                 using (Pen line = new Pen(Color.White))
-                    e.Graphics.DrawLine(line, new Point(r1.X, r1.Y + r1.Height), new Point(r1.X + w2, r1.Y + r1.Height));
+                    e.Graphics.DrawLine(line, new Point(r1.X, r1.Y + r1.Height), new Point(r1.X + underlineWidth, r1.Y + r1.Height));
                 using (StringFormat format = new StringFormat())
                 using (SolidBrush fore = new SolidBrush(dgvOrderQueue.ColumnHeadersDefaultCellStyle.ForeColor))
                 {

@@ -266,7 +266,7 @@ namespace PridaVio.Tests
             Priv.Invoke(form, "btnCoverImage_Click", form, EventArgs.Empty);
             Assert.True(Ctl<Panel>("pnlCoverImages").Visible);
             var thumb = (PictureBox)Ctl<Panel>("pnlImages").Controls[0];
-            Priv.Invoke(form, "panelImage_Click", thumb, EventArgs.Empty);
+            Priv.Invoke(form, "panelCoverImage_Click", thumb, EventArgs.Empty);
             Assert.EndsWith("Cover1.png", Common.CoverImagePath);
             Assert.False(Ctl<Panel>("pnlCoverImages").Visible);
             Common.CoverImagePath = "";
