@@ -59,7 +59,7 @@ namespace PridaVio
                 if (dt != null && dt.Rows.Count > 0)
                 {
 
-                    string pid, bp;
+                    string pid, countText;
                     int cnt;
                     foreach (DataRow row in dt.Rows)
                     {
@@ -75,16 +75,16 @@ namespace PridaVio
                             // local database.
                             if (!string.IsNullOrEmpty(pid))
                             {
-                                bp = _cmn.getOneRecordLocal("select count(id) from Party where id =" + Convert.ToInt32(pid));
+                                countText = _cmn.getOneRecordLocal("select count(id) from Party where id =" + Convert.ToInt32(pid));
                                 // Whether a customer is new is decided by the presence of a
                                 // UserMast row carrying this PartyId. A Party row alone does not
                                 // make the record count as existing, so a customer with a Party
                                 // row but no login still goes through InsertParty.
-                                bp = _cmn.getOneRecordLocal("select count(id) from UserMast where PartyId =" + Convert.ToInt32(pid));
+                                countText = _cmn.getOneRecordLocal("select count(id) from UserMast where PartyId =" + Convert.ToInt32(pid));
                                 cnt = 0;
                                 // A non-numeric or empty count leaves cnt at 0, so the row is
                                 // treated as new and inserted.
-                                Int32.TryParse(bp, out cnt);
+                                Int32.TryParse(countText, out cnt);
                                 if (cnt <= 0)
                                 {
                                     if (!string.IsNullOrEmpty(InsertParty(Convert.ToInt32(row["PartyId"]), Convert.ToInt32(row["UserMastId"]), row["PartyType"].ToString() , row["PartyName"].ToString() , row["PartyAddress"].ToString() , row["City"].ToString()
@@ -141,10 +141,9 @@ namespace PridaVio
             , string InternalUserYN, int CompId, string usr_EntDt, string usr_AE, int createdBy_UsrId, string CreatedOn_Dt, string StateId, string pinCode)
         {
 
-            String p = PartyAddByCode(id, partyType, partyName, partyAddress, city, email_Id, phone, rating, remarks, usr_id, usr_EntDt, createdBy_UsrId, CreatedOn_Dt, StateId, pinCode);
-            String u = UserMastAddByCode(id, usermastid, user_Name, passWd, ActiveYN, CompId);
-            String x = p.ToString() + u.ToString();
-            return x;
+            String partyResult = PartyAddByCode(id, partyType, partyName, partyAddress, city, email_Id, phone, rating, remarks, usr_id, usr_EntDt, createdBy_UsrId, CreatedOn_Dt, StateId, pinCode);
+            String userResult = UserMastAddByCode(id, usermastid, user_Name, passWd, ActiveYN, CompId);
+            return partyResult + userResult;
         }
 
 
@@ -269,7 +268,7 @@ namespace PridaVio
         {
             OleDbTransaction trans = null;
             OleDbConnection conn = null;
-            OleDbCommand cmdCatalogNo = null;
+            OleDbCommand cmd = null;
             try
             {
 
@@ -285,39 +284,39 @@ namespace PridaVio
                 }
                 conn = new OleDbConnection(_cmn.conStringLocal);
                 conn.Open();
-                cmdCatalogNo = new OleDbCommand();
-                cmdCatalogNo.Connection = conn;
+                cmd = new OleDbCommand();
+                cmd.Connection = conn;
                 // The Party and UserMast updates run in one transaction. If either fails, both are
                 // rolled back, so a customer's details and login status change together.
                 trans = conn.BeginTransaction(IsolationLevel.ReadUncommitted);
-                cmdCatalogNo.Transaction = trans;
-                string updateTable = "Update Party set PartyType=@PartyType,PartyName=@PartyName,PartyAddress=@PartyAdd,City=@City,Email_Id=@Email"
+                cmd.Transaction = trans;
+                string sql = "Update Party set PartyType=@PartyType,PartyName=@PartyName,PartyAddress=@PartyAdd,City=@City,Email_Id=@Email"
                     + ",Phone=@Phone,Rating=@Rating,Remarks=@Remarks,Usr_Id='" + usr_id + "',Usr_EntDt='" +
                     usr_EntDt + "',Usr_AE='E', stateId=" + stateId + ", pinCode=" + pinCode +
                     " Where Id=" + id + ";";
-                cmdCatalogNo.CommandText = updateTable;
-                cmdCatalogNo.Parameters.Add(new OleDbParameter("@PartyType", partyType));
-                cmdCatalogNo.Parameters.Add(new OleDbParameter("@PartyName", partyName));
-                cmdCatalogNo.Parameters.Add(new OleDbParameter("@PartyAdd", partyAddress));
-                cmdCatalogNo.Parameters.Add(new OleDbParameter("@City", city));
-                cmdCatalogNo.Parameters.Add(new OleDbParameter("@Email", email_Id));
-                cmdCatalogNo.Parameters.Add(new OleDbParameter("@Phone", phone));
-                cmdCatalogNo.Parameters.Add(new OleDbParameter("@Rating", rating));
-                cmdCatalogNo.Parameters.Add(new OleDbParameter("@Remarks", remarks));
-                cmdCatalogNo.ExecuteNonQuery();
+                cmd.CommandText = sql;
+                cmd.Parameters.Add(new OleDbParameter("@PartyType", partyType));
+                cmd.Parameters.Add(new OleDbParameter("@PartyName", partyName));
+                cmd.Parameters.Add(new OleDbParameter("@PartyAdd", partyAddress));
+                cmd.Parameters.Add(new OleDbParameter("@City", city));
+                cmd.Parameters.Add(new OleDbParameter("@Email", email_Id));
+                cmd.Parameters.Add(new OleDbParameter("@Phone", phone));
+                cmd.Parameters.Add(new OleDbParameter("@Rating", rating));
+                cmd.Parameters.Add(new OleDbParameter("@Remarks", remarks));
+                cmd.ExecuteNonQuery();
 
 
                 // Only the password and ActiveYN are refreshed on the login. User_Name, CompId and
                 // InternalUserYN keep their local values.
-                updateTable = " Update UserMast set PassWd=@PassWd,ActiveYN=@ActiveYN" +
+                sql = " Update UserMast set PassWd=@PassWd,ActiveYN=@ActiveYN" +
                               " Where PartyId=" + id + ";";
-                cmdCatalogNo.CommandText = updateTable;
+                cmd.CommandText = sql;
                 // The parameters from the Party update must be cleared. Otherwise positional
                 // binding would feed @PartyType into @PassWd.
-                cmdCatalogNo.Parameters.Clear();
-                cmdCatalogNo.Parameters.Add(new OleDbParameter("@PassWd", passWd));
-                cmdCatalogNo.Parameters.Add(new OleDbParameter("@ActiveYN", ActiveYN));
-                cmdCatalogNo.ExecuteNonQuery();
+                cmd.Parameters.Clear();
+                cmd.Parameters.Add(new OleDbParameter("@PassWd", passWd));
+                cmd.Parameters.Add(new OleDbParameter("@ActiveYN", ActiveYN));
+                cmd.ExecuteNonQuery();
                 trans.Commit();
                 conn.Close();
 
@@ -336,9 +335,9 @@ namespace PridaVio
                         conn.Close();
                     conn.Dispose();
                 }
-                if (cmdCatalogNo != null)
+                if (cmd != null)
                 {
-                    cmdCatalogNo.Dispose();
+                    cmd.Dispose();
                 }
             }
         }

@@ -355,7 +355,7 @@ namespace PridaVio
         private void UploadImage0()
         {
             DataRow drFrom = null;
-            int progCount = 0;
+            int attempts = 0;
             try
             {
                 drFrom = GetNextImage();
@@ -385,28 +385,28 @@ namespace PridaVio
                                     // case}\yyyy\MM\dd\{albumid padded to 10}. For example,
                                     // company id 42 named "Ab Cd" with order date 2024-3-5 and
                                     // album 7 gives Albums\000042-0000ABCD\2024\03\05\0000000007.
-                                    string Strloc = "Albums\\" + Common.compIdEbook.PadLeft(6, '0') + "-" + Common.compNameEbook.Replace(" ", "").PadLeft(8, '0').Substring(0, 8).ToUpper() + "\\" +
+                                    string dateFolder = "Albums\\" + Common.compIdEbook.PadLeft(6, '0') + "-" + Common.compNameEbook.Replace(" ", "").PadLeft(8, '0').Substring(0, 8).ToUpper() + "\\" +
                                                   Convert.ToDateTime(ordrDt).Year.ToString().PadLeft(4, '0') + "\\" +
                                                   Convert.ToDateTime(ordrDt).Month.ToString().PadLeft(2, '0') + "\\" +
                                                   Convert.ToDateTime(ordrDt).Day.ToString().PadLeft(2, '0');
-                                    string albumFolder = Strloc + "\\" + Convert.ToString(drFrom["albumid"]).PadLeft(10, '0');
+                                    string albumFolder = dateFolder + "\\" + Convert.ToString(drFrom["albumid"]).PadLeft(10, '0');
 
                                     if (!_ftp0.FolderExists(albumFolder))
                                     {
                                         _ftp0.CreateAllFolders(albumFolder);
                                     }
 
-                                    // progCount serves as the retry counter. Each attempt adds 1
+                                    // attempts serves as the retry counter. Each attempt adds 1
                                     // and a confirmed upload adds 50, so the loop ends once the
                                     // remote size reaches the local size. A file that never
                                     // reaches that size is given up after 51 attempts.
-                                    progCount = 0;
+                                    attempts = 0;
                                     do
                                     {
                                         try
                                         {
                                             if (_bgWorker0.CancellationPending) return;
-                                            progCount++;
+                                            attempts++;
                                             ci0 = drFrom;
                                             // The Progress handler is added once per connection;
                                             // reconnecting replaces the Ftp object and its handlers.
@@ -440,7 +440,7 @@ namespace PridaVio
                                             {
                                                 updateDatabase(Convert.ToInt32(drFrom["Id"]), Convert.ToString(drFrom["orderno"]));
                                                 setOrderMessages(ref _ftp0, Convert.ToString(drFrom["orderno"]), albumFolder);
-                                                progCount += 50;
+                                                attempts += 50;
                                             }
                                         }
                                         catch (Exception ex)
@@ -452,7 +452,7 @@ namespace PridaVio
                                             ConnectFtp(ref _ftp0, Convert.ToString(drFrom["isclouddata"]), ref _bgWorker0, drFrom["WebOrderId"].ToString());
                                         }
 
-                                    } while (progCount <= 50);
+                                    } while (attempts <= 50);
                                 }
 
                                 // A missing local file is simply skipped, and its row stays at -1.
@@ -524,7 +524,7 @@ namespace PridaVio
         {
            
             DataRow drFrom = null;
-            int progCount = 0;
+            int attempts = 0;
             try
             {
                 drFrom = GetNextImage();
@@ -550,24 +550,24 @@ namespace PridaVio
                                     if (_bgWorker1.CancellationPending) return;
 
                                     string ordrDt = _cmn.getOneRecordLocal("select OrderDate from uploads where albumid='" + Convert.ToString(dr["albumid"]).Replace("'", "''") + "'");
-                                    string Strloc = "Albums\\" + Common.compIdEbook.PadLeft(6, '0') + "-" + Common.compNameEbook.Replace(" ", "").PadLeft(8, '0').Substring(0, 8).ToUpper() + "\\" +
+                                    string dateFolder = "Albums\\" + Common.compIdEbook.PadLeft(6, '0') + "-" + Common.compNameEbook.Replace(" ", "").PadLeft(8, '0').Substring(0, 8).ToUpper() + "\\" +
                                                    Convert.ToDateTime(ordrDt).Year.ToString().PadLeft(4, '0') + "\\" +
                                                    Convert.ToDateTime(ordrDt).Month.ToString().PadLeft(2, '0') + "\\" +
                                                    Convert.ToDateTime(ordrDt).Day.ToString().PadLeft(2, '0');
-                                    string albumFolder = Strloc + "\\" + Convert.ToString(dr["albumid"]).PadLeft(10, '0');
+                                    string albumFolder = dateFolder + "\\" + Convert.ToString(dr["albumid"]).PadLeft(10, '0');
 
                                     if (!_ftp1.FolderExists(albumFolder))
                                     {
                                         _ftp1.CreateAllFolders(albumFolder);
                                     }
 
-                                    progCount = 0;
+                                    attempts = 0;
                                     do
                                     {
                                         try
                                         {
                                             if (_bgWorker1.CancellationPending) return;
-                                            progCount++;
+                                            attempts++;
                                             ci1 = dr;
                                             _ftp1.Progress -= new EventHandler<ProgressEventArgs>(Ftp1_Progress);
                                             _ftp1.Progress += new EventHandler<ProgressEventArgs>(Ftp1_Progress);
@@ -593,7 +593,7 @@ namespace PridaVio
                                             {
                                                 updateDatabase(Convert.ToInt32(dr["Id"]), Convert.ToString(dr["orderno"]));
                                                 setOrderMessages(ref _ftp1, Convert.ToString(dr["orderno"]), albumFolder);
-                                                progCount += 50;
+                                                attempts += 50;
                                             }
                                         }
                                         catch (Exception ex)
@@ -602,7 +602,7 @@ namespace PridaVio
                                             ConnectFtp(ref _ftp1, Convert.ToString(drFrom["isclouddata"]), ref _bgWorker1, drFrom["WebOrderId"].ToString());
                                         }
 
-                                    } while (progCount <= 50);
+                                    } while (attempts <= 50);
                                 }
 
                                 DataRow drbefore = drFrom;
@@ -663,13 +663,13 @@ namespace PridaVio
         /// always come from the ebook settings with the non-cloud choice, whatever inputIsCloudData
         /// says.
         /// </summary>
-        public bool ConnectFtp(ref Ftp ftp, string inputIsCloudData, ref BackgroundWorker bgWorker1,string orderid)
+        public bool ConnectFtp(ref Ftp ftp, string inputIsCloudData, ref BackgroundWorker worker,string orderid)
         {
             try
             {
             DataTable dt = new DataTable();                
 
-            if (bgWorker1.CancellationPending)
+            if (worker.CancellationPending)
             {
                 return false;
             }
@@ -681,12 +681,12 @@ namespace PridaVio
                 using (DataTable dt1 = _cmn.getFtpDetailEbook(isCloudHotfolder)) dt = dt1;
             }
 
-            int progCount = 0;
-            // On success the first pass returns. After a failure, progCount moves from 1 to 2 and
+            int attempts = 0;
+            // On success the first pass returns. After a failure, attempts moves from 1 to 2 and
             // so on, so the loop retries with no delay, up to 49 times, unless it is cancelled.
             do
             {
-                progCount = progCount + 1;
+                attempts = attempts + 1;
 
                 try
                 {
@@ -701,11 +701,11 @@ namespace PridaVio
                     }
                     ftp = new Ftp();
 
-                    if (bgWorker1.CancellationPending) return false;
+                    if (worker.CancellationPending) return false;
 
                     try
                     {
-                        if (!ftp.Connected && !bgWorker1.CancellationPending)
+                        if (!ftp.Connected && !worker.CancellationPending)
                         {
                             // The order is connect, then HandleSsl, then Login. The credentials
                             // must be sent only after the secure step.
@@ -733,7 +733,7 @@ namespace PridaVio
                         }
                         ftp = new Ftp();
 
-                        if (!ftp.Connected && !bgWorker1.CancellationPending)
+                        if (!ftp.Connected && !worker.CancellationPending)
                         {
                             ftp.Connect(Convert.ToString(dt.Rows[0]["FtpServer"]));
                         }
@@ -742,7 +742,7 @@ namespace PridaVio
                     }
 
 
-                    progCount = progCount + 50;
+                    attempts = attempts + 50;
 
                     return ftp.Connected;
                 }
@@ -755,13 +755,13 @@ namespace PridaVio
                     _cmn.AddLog("", ex,"");
                 }
 
-                if (bgWorker1.CancellationPending)
+                if (worker.CancellationPending)
                 {
                     return false;
                 }
 
 
-            } while (progCount < 50);
+            } while (attempts < 50);
             
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -783,7 +783,7 @@ namespace PridaVio
         /// Deletes the folder and everything in it. It does nothing if the folder does not exist,
         /// and any error is logged.
         /// </summary>
-        private void clrCmpressdImgsFrmFolder(string path)
+        private void DeleteFolder(string path)
         {
             try
             {
@@ -827,7 +827,7 @@ namespace PridaVio
                     string ebookFolder = _cmn.getOneRecordLocal("select FolderNameEbook from uploads where OrderNo='" + orderno.Replace("'", "''") + "'");
                     if (ebookFolder != "" && _cmn.getOneRecordLocal("select count(*) from imageuploadedEbook where status <> 1 and OrderNo='" + orderno.Replace("'", "''") + "'") == "0")
                     {
-                        clrCmpressdImgsFrmFolder(Common.GetUploadingPath() + "\\Uploads\\" + ebookFolder);
+                        DeleteFolder(Common.GetUploadingPath() + "\\Uploads\\" + ebookFolder);
                         DelTempRec(orderno);
                     }
                 }
@@ -876,9 +876,9 @@ namespace PridaVio
             lock (TokenLocker)
             {
              
-                string orders = "";
+                string orderLine = "";
                 string processSummary = "";
-                string b = "";
+                string uploadedCount = "";
                 try
                 {
                   
@@ -890,7 +890,7 @@ namespace PridaVio
 
                     try
                     {
-                        DateTime uploadComplDt;
+                        DateTime orderDate;
                         DataTable dtUpl=_cmn.ToDataTableLocal(uplSmt);
                         if (dtUpl != null && dtUpl.Rows.Count > 0)
                         {
@@ -900,17 +900,17 @@ namespace PridaVio
                             if (Convert.ToInt32(drOrd["NoOfFilesUploaded"].ToString()) == 1 || Convert.ToInt32(drOrd["NoOfFilesUploaded"].ToString()) == Convert.ToInt32(drOrd["NoOfFilesSelected"].ToString()))
                             {
 
-                                if (DateTime.TryParse(drOrd["OrderDate"].ToString(), out uploadComplDt))
+                                if (DateTime.TryParse(drOrd["OrderDate"].ToString(), out orderDate))
                                 {
                                     // The line has the form "{OrderDate yyyy-MM-dd
                                     // HH:mm:ss},{user}, ,{FolderNameEbook},{NoOfFilesSelected}".
                                     // It stays empty if OrderDate does not parse, and the token
                                     // then starts with a comma.
-                                    orders = uploadComplDt.ToString("yyyy-MM-dd HH:mm:ss") + "," + Common.loginUserName +
+                                    orderLine = orderDate.ToString("yyyy-MM-dd HH:mm:ss") + "," + Common.loginUserName +
                                              ", ," + drOrd["FolderNameEbook"].ToString() + "," + drOrd["NoOfFilesSelected"].ToString();
                                 }
 
-                                b = drOrd["NoOfFilesUploaded"].ToString();
+                                uploadedCount = drOrd["NoOfFilesUploaded"].ToString();
 
                                 // The fields are joined with commas and nothing is escaped. A
                                 // comma inside Remarks or AlbumName therefore moves every field
@@ -931,9 +931,9 @@ namespace PridaVio
                                     try
                                     {
                                         // Token contents are ",{uploaded count},{summary}" joined
-                                        // to the orders line, encoded with the system default code
+                                        // to the order line, encoded with the system default code
                                         // page.
-                                        ftp.Upload(tokenPath + "//Token.txt", Encoding.Default.GetBytes(orders + "," + b + "," + processSummary));
+                                        ftp.Upload(tokenPath + "//Token.txt", Encoding.Default.GetBytes(orderLine + "," + uploadedCount + "," + processSummary));
                                     }
                                     catch (Exception exp)
                                     {

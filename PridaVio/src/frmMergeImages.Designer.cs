@@ -190,7 +190,7 @@ namespace PridaVio
             this.Name = "frmMergeImages";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Form1";
-            this.Load += new System.EventHandler(this.FormMain_Load);
+            this.Load += new System.EventHandler(this.frmMergeImages_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataViewImages)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarImageSize)).EndInit();
             this.panelTotals.ResumeLayout(false);

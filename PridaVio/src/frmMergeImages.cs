@@ -122,30 +122,30 @@ namespace PridaVio
                     this.dataViewImages.Rows[rowNum].Height = this._imageSize + 20;
                 }
 
-                int collumnCreation = 0;
-                int rowCreation = 0;
+                int fillColumn = 0;
+                int fillRow = 0;
 
                 for (int i = this._currentStartImageIndex; i < this._currentStartImageIndex + numFiles; i++)
                 {
                     Image resizedImage = Helper.ResizeImage(_files[i], this._imageSize, this._imageSize, false);
-                    this.dataViewImages.Rows[rowCreation].Cells[collumnCreation].Value = resizedImage;
-                    this.dataViewImages.Rows[rowCreation].Cells[collumnCreation].ToolTipText = System.IO.Path.GetFileName(_files[i]);
+                    this.dataViewImages.Rows[fillRow].Cells[fillColumn].Value = resizedImage;
+                    this.dataViewImages.Rows[fillRow].Cells[fillColumn].ToolTipText = System.IO.Path.GetFileName(_files[i]);
 
-                    if (collumnCreation == numOfColumns - 1)
+                    if (fillColumn == numOfColumns - 1)
                     {
-                        rowCreation++;
-                        collumnCreation = 0;
+                        fillRow++;
+                        fillColumn = 0;
                     }
                     else
                     {
-                        collumnCreation++;
+                        fillColumn++;
                     }
                 }
 
                 //Blank any remaining cells
                 if (viewSize > numFiles)
                 {
-                    // rowCreation and collumnCreation now point at the cell after the last image,
+                    // fillRow and fillColumn now point at the cell after the last image,
                     // so blanks run from there to the end of that row.
                     for (int i = 0; i < viewSize - numFiles; i++)
                     {
@@ -154,7 +154,7 @@ namespace PridaVio
                         // default placeholder image.
                         blank.NullValue = null;
                         blank.Tag = "BLANK";
-                        this.dataViewImages.Rows[rowCreation].Cells[collumnCreation + i].Style = blank;
+                        this.dataViewImages.Rows[fillRow].Cells[fillColumn + i].Style = blank;
                     }
                 }
 
@@ -246,7 +246,7 @@ namespace PridaVio
             LoadImages();
         }
 
-        private void FormMain_Load(object sender, EventArgs e)
+        private void frmMergeImages_Load(object sender, EventArgs e)
         {
             this.btnNextImages.Enabled = false;
             this.btnPreviousImages.Enabled = false;
