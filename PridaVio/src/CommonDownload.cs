@@ -17,18 +17,18 @@ namespace PridaVio
          public  static bool IsOldOrder(FtpItem dateFolder)
         {
             
-            Common objFactory = new Common();
-          long lockHours=  objFactory.GetLockHours();
+            Common cmn = new Common();
+          long lockHours=  cmn.GetLockHours();
 
-                  DateTime FileCreationtime = dateFolder.ModifyDate;
-                  string FileCreationtimeDay = FileCreationtime.ToString("dd-MM-yyyy").Substring(0, 2);
-                  string FileCreationtimemonth = FileCreationtime.ToString("dd-MM-yyyy").Substring(3, 2);
+                  DateTime folderDate = dateFolder.ModifyDate;
+                  string folderDay = folderDate.ToString("dd-MM-yyyy").Substring(0, 2);
+                  string folderMonth = folderDate.ToString("dd-MM-yyyy").Substring(3, 2);
 
-                  DateTime currentDate = ServiceProcess.GetCurrentDateTime().AddDays(-Common.displayDaysforDownloadGrid);
-                  string CurrentDay = currentDate.ToString("dd-MM-yyyy").Substring(0, 2);
-                  string Currentmonth =currentDate.ToString("dd-MM-yyyy").Substring(3, 2);
-                 int timediff=Convert.ToInt16(CurrentDay)-Convert.ToInt16(lockHours);
-            if (currentDate.Date > FileCreationtime.Date)
+                  DateTime cutoffDate = ServiceProcess.GetCurrentDateTime().AddDays(-Common.displayDaysforDownloadGrid);
+                  string cutoffDay = cutoffDate.ToString("dd-MM-yyyy").Substring(0, 2);
+                  string cutoffMonth =cutoffDate.ToString("dd-MM-yyyy").Substring(3, 2);
+                 int timediff=Convert.ToInt16(cutoffDay)-Convert.ToInt16(lockHours);
+            if (cutoffDate.Date > folderDate.Date)
             {                
                 return true;
             }
@@ -44,12 +44,12 @@ namespace PridaVio
         /// </summary>
         public  static Boolean IsOldOrder(string dateFolder)
         {            
-            Common objFactory = new Common();
-            long lockHours = objFactory.GetLockHours();
+            Common cmn = new Common();
+            long lockHours = cmn.GetLockHours();
 
-                DateTime FileCreationtime = Convert.ToDateTime(dateFolder);
-                DateTime currentDate = ServiceProcess.GetCurrentDateTime().AddDays(-Common.displayDaysforDownloadGrid);
-            if (currentDate.Date > FileCreationtime.Date)
+                DateTime folderDate = Convert.ToDateTime(dateFolder);
+                DateTime cutoffDate = ServiceProcess.GetCurrentDateTime().AddDays(-Common.displayDaysforDownloadGrid);
+            if (cutoffDate.Date > folderDate.Date)
             {                
                 return true;
             }
@@ -61,11 +61,11 @@ namespace PridaVio
 
         public static bool IsDownloadStatusComplete(string OrderNO)
         {
-            Common objFactory = new Common();
+            Common cmn = new Common();
             // Single quotes are doubled so an order number containing one stays inside the SQL
             // string literal. A null order number is searched as empty.
             string wheresql = "Select count(*) from Orders where OrderNo='" + (OrderNO ?? "").Replace("'", "''") + "' and DownloadStatus=1";
-            string noOfOrders = objFactory.getOneRecordLocal(wheresql);
+            string noOfOrders = cmn.getOneRecordLocal(wheresql);
             // An empty result is read as a count of zero, so an order with no row is never
             // complete.
             if (String.IsNullOrEmpty(noOfOrders) ) { noOfOrders = "0"; }
@@ -81,10 +81,10 @@ namespace PridaVio
 
         public static bool IsOrderDeleted(string OrderNO)
         {
-            Common objFactory = new Common();
+            Common cmn = new Common();
             // A missing row or an empty value means not deleted. Only the exact value "Y" counts,
             // so "y" or "N" return false.
-            string orderDeletedStatus = objFactory.getOneRecordLocal("Select OrderDeletedYN from Orders where OrderNo='" + (OrderNO ?? "").Replace("'", "''") + "'");
+            string orderDeletedStatus = cmn.getOneRecordLocal("Select OrderDeletedYN from Orders where OrderNo='" + (OrderNO ?? "").Replace("'", "''") + "'");
             if (String.IsNullOrEmpty(orderDeletedStatus))
                 return false;
             else
@@ -98,14 +98,14 @@ namespace PridaVio
 
         public static bool IsOrderTransferred(string OrderNO)
         {
-            Common objFactory = new Common();
+            Common cmn = new Common();
             // Same rule as deletion: only the exact value "Y" marks the order as transferred.
-            string isOrderTransferred = objFactory.getOneRecordLocal("Select Transferred from Orders where OrderNo='" + (OrderNO ?? "").Replace("'", "''") + "'");
-            if (String.IsNullOrEmpty(isOrderTransferred))
+            string transferredStatus = cmn.getOneRecordLocal("Select Transferred from Orders where OrderNo='" + (OrderNO ?? "").Replace("'", "''") + "'");
+            if (String.IsNullOrEmpty(transferredStatus))
                 return false;
             else
             {
-                if (isOrderTransferred == "Y")
+                if (transferredStatus == "Y")
                     return true;
                 else
                     return false;
@@ -139,23 +139,23 @@ namespace PridaVio
         /// </summary>
         public static string GetUniqueCharSequence()
         {
-            string myUniqueSalaryUnderBluefishIsHashCode = "";
+            string code = "";
             string currentTime;
             try
             {
                 currentTime = DateTime.Now.ToString("HH:mm:ss.fff");
 
-                myUniqueSalaryUnderBluefishIsHashCode = String.Format("{0:X}", currentTime.GetHashCode());
+                code = String.Format("{0:X}", currentTime.GetHashCode());
             }
             catch (Exception)
             {
                 // This path adds the date to the hashed time.
                 currentTime = DateTime.Now.ToString("yy-MM-dd HH:mm:ss.fff");
-              return  myUniqueSalaryUnderBluefishIsHashCode = String.Format("{0:X}", currentTime.GetHashCode());
+              return  code = String.Format("{0:X}", currentTime.GetHashCode());
                 
             }
 
-            return myUniqueSalaryUnderBluefishIsHashCode;           
+            return code;           
         }
         
     }

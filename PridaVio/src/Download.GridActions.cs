@@ -23,10 +23,10 @@ namespace PridaVio
                 if (e.RowIndex != -1)
                 {
                     var orderno = dgv_Downloads.Rows[e.RowIndex].Cells["OrderNo"].Value.ToString();
-                    string orderid = dgv_Downloads.Rows[e.RowIndex].Cells["WebOrderId"].Value.ToString();
+                    string webOrderId = dgv_Downloads.Rows[e.RowIndex].Cells["WebOrderId"].Value.ToString();
 
                     txtSearch.Text = orderno;
-                    bindOrderDeatil();
+                    ShowOrderImages();
                     DialogResult l_answer = default(DialogResult);
 
                     switch (dgv_Downloads.Columns[e.ColumnIndex].Name)
@@ -38,7 +38,7 @@ namespace PridaVio
                                 {
                                     if (dgv_Downloads.Rows[e.RowIndex].Cells["DeletedYN"].Value.ToString() != "Y")
                                     {
-                                        if (Convert.ToString(dgv_Downloads.Rows[e.RowIndex].Cells[_filesUploaded_ColIndex].Value) ==
+                                        if (Convert.ToString(dgv_Downloads.Rows[e.RowIndex].Cells[_filesSelected_ColIndex].Value) ==
                                             Convert.ToString(dgv_Downloads.Rows[e.RowIndex].Cells[_Uploaded_ColIndex].Value))
                                         {
                                             DownloadCellClicked(e);
@@ -106,7 +106,7 @@ namespace PridaVio
                                 if (l_answer == DialogResult.Yes)
                                 {
                                     ServiceProcess.insertUpdateRecordOnline("UPDATE Orders set deletedbyclientip =NULL, deletedon = NULL,DeletedYN=NULL where id = '" +
-                                        EscapeSql(orderid) + "' and compid=" + Common.CompId);
+                                        EscapeSql(webOrderId) + "' and compid=" + Common.CompId);
                                     var rest = "update orders set OrderDeletedYN=Null, OrderDeleteDt=Null where orderno='" + EscapeSql(Convert.ToString(orderno)) + "'";
 
                                     _cmn.UpdInsRecLocal(rest);
@@ -120,18 +120,18 @@ namespace PridaVio
                             if (isOpended > 0)
                             {
                                 if (Convert.ToInt32(dgv_Downloads.Rows[e.RowIndex].Cells[_Received_ColIndex].Value.ToString()) >=
-                                       Convert.ToInt32(dgv_Downloads.Rows[e.RowIndex].Cells[_filesUploaded_ColIndex].Value.ToString()))
+                                       Convert.ToInt32(dgv_Downloads.Rows[e.RowIndex].Cells[_filesSelected_ColIndex].Value.ToString()))
                                 {
                                     var imageExtenChangedYN = _cmn.getOneRecordLocal("select ImageExtenChangedYN from orders where OrderNo='" + EscapeSql(orderno) + "'");
                                     if (imageExtenChangedYN != "Y")
                                     {
                                         Common cm = new Common();
-                                        var folderPath = _cmn.getOneRecordLocal("select FolderName from orders where OrderNo='" + EscapeSql(orderno) + "'");
-                                        var directory = new DirectoryInfo(cm.LOCAL_FOLDER + "\\" + folderPath);
+                                        var folderName = _cmn.getOneRecordLocal("select FolderName from orders where OrderNo='" + EscapeSql(orderno) + "'");
+                                        var directory = new DirectoryInfo(cm.LOCAL_FOLDER + "\\" + folderName);
                                         Common.orderNoCurreProcess = orderno;
                                         string l_str = Convert.ToString(dgv_Downloads.Rows[e.RowIndex].Cells[_id_ColIndex].Value);
                                         decrypttImage(directory.ToString(), orderno);
-                                        UpdateOrderStatus updateStatusOrder = new UpdateOrderStatus(orderno, orderid);
+                                        UpdateOrderStatus updateStatusOrder = new UpdateOrderStatus(orderno, webOrderId);
                                         updateStatusOrder.ShowDialog();
                                         if (DialogResult.OK == updateStatusOrder.DialogResult)
                                         {
@@ -141,7 +141,7 @@ namespace PridaVio
                                     }
                                     else
                                     {
-                                        UpdateOrderStatus updateStatusOrder = new UpdateOrderStatus(orderno, orderid);
+                                        UpdateOrderStatus updateStatusOrder = new UpdateOrderStatus(orderno, webOrderId);
                                         updateStatusOrder.ShowDialog();
                                         if (DialogResult.OK == updateStatusOrder.DialogResult)
                                         {
@@ -166,20 +166,20 @@ namespace PridaVio
                             if (isOpenedJobno > 0)
                             {
                                 int colRowIndex = -1;
-                                int CompId = 0;
+                                int neighbourJobNo = 0;
                                 if (e.RowIndex > 0)
                                     colRowIndex = e.RowIndex - 1;
 
                                 if (colRowIndex >= 0)
                                 {
                                     var colRowJobno = dgv_Downloads.Rows[colRowIndex].Cells[_JobNo_ColIndex].Value.ToString();
-                                    int.TryParse(colRowJobno, out CompId);
+                                    int.TryParse(colRowJobno, out neighbourJobNo);
                                 }
-                                var resultValue = "";
+                                var suggestedJobNo = "";
 
-                                if (CompId > 0)
+                                if (neighbourJobNo > 0)
                                 {
-                                    resultValue = Convert.ToString(CompId + 1);
+                                    suggestedJobNo = Convert.ToString(neighbourJobNo + 1);
                                 }
                                 else
                                 {
@@ -187,14 +187,14 @@ namespace PridaVio
                                     if (colRowIndex < dgv_Downloads.Rows.Count)
                                     {
                                         var colRowJobno = dgv_Downloads.Rows[colRowIndex].Cells[_JobNo_ColIndex].Value.ToString();
-                                        int.TryParse(colRowJobno, out CompId);
-                                        if (CompId > 0)
+                                        int.TryParse(colRowJobno, out neighbourJobNo);
+                                        if (neighbourJobNo > 0)
                                         {
-                                            resultValue = Convert.ToString(CompId - 1);
+                                            suggestedJobNo = Convert.ToString(neighbourJobNo - 1);
                                         }
                                     }
                                 }
-                                AddJobNo updateStatusjobno = new AddJobNo(orderno, orderid, resultValue);
+                                AddJobNo updateStatusjobno = new AddJobNo(orderno, webOrderId, suggestedJobNo);
 
                                 updateStatusjobno.ShowDialog();
                                 if (DialogResult.OK == updateStatusjobno.DialogResult)
@@ -213,7 +213,7 @@ namespace PridaVio
                                 if (!bw_UpdateOrderPaused.IsBusy)
                                 {
                                     if (Convert.ToInt32(dgv_Downloads.Rows[e.RowIndex].Cells[_Received_ColIndex].Value.ToString()) <
-                              Convert.ToInt32(dgv_Downloads.Rows[e.RowIndex].Cells[_filesUploaded_ColIndex].Value.ToString()))
+                              Convert.ToInt32(dgv_Downloads.Rows[e.RowIndex].Cells[_filesSelected_ColIndex].Value.ToString()))
                                     {
                                         string OrderPaused = _cmn.getOneRecordLocal("select orderpaused  from orders " +
                                                                                           " where orderno = '" + EscapeSql(orderno) + "'");
@@ -275,16 +275,16 @@ namespace PridaVio
 
         #endregion
         #region "decryptFile"
-        private bool decrypttImage(string directory, string orderno)
+        private bool decrypttImage(string folderPath, string orderno)
         {
             try
             {
-                var folderPath = new DirectoryInfo(directory.ToString());
+                var folder = new DirectoryInfo(folderPath.ToString());
                 var appVersion = _cmn.getOneRecordLocal("select AppVersion from orders where OrderNo='" + EscapeSql(orderno) + "'");
                 var currAppVersion = Common.CurrentAppVersion;
                 if ((appVersion == "5.2.3.0" || appVersion == "5.2.3.1"))
                 {
-                    FileInfo[] files = folderPath.GetFiles("*.*", System.IO.SearchOption.AllDirectories);
+                    FileInfo[] files = folder.GetFiles("*.*", System.IO.SearchOption.AllDirectories);
                     for (int i = 0; i < files.Length; i++)
                     {
                         FileInfo file = files[i];
@@ -387,17 +387,17 @@ namespace PridaVio
             }
         }
         #endregion
-        #region "DoSomething"
+        #region "Open folder and redownload"
         private void backgroundWorkerFolderOpen_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
-                var orderNo = (MyArgument)e.Argument;
+                var arg = (MyArgument)e.Argument;
                 var qry = "";
                 int i = 0;
                 do
                 {
-                    qry = ServiceProcess.insertUpdateRecordOnline("update orders set FolderOpenDt='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss").Replace(".", ":") + "' where id='" + EscapeSql(orderNo.orderNoArg) + "' and compid=" + Common.CompId);
+                    qry = ServiceProcess.insertUpdateRecordOnline("update orders set FolderOpenDt='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss").Replace(".", ":") + "' where id='" + EscapeSql(arg.orderNoArg) + "' and compid=" + Common.CompId);
                     i++;
                 } while (i < 2);
 
@@ -412,17 +412,17 @@ namespace PridaVio
             try
             {
                 _cmn.AddLog("OpenOrderFolder Start ");
-                DataGridViewRow row_Renamed = dgv_Downloads.Rows[e.RowIndex];
+                DataGridViewRow row = dgv_Downloads.Rows[e.RowIndex];
                 string downloadFolder = _cmn.getOneRecordLocal("Select folderpath from Config");
-                string FolderName = Convert.ToString(row_Renamed.Cells[_folderName_ColIndex].Value);
-                string orderid = Convert.ToString(row_Renamed.Cells[_WebOrderId_ColIndex].Value);
-                string id = Convert.ToString(row_Renamed.Cells[_id_ColIndex].Value);
-                string orderno = Convert.ToString(row_Renamed.Cells[_OrderNo_ColIndex].Value);
+                string folderName = Convert.ToString(row.Cells[_folderName_ColIndex].Value);
+                string webOrderId = Convert.ToString(row.Cells[_WebOrderId_ColIndex].Value);
+                string id = Convert.ToString(row.Cells[_id_ColIndex].Value);
+                string orderno = Convert.ToString(row.Cells[_OrderNo_ColIndex].Value);
 
 
 
 
-                string _FolderPath = downloadFolder + "\\" + FolderName;
+                string _FolderPath = downloadFolder + "\\" + folderName;
 
                 DirectoryInfo _Folder = new System.IO.DirectoryInfo(_FolderPath);
 
@@ -434,9 +434,9 @@ namespace PridaVio
 
                     _cmn.createOrderDetails(_Folder, id);
                     _cmn.UpdInsRecLocal(" update orders set FolderOpenDt = '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss").Replace(".", ":") + "' where orderno='" + EscapeSql(orderno) + "' ");
-                    var podateobj = new MyArgument { orderNoArg = orderid.ToString() };
+                    var folderOpenArg = new MyArgument { orderNoArg = webOrderId.ToString() };
                     if (!backgroundWorkerFolderOpen.IsBusy)
-                        backgroundWorkerFolderOpen.RunWorkerAsync(podateobj);
+                        backgroundWorkerFolderOpen.RunWorkerAsync(folderOpenArg);
 
                     if (objFile.Exists)
                     {
@@ -492,9 +492,9 @@ namespace PridaVio
 
                             _cmn.createOrderDetails(_Folder, id);
                             _cmn.UpdInsRecLocal(" update orders set FolderOpenDt = '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss").Replace(".", ":") + "' where orderno='" + EscapeSql(orderno) + "' ");
-                            var podateobj = new MyArgument { orderNoArg = orderid.ToString() };
+                            var folderOpenArg = new MyArgument { orderNoArg = webOrderId.ToString() };
                             if (!backgroundWorkerFolderOpen.IsBusy)
-                                backgroundWorkerFolderOpen.RunWorkerAsync(podateobj);
+                                backgroundWorkerFolderOpen.RunWorkerAsync(folderOpenArg);
 
                             if (objFile.Exists)
                             {
@@ -546,26 +546,26 @@ namespace PridaVio
                 {
                     DataGridViewRow row = dgv_Downloads.Rows[e.RowIndex];
                     string path = _cmn.getOneRecordLocal("Select folderpath from Config");
-                    string FolderName = Convert.ToString(row.Cells[_folderName_ColIndex].Value);
-                    string OrderNo = Convert.ToString(row.Cells[_OrderNo_ColIndex].Value);
+                    string folderName = Convert.ToString(row.Cells[_folderName_ColIndex].Value);
+                    string orderNo = Convert.ToString(row.Cells[_OrderNo_ColIndex].Value);
                     string id = Convert.ToString(row.Cells[_id_ColIndex].Value);
                     string _Received = Convert.ToString(row.Cells[_Received_ColIndex].Value);
                     string uploaded = Convert.ToString(row.Cells[_Uploaded_ColIndex].Value);
                     DialogResult i_answer = DialogResult.None;
                     if (_Received == "0" || _Received == "")
                     {
-                        i_answer = MessageBox.Show(this, "Do you want to download Order No -" + OrderNo + " Files", "Redownload Images", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2);
+                        i_answer = MessageBox.Show(this, "Do you want to download Order No -" + orderNo + " Files", "Redownload Images", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2);
                     }
                     else
                     {
-                        i_answer = MessageBox.Show(this, "Order No -" + OrderNo + "\n" + Properties.Resources.AlreadyDownloadedRedownload, "Redownload Images", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2);
+                        i_answer = MessageBox.Show(this, "Order No -" + orderNo + "\n" + Properties.Resources.AlreadyDownloadedRedownload, "Redownload Images", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2);
                     }
 
                     if (i_answer == DialogResult.No)
                     {
                         string qry = " SELECT User_Name FROM Orders AS o \r\n                                              LEFT JOIN UserMast  AS um ON  um.partyId = o.PartyId \r\n                                              Where o.Id = " + id;
                         string userName = _cmn.getOneRecordLocal(qry);
-                        string downloadFolder = path + "//" + userName + "//" + FolderName;
+                        string downloadFolder = path + "//" + userName + "//" + folderName;
 
 
                         var _Folder = new System.IO.DirectoryInfo(downloadFolder);
@@ -595,7 +595,7 @@ namespace PridaVio
                                 overwrite = MessageBox.Show(this, Properties.Resources.OverrightAllExistingFiles + Environment.NewLine + Environment.NewLine + "Press No to Download remaining files !!!", "Redownload Images", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2);
                             }
                             dgv_Downloads.Rows[e.RowIndex].Cells["colProcess"].Value = Image.FromFile(Common.AppDir + "\\images\\loading.png");
-                            reDownloadRowOrderNo = OrderNo;
+                            reDownloadRowOrderNo = orderNo;
                             if (overwrite == DialogResult.Yes)
                             {
                                 arg.BoolArg1 = true;
@@ -622,7 +622,7 @@ namespace PridaVio
                         }
                         _cmn.UpdInsRecLocal("update orders set DownloadStatus=1,NoOfFilesReceived=" + _Received +
                                             ",DownloadDate='" + DttmNow.ToString("yyyy-MM-dd HH:mm:ss").Replace(".", ":") + "'" +
-                                            " where Orderno='" + EscapeSql(OrderNo) + "'");
+                                            " where Orderno='" + EscapeSql(orderNo) + "'");
                     }
                 }
 

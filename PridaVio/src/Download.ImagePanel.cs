@@ -54,8 +54,8 @@ namespace PridaVio
                     // The close icon sits three levels below the tile that was added to lvimages.
                     // Removing that ancestor drops the whole tile, so changing the nesting of the
                     // tile breaks this.
-                    var p = (sender as PictureBox).Parent.Parent.Parent;
-                    lvimages.Controls.Remove(p);
+                    var tile = (sender as PictureBox).Parent.Parent.Parent;
+                    lvimages.Controls.Remove(tile);
                 }
             }
             catch (Exception ex) { throw; }
@@ -65,22 +65,22 @@ namespace PridaVio
         {
             try
             {
-                using (ZoomImage ci = new ZoomImage("GridImage"))
+                using (ZoomImage zoom = new ZoomImage("GridImage"))
                 {
                     // The Tag holds a file path. Only extensions listed in
                     // ImageExtensionsOnlyImageType open the zoom dialog, compared in lower case.
                     string photo = (sender as PictureBox).Tag.ToString();
 
-                    FileInfo f = new FileInfo(photo);
+                    FileInfo file = new FileInfo(photo);
 
-                    if (Constants.ImageExtensionsOnlyImageType.Contains(f.Extension.ToLower()))
+                    if (Constants.ImageExtensionsOnlyImageType.Contains(file.Extension.ToLower()))
                     {
-                        ci.ZoomImg = new System.Drawing.Bitmap(photo);
-                        DialogResult res = ci.ShowDialog();
+                        zoom.ZoomImg = new System.Drawing.Bitmap(photo);
+                        DialogResult res = zoom.ShowDialog();
                         if (res == System.Windows.Forms.DialogResult.OK)
                         {
-                            ci.Hide();
-                            ci.Dispose();
+                            zoom.Hide();
+                            zoom.Dispose();
                             GC.Collect();
                             GC.WaitForPendingFinalizers();
                             GC.SuppressFinalize(this);
@@ -96,28 +96,28 @@ namespace PridaVio
 
         public Bitmap getThumb(Bitmap image, Int32 gwidth)
         {
-            Int32 Width, Height, x, y;
+            Int32 thumbWidth, thumbHeight, x, y;
             Int32 ImgWid = image.Width; Int32 ImgHei = image.Height;
-            // This is the aspect ratio. The longer side is scaled to gwidth and the other side
-            // keeps the ratio. For example, 800x600 with gwidth 100 gives wid 1.333, Width 100,
-            // Height 75, x 0 and y 12.
-            Double wid = (Double)ImgWid / ImgHei;
+            // The longer side is scaled to gwidth and the other side keeps the aspect ratio. For
+            // example, 800x600 with gwidth 100 gives aspectRatio 1.333, thumbWidth 100,
+            // thumbHeight 75, x 0 and y 12.
+            Double aspectRatio = (Double)ImgWid / ImgHei;
 
             if (image.Width >= image.Height)
             {
-                Width = gwidth;
-                Height = (Int32)(Width / wid);
+                thumbWidth = gwidth;
+                thumbHeight = (Int32)(thumbWidth / aspectRatio);
             }
             else
             {
-                Height = gwidth;
-                Width = (Int32)(Height * wid);
+                thumbHeight = gwidth;
+                thumbWidth = (Int32)(thumbHeight * aspectRatio);
             }
 
             // Integer division centres the image. An odd leftover pixel goes to the right or
             // bottom edge.
-            x = Convert.ToInt32((gwidth - Width) / 2);
-            y = Convert.ToInt32((gwidth - Height) / 2);
+            x = Convert.ToInt32((gwidth - thumbWidth) / 2);
+            y = Convert.ToInt32((gwidth - thumbHeight) / 2);
             // The canvas is always gwidth square, whatever the source shape.
             Bitmap retImg = new Bitmap(gwidth, gwidth, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 
@@ -127,7 +127,7 @@ namespace PridaVio
                 // cover.
                 g.Clear(Color.White);
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
-                g.DrawImage(image, new Rectangle(x, y, Width, Height), new Rectangle(0, 0, ImgWid, ImgHei),
+                g.DrawImage(image, new Rectangle(x, y, thumbWidth, thumbHeight), new Rectangle(0, 0, ImgWid, ImgHei),
                            GraphicsUnit.Pixel);
 
                 g.Dispose();
@@ -259,15 +259,15 @@ namespace PridaVio
         {
             try
             {
-                SendUserIdAndPassword lk = null;
-                if ((lk = (SendUserIdAndPassword)IsFormAlreadyOpen(typeof(SendUserIdAndPassword))) == null)
+                SendUserIdAndPassword sendDetailsForm = null;
+                if ((sendDetailsForm = (SendUserIdAndPassword)IsFormAlreadyOpen(typeof(SendUserIdAndPassword))) == null)
                 {
-                    lk = new SendUserIdAndPassword();
-                    lk.ShowDialog();
+                    sendDetailsForm = new SendUserIdAndPassword();
+                    sendDetailsForm.ShowDialog();
                 }
                 else
                 {
-                    lk.ShowDialog();
+                    sendDetailsForm.ShowDialog();
                 }
             }
             catch (Exception ex) { _cmn.AddLog("SendUserIdAndPassword", ex, ""); }
@@ -295,12 +295,12 @@ namespace PridaVio
             // is also deleted shows maroon.
             DataGridViewRow row = dgv_Downloads.Rows[e.RowIndex];
             string downYN = Convert.ToString(row.Cells["DownYN"].Value).ToUpper();
-            string pickUpYN = Convert.ToString(row.Cells["Status"].Value).ToUpper();
+            string status = Convert.ToString(row.Cells["Status"].Value).ToUpper();
             string deleteYN = Convert.ToString(row.Cells["DeletedYN"].Value).ToUpper();
 
             if (downYN.ToUpper() != "YES") { e.CellStyle.ForeColor = Color.Red; }
-            if (Convert.ToString(pickUpYN).ToUpper() == "COPIED") { e.CellStyle.ForeColor = Color.Blue; }
-            if (Convert.ToString(pickUpYN).ToUpper() == "PRINTED") { e.CellStyle.ForeColor = Color.Green; }
+            if (Convert.ToString(status).ToUpper() == "COPIED") { e.CellStyle.ForeColor = Color.Blue; }
+            if (Convert.ToString(status).ToUpper() == "PRINTED") { e.CellStyle.ForeColor = Color.Green; }
             if (Convert.ToString(deleteYN).ToUpper() == "Y") { e.CellStyle.ForeColor = Color.Maroon; }
         }
 
@@ -328,29 +328,29 @@ namespace PridaVio
                     Microsoft.Office.Interop.Excel.Workbook oWB = oXL.Workbooks.Add(Type.Missing);
                     Microsoft.Office.Interop.Excel.Worksheet oSheet = (Microsoft.Office.Interop.Excel.Worksheet)oWB.ActiveSheet;
                     oSheet.Name = "Export";
-                    // This local shadows the field. Data starts at sheet row 2 because row 1 holds
-                    // the header. The header is written during the first data row's pass, so an
-                    // empty result writes no header at all.
-                    int rowIndex = 1;
+                    // Data starts at sheet row 2 because row 1 holds the header. The header is
+                    // written during the first data row's pass, so an empty result writes no
+                    // header at all.
+                    int sheetRow = 1;
 
                     foreach (DataRow R in dt.Rows)
                     {
-                        rowIndex += 1;
+                        sheetRow += 1;
 
                         for (int colIndex = 1; colIndex < dt.Columns.Count + 1; colIndex++)
                         {
-                            if (rowIndex == 2)
+                            if (sheetRow == 2)
                             {
                                 // Excel cells are 1-based while DataTable columns are 0-based,
                                 // hence the minus one.
                                 oSheet.Cells[1, colIndex] = dt.Columns[colIndex - 1].ColumnName;
                             }
 
-                            oSheet.Cells[rowIndex, colIndex] = R[colIndex - 1].ToString();
+                            oSheet.Cells[sheetRow, colIndex] = R[colIndex - 1].ToString();
                         }
                     }
 
-                    Microsoft.Office.Interop.Excel.Range range = oSheet.get_Range(oSheet.Cells[1, 1], oSheet.Cells[rowIndex, dt.Columns.Count]);
+                    Microsoft.Office.Interop.Excel.Range range = oSheet.get_Range(oSheet.Cells[1, 1], oSheet.Cells[sheetRow, dt.Columns.Count]);
                     oSheet.get_Range("A1", "E1").RowHeight = 23;
                     oSheet.get_Range("A1", "E1").ColumnWidth = 13;
 

@@ -32,7 +32,7 @@ namespace PridaVio
 
         private Common _cmn = new Common();
         private DataTable _dtFtp;
-        private DataTable DtPhotos;
+        private DataTable DtOrders;
         private DownloadProcess _dp;
         private System.Threading.Timer _myRefreshTimerForAlbumQuota;
         private System.Threading.Timer _myRefreshTimerPendigOrderCloud;
@@ -51,7 +51,7 @@ namespace PridaVio
         private int _folderName_ColIndex;
         private int _Received_ColIndex;
         private int _Uploaded_ColIndex;
-        private int _filesUploaded_ColIndex;
+        private int _filesSelected_ColIndex;
         private int _Status_ColIndex;
         private int _JobNo_ColIndex;
         private int OrderPause_ColIndex;
@@ -67,7 +67,7 @@ namespace PridaVio
             _folderName_ColIndex = FolderName.Index;
             _Received_ColIndex = NoOfFilesReceived.Index;
             _Uploaded_ColIndex = NoOfFilesUploaded.Index;
-            _filesUploaded_ColIndex = NoOfFilesSelected.Index;
+            _filesSelected_ColIndex = NoOfFilesSelected.Index;
             _Status_ColIndex = Status.Index;
             _JobNo_ColIndex = JobNo.Index;
             OrderPause_ColIndex = OrderPause.Index;
@@ -122,8 +122,8 @@ namespace PridaVio
             _gridRefreshinProgress = true;
             try
             {
-                DtPhotos = GetGridOrders();
-                dgv_Downloads.DataSource = DtPhotos;
+                DtOrders = GetGridOrders();
+                dgv_Downloads.DataSource = DtOrders;
             }
             finally
             {
@@ -179,7 +179,7 @@ namespace PridaVio
         }
 
         /// <summary>Shows the images of the order in txtSearch in the image panel.</summary>
-        private void bindOrderDeatil()
+        private void ShowOrderImages()
         {
             if (!backgroundWorkerImageView.IsBusy)
                 backgroundWorkerImageView.RunWorkerAsync();
@@ -278,7 +278,7 @@ namespace PridaVio
                 bgDownloder.RunWorkerAsync();
         }
 
-        /// <summary>A download round, or the one order that SINGLE_ORDER hands over (job 7).</summary>
+        /// <summary>A download round, or the one order that SINGLE_ORDER hands over.</summary>
         private void bgDownloder_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             MyArgument arg = e.Argument as MyArgument;
@@ -411,15 +411,15 @@ namespace PridaVio
                 if (Common.SERVERTYPE != "FTP")
                 {
                     DataTable dtPendingOrderOnCloud;
-                    string noOfOrders = "";
-                    noOfOrders = getLast3DaysRecordWebId();
-                    if (string.IsNullOrEmpty(noOfOrders))
+                    string orderNos = "";
+                    orderNos = getUndownloadedCloudOrderNos();
+                    if (string.IsNullOrEmpty(orderNos))
                     {
                         // An empty list is sent as a pair of quotes, so the service always
                         // receives at least one quoted value.
-                        noOfOrders = "''";
+                        orderNos = "''";
                     }
-                    dtPendingOrderOnCloud = ServiceProcess.getPendingOrderCloud(Convert.ToInt32(Common.CompId), noOfOrders);
+                    dtPendingOrderOnCloud = ServiceProcess.getPendingOrderCloud(Convert.ToInt32(Common.CompId), orderNos);
 
                     if (dtPendingOrderOnCloud != null)
                     {
@@ -461,7 +461,7 @@ namespace PridaVio
             }
         }
         
-        protected string getLast3DaysRecordWebId()
+        protected string getUndownloadedCloudOrderNos()
         {
             try
             {
@@ -516,14 +516,14 @@ namespace PridaVio
                 // The flag is raised only while FetchOrders runs, and it is cleared in the catch
                 // as well so a failure does not leave it set.
                 Common.masterSyncInProgress = true;
-                string noChange = _cmn.FetchOrders();
+                string fetchResult = _cmn.FetchOrders();
                 Common.masterSyncInProgress = false;
 
                 // The grid is only updated in place when no other grid refresh is running;
                 // FillGrid runs either way.
-                if ((noChange == "NR" || noChange == "NU") && _gridRefreshinProgress == false)
+                if ((fetchResult == "NR" || fetchResult == "NU") && _gridRefreshinProgress == false)
                 {
-                    UpdateGrid(DtPhotos);
+                    UpdateGrid(DtOrders);
                 }
                 FillGrid();
             }
@@ -747,7 +747,7 @@ namespace PridaVio
                         this.UpdateConnectionFailure("");
                         return true;
                     }
-                    catch (Exception message)
+                    catch (Exception ex)
                     {
                         // Unlike the single-download version, every exception type is retried
                         // here, with the same 5-to-35-second backoff and the same limit of 7
@@ -755,10 +755,10 @@ namespace PridaVio
                         tryFTPConnect = tryFTPConnect + 1;
                         if (tryFTPConnect <= 7)
                         {
-                            _cmn.AddLog("Ftp Error : " + _dtFtp.Rows[0]["UserName"] + message.Message + " " + message.ToString(), message, "");
+                            _cmn.AddLog("Ftp Error : " + _dtFtp.Rows[0]["UserName"] + ex.Message + " " + ex.ToString(), ex, "");
                             this.UpdateConnectionFailure("Connection to Server Failed !!! Retrying " + tryFTPConnect + " of " + 7 + "...");
                             Thread.Sleep((tryFTPConnect * 5000));
-                            _cmn.AddLog("Ftp Error : " + _dtFtp.Rows[0]["UserName"] + message.Message + " " + message.ToString(), message, "");
+                            _cmn.AddLog("Ftp Error : " + _dtFtp.Rows[0]["UserName"] + ex.Message + " " + ex.ToString(), ex, "");
                             continue;
                         }
                         else
@@ -775,12 +775,12 @@ namespace PridaVio
         #endregion
 
         #region RefreshMsg
-        private void RefreshMsg(bool flag)
+        private void RefreshMsg(bool visible)
         {
             if (this.InvokeRequired)
-                this.Invoke(new MethodInvoker(delegate { lblMsg.Visible = flag; }));
+                this.Invoke(new MethodInvoker(delegate { lblMsg.Visible = visible; }));
             else
-                lblMsg.Visible = flag;
+                lblMsg.Visible = visible;
         }
         #endregion
 
@@ -1007,9 +1007,9 @@ namespace PridaVio
                             {
                                 if (bgDownloder.CancellationPending) { return; }
                                 
-                                bool orderDownloaded = DownloadTokenFile(ref client, clientFolder, dateItem, orderFolder, localOrderFolder, albumFolder);
+                                bool orderComplete = DownloadTokenFile(ref client, clientFolder, dateItem, orderFolder, localOrderFolder, albumFolder);
 
-                                if (!orderDownloaded) return;
+                                if (!orderComplete) return;
                             }
                         }
                         // A whole pass over the album list is retried after a failure,
@@ -1221,18 +1221,18 @@ namespace PridaVio
         {
             try
             {
-                bool orderDownload = true;
+                bool uploadCompleted = true;
 
                 // An empty order id skips the check entirely and reports the order as complete.
                 if (!string.IsNullOrEmpty(orderId))
                 {
-                    int cLSNoOfFilesForOrder = 0, noOfCurrentFilesForOrder = 0;
+                    int selectedFileCount = 0, noOfCurrentFilesForOrder = 0;
 
                     long orderIdValue;
                     long.TryParse(orderId, out orderIdValue);
-                    string sqlNoOfFilesSelected = _cmn.getOneRecordLocal("Select NoOfFilesSelected From Orders Where ID = " + orderIdValue);
+                    string selectedFilesText = _cmn.getOneRecordLocal("Select NoOfFilesSelected From Orders Where ID = " + orderIdValue);
 
-                    int.TryParse(sqlNoOfFilesSelected, out cLSNoOfFilesForOrder);
+                    int.TryParse(selectedFilesText, out selectedFileCount);
 
                     int noOfTry = 0;
 
@@ -1268,9 +1268,9 @@ namespace PridaVio
                     // files as NoOfFilesSelected. If that value is missing or not numeric it
                     // parses to 0, so the result is then always true. Example: 12 selected and 12
                     // or more listed gives true; 11 listed gives false.
-                    orderDownload = (noOfCurrentFilesForOrder >= cLSNoOfFilesForOrder);
+                    uploadCompleted = (noOfCurrentFilesForOrder >= selectedFileCount);
                 }
-                return orderDownload;
+                return uploadCompleted;
             }
             catch (Exception)
             {

@@ -108,7 +108,7 @@ namespace PridaVio.WeldatoProcess
         }
 
         /// <summary>
-        /// Downloads one order again (SINGLE_ORDER, job 7); overwrite deletes its album folders
+        /// Downloads one order again (SINGLE_ORDER); overwrite deletes its album folders
         /// first, otherwise only the missing files come down. Returns the message for the user.
         /// </summary>
         internal string DownloadSingleOrder(string id, bool overwrite)

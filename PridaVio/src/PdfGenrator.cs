@@ -24,11 +24,11 @@ namespace PridaVio
         Common cmn = new Common();
 
         /// <summary>
-        /// Looks the order up by OrderNo when one is given, otherwise by OrderId. OrderFileName is
+        /// Looks the order up by OrderNo when one is given, otherwise by OrderId. orderFile is
         /// created or overwritten. Only IOException is caught and logged; any other exception
         /// reaches the caller.
         /// </summary>
-        public void CreateOdredFile(string OrderNo,string OrderId,FileInfo OrderFileName)
+        public void CreateOdredFile(string OrderNo,string OrderId,FileInfo orderFile)
         {
 
             //Use PageSize.A4. PageSize.A4.Height if neede paper height
@@ -39,7 +39,7 @@ namespace PridaVio
                 {
                     // FileMode.Create truncates an existing file of the same name. The using block
                     // closes the stream after doc.Close() has written the PDF into it.
-                    using (FileStream fs = new FileStream(OrderFileName.FullName, FileMode.Create, FileAccess.ReadWrite))
+                    using (FileStream fs = new FileStream(orderFile.FullName, FileMode.Create, FileAccess.ReadWrite))
                     {
                         // The writer has to be attached before doc.Open() so that content added
                         // later reaches the stream.
@@ -412,26 +412,26 @@ namespace PridaVio
 
                         // Each thumbnail is loaded from the configured folder path, then the
                         // order's folder, then the stored file name, joined with backslashes.
-                        iTextSharp.text.Image img_logo;
+                        iTextSharp.text.Image picture;
 
                         if (!string.IsNullOrEmpty(BoxPath))
                         {
-                            img_logo = null;
+                            picture = null;
                             // The folder path is read again for each image, so a change to config
                             // between reads would affect the later images.
                             string srcImagePath = cmn.getOneRecordLocal("select folderpath from config");
                             if (File.Exists(@srcImagePath + @"\" + FolderName + @"\" + BoxPath))
                             {
-                                img_logo = Image.GetInstance(@srcImagePath + @"\" + FolderName + @"\" + BoxPath);
-                                img_logo.Alignment = Image.MIDDLE_ALIGN;
+                                picture = Image.GetInstance(@srcImagePath + @"\" + FolderName + @"\" + BoxPath);
+                                picture.Alignment = Image.MIDDLE_ALIGN;
                                 // ScaleToFit keeps the aspect ratio within 130 x 100 points. For
                                 // example, a 2000 x 1000 image becomes 130 x 65.
-                                img_logo.ScaleToFit(130f, 100f);
+                                picture.ScaleToFit(130f, 100f);
                             }
 
                             // False keeps the scaled size instead of stretching the image to the
                             // cell width. A file that is not in the folder leaves the cell empty.
-                            cell = img_logo != null ? new PdfPCell(img_logo, false) : new PdfPCell(new Phrase(""));
+                            cell = picture != null ? new PdfPCell(picture, false) : new PdfPCell(new Phrase(""));
                             cell.Colspan = 2;
                             cell.PaddingLeft = 15;
                             cell.PaddingTop = 5;
@@ -448,16 +448,16 @@ namespace PridaVio
                         }
                         if (!string.IsNullOrEmpty(BagPath))
                         {
-                            img_logo = null;
+                            picture = null;
                             string srcImagePath = cmn.getOneRecordLocal("select folderpath from config");
                             if (File.Exists(@srcImagePath + @"\" + FolderName + @"\" + BagPath))
                             {
-                                img_logo = Image.GetInstance(@srcImagePath + @"\" + FolderName + @"\" + BagPath);
-                                img_logo.Alignment = Image.MIDDLE_ALIGN;
-                                img_logo.ScaleToFit(130f, 100f);
+                                picture = Image.GetInstance(@srcImagePath + @"\" + FolderName + @"\" + BagPath);
+                                picture.Alignment = Image.MIDDLE_ALIGN;
+                                picture.ScaleToFit(130f, 100f);
                             }
 
-                            cell = img_logo != null ? new PdfPCell(img_logo, false) : new PdfPCell(new Phrase(""));
+                            cell = picture != null ? new PdfPCell(picture, false) : new PdfPCell(new Phrase(""));
                             cell.Colspan = 2;
                             cell.PaddingLeft = 15;
                             cell.PaddingTop = 5;
@@ -472,16 +472,16 @@ namespace PridaVio
                         }
                         if (!string.IsNullOrEmpty(CoverPath))
                         {
-                            img_logo = null;
+                            picture = null;
                             string srcImagePath = cmn.getOneRecordLocal("select folderpath from config");
                             if (File.Exists(@srcImagePath + @"\" + FolderName + @"\" + CoverPath))
                             {
-                                img_logo = Image.GetInstance(@srcImagePath + @"\" + FolderName + @"\" + CoverPath);
-                                img_logo.Alignment = Image.MIDDLE_ALIGN;
-                                img_logo.ScaleToFit(130f, 100f);
+                                picture = Image.GetInstance(@srcImagePath + @"\" + FolderName + @"\" + CoverPath);
+                                picture.Alignment = Image.MIDDLE_ALIGN;
+                                picture.ScaleToFit(130f, 100f);
                             }
 
-                            cell = img_logo != null ? new PdfPCell(img_logo, false) : new PdfPCell(new Phrase(""));
+                            cell = picture != null ? new PdfPCell(picture, false) : new PdfPCell(new Phrase(""));
                             cell.Colspan = 3;
                             cell.PaddingLeft =60;
                             cell.PaddingTop = 5;
@@ -529,17 +529,17 @@ namespace PridaVio
                         cell.MinimumHeight = 100;
                         table.AddCell(cell);
 
-                        Font fontframe = new Font();
-                        fontframe.Size = 10;
+                        Font footerFont = new Font();
+                        footerFont.Size = 10;
                         // The footer cells have no border and together span 4 + 3 columns under
                         // the table. They show the running application's version and the support
                         // phone number.
-                        cell = new PdfPCell(new Phrase("PridaVio Ver-" + Application.ProductVersion, fontframe));
+                        cell = new PdfPCell(new Phrase("PridaVio Ver-" + Application.ProductVersion, footerFont));
                         cell.Colspan = 4;
                         cell.Border = 0;
                         table.AddCell(cell);
 
-                        cell = new PdfPCell(new Phrase("Support: " + Common.compPhone.ToString(), fontframe));
+                        cell = new PdfPCell(new Phrase("Support: " + Common.compPhone.ToString(), footerFont));
                         cell.Colspan = 3;
                         cell.Border = 0;
                         cell.HorizontalAlignment = 2;//0left 1center 2right
