@@ -315,7 +315,11 @@ namespace PridaVio
                         btnProceed.Visible = true;
                     }
                     else
+                    {
+                        btnUpload.Enabled = true;
+                        btnUpload.BackColor = Constants.btnColor;
                         EnableDisable(true);
+                    }
                 });
             }
             catch (Exception ex)
@@ -324,6 +328,8 @@ namespace PridaVio
                 this.Invoke((MethodInvoker)delegate
                 {
                     lblMsg.Visible = false;
+                    btnUpload.Enabled = true;
+                    btnUpload.BackColor = Constants.btnColor;
                     EnableDisable(true);
                 });
             }

@@ -209,6 +209,15 @@ namespace PridaVio.Tests
         }
 
         [Fact]
+        public void UploadWithNothingListedAsksForTheFilesAndLeavesUploadEnabled()
+        {
+            Priv.Answer(DialogResult.OK);
+            Ctl<Button>("btnUpload").PerformClick();
+            Priv.Pump(() => !Ctl<System.ComponentModel.BackgroundWorker>("backgroundWorker1").IsBusy);
+            Assert.True(Ctl<Button>("btnUpload").Enabled);
+        }
+
+        [Fact]
         public void CancelDropsThePreparedOrderAndStartsANewOne()
         {
             string orderNo = Prepare();
