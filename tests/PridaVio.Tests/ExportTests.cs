@@ -85,7 +85,7 @@ namespace PridaVio.Tests
         [Fact]
         public void AnUploadOrdersImagesGoToASheetWithTheirStatus()
         {
-            string orderNo = "EXPU-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string orderNo = Guid.NewGuid().ToString("N").Substring(0, 6) + "-EXPU";
             cmn.UpdInsRecLocal("INSERT INTO Uploads (CompId, OrderDate, PartyId, NoOfFilesUploaded, NoOfFilesSelected, OrderNo, OrderPriority, orderpaused) Values (1, '"
                 + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "', 101, 1, 2, '" + orderNo + "', 1, 'YES')");
             cmn.UpdInsRecLocal("delete from ImageUploaded");
